@@ -1,10 +1,12 @@
 /*
- * Keeps the shared comm device and one cached settings form per device type, and can write
- * incoming data points to a text log. CreateDev must run before anything reads GetCommDev, because
- * commDev stays null until then. StartLogging, StoreData and StopLogging all take cmdLock, so a
- * StoreData call from another thread either writes a whole line or returns without writing.
+ * Keeps the shared comm device, the forms handed to it and one cached settings form per device
+ * type, and can write incoming data points to a text log. GetCommDev returns the device given to
+ * the constructor or made by CreateDev, and null before either. StartLogging, StoreData and
+ * StopLogging all take cmdLock, so a StoreData call from another thread either writes a whole line
+ * or returns without writing.
  */
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using SelnoMex.Data;
@@ -32,6 +34,11 @@ namespace SelnoMex
 		public StateManager()
 		{
 			//treat as a singleton
+		}
+
+		public StateManager(CommDevice device)
+		{
+			commDev = device;
 		}
 
 		public void StartLogging()
@@ -118,21 +125,48 @@ namespace SelnoMex
 		}
 
 		/// <summary>
-		/// Returns the cached form for the last type chosen. Before any choice, curDeviceType holds
-		/// its default value, device_RX8.
+		/// The forms handed to AddFormReference, each kept once.
 		/// </summary>
-		public FormR1 GetFormReference()
+		private List<Form> forms = new List<Form>();
+
+		public void AddFormReference(Form form)
 		{
-			switch(curDeviceType)
+			if(!forms.Contains(form))
+				forms.Add(form);
+		}
+
+		/// <summary>
+		/// Returns the main window kept by AddFormReference, or null before it registers.
+		/// </summary>
+		public FormHW GetFormReference()
+		{
+			return (FormHW)forms.Find(delegate(Form f) { return f is FormHW; });
+		}
+
+		/// <summary>
+		/// Returns the settings form kept for the connected controller; when none has registered,
+		/// makes one for the controller's type and keeps it.
+		/// </summary>
+		public FormR1 GetFormReference(string deviceType)
+		{
+			FormR1 form = (FormR1)forms.FindLast(delegate(Form f) { return f is FormR1; });
+			if(form == null)
 			{
-				case DevType.device_RX8:
-					return GetFormReference(DevType.device_RX8);
-				case DevType.device_RX4:
-					return GetFormReference(DevType.device_RX4);
-				case DevType.device_RS:
-					return GetFormReference(DevType.device_RS);
+				switch(deviceType)
+				{
+					case "QSTM":
+						form = GetFormReference(DevType.device_RX4);
+						break;
+					case "8STM": case "8XTM": case "R2TM": case "8YTM": case "B2TM": case "B1TM":
+						form = GetFormReference(DevType.device_RS);
+						break;
+					default:
+						form = GetFormReference(DevType.device_RX8);
+						break;
+				}
+				AddFormReference(form);
 			}
-			return null;
+			return form;
 		}
 
 		/// <summary>
