@@ -230,7 +230,7 @@ namespace SelnoMex
             try
             {
                 Debug.WriteLine("Loading Help Image");  
-                this.image1 = new Bitmap(AppPath + @"\skf\Hotwirehelp.gif", true);
+                this.image1 = new Bitmap(Path.Combine(AppPath, "skf/Hotwirehelp.gif"), true);
                 pictureBox1.Image = image1;
                 Debug.WriteLine("Image loaded");  
                

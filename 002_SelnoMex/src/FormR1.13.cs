@@ -21,7 +21,6 @@ using SmoothProgressBar;
 using System.Data.SqlTypes;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
-using System.Linq;
 
 namespace SelnoMex
 {

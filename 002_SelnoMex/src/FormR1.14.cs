@@ -21,8 +21,6 @@ using System.Media;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using UMD.HCIL.Piccolo;
-using UMD.HCIL.Piccolo.Nodes;
 using CustomMessageBox;
 using System.Management;
 using System.Reflection;

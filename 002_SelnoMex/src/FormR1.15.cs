@@ -21,16 +21,10 @@ using System.Security.Cryptography;
 using System.Media;
 
 
-using FACS;
 
 using SmoothProgressBar;
 using CustomMessageBox;
 
-using UMD.HCIL.Piccolo;
-using UMD.HCIL.Piccolo.Util;
-using UMD.HCIL.Piccolo.Event;
-using UMD.HCIL.Piccolo.Nodes;
-using UMD.HCIL.Piccolo.Activities;
 
 namespace SelnoMex
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.IO.Ports;
 using System.Configuration;
-using EscHidLib;
 using SelnoMex;
 using SelnoMex.Dialogs;
 

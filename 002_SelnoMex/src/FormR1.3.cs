@@ -12,8 +12,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using UMD.HCIL.Piccolo.Event;
-using UMD.HCIL.Piccolo.Util;
 using System.Management;
 
 namespace SelnoMex
@@ -26,10 +24,6 @@ namespace SelnoMex
 		//global constant for the default current limit value
 		private const int ESC_DEFAULT_CL = 255; //default setting ESC initially came with is CL = 255
 
-		/// <summary>
-		/// Required designer variable.
-		/// </summary>
-		private System.ComponentModel.IContainer components = null;
 		/// <summary>
 		/// Both minimum bounds are 208 and the maximum is 270; every firmware number cited in the
 		/// release notes below, 254 through 269, lies inside that span.
@@ -525,26 +519,6 @@ namespace SelnoMex
         /// </summary>
         private bool checkConnection = false;
         private int pingCounter = 0;
-
-		//arrays contain the minimums and maximums of the TBs and other settings (used for translating table index values to values for the trackbars)
-		private static int DBMIN;
-		/// <summary>
-		/// Static, so one value is shared by every instance of the form and stays in place after a
-		/// form closes.
-		/// </summary>
-		private static int TAMIN;
-		private static int NWMIN;
-		private static int RSMIN;
-		private static int BSMIN;
-		private static int PCMIN;
-		private static int CLMIN;
-
-		private static int DBMAX;
-		private static int TAMAX;
-		private static int NWMAX;
-		private static int RSMAX;
-		private static int BSMAX;
-		private static int CLMAX;
 
         #endregion //end VARIABLES
 

@@ -16,8 +16,6 @@ namespace SelnoMex {
 	using System.Data.SqlClient;
 	using System.Diagnostics;
 	using System.Runtime.CompilerServices;
-	using SmoothProgressBars;
-	using SkinCrafter;
  
 
 
@@ -1122,7 +1120,7 @@ namespace SelnoMex {
 				{
 					// RX8
 					// load dashboard bitmap to PictureBox1
-					MotionImage = new System.Drawing.Bitmap(startpath + "\\skf\\RX8Motion.bmp",true);
+					MotionImage = new System.Drawing.Bitmap(System.IO.Path.Combine(startpath, "skf/RX8Motion.bmp"),true);
 					// The bitmap loads from the skf folder under the given start path; if it's
 					// missing the constructor throws and the catch below reports it.
 					pictureBoxMotion.Image = MotionImage;
@@ -1139,7 +1137,7 @@ namespace SelnoMex {
 				else if (mode == 1)
 				{
 					//RS  - 8stm mode = 1
-					MotionImage = new System.Drawing.Bitmap(startpath + "\\skf\\RSMotion.bmp",true);
+					MotionImage = new System.Drawing.Bitmap(System.IO.Path.Combine(startpath, "skf/RSMotion.bmp"),true);
 					pictureBoxMotion.Image = MotionImage;
 
 					// Only this mode places the RPM labels near the bottom, at y = 138, and shows
@@ -1157,7 +1155,7 @@ namespace SelnoMex {
 				else 
 				{
 					//load default hotwire visual
-					MotionImage = new System.Drawing.Bitmap(startpath + "\\skf\\R1Motion.bmp",true);
+					MotionImage = new System.Drawing.Bitmap(System.IO.Path.Combine(startpath, "skf/R1Motion.bmp"),true);
 					pictureBoxMotion.Image = MotionImage;
 
 					labelDashTimingAdvance.Visible = true;

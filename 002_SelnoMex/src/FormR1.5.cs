@@ -10,10 +10,8 @@ using System;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
-using skincrafter.net;
 using System.Collections.Generic;
 
-using HotWireReleaseShared;
 
 namespace SelnoMex
 {

@@ -10,7 +10,6 @@
  */
 using System;
 using System.Windows.Forms;
-using skincrafter.net;
 using Microsoft.Win32;
 
 namespace SelnoMex

@@ -17,10 +17,6 @@ using System.IO.Ports;
 using Microsoft.Win32;
 using System.Management;
 
-using UMD.HCIL.Piccolo;
-using UMD.HCIL.Piccolo.Event;
-using UMD.HCIL.Piccolo.Nodes;
-using UMD.HCIL.Piccolo.Util;
 
 
 namespace SelnoMex

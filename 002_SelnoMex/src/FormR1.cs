@@ -1,10 +1,10 @@
 /*
  * Holds the shared state of the FormR1 settings window. It declares the Windows Forms controls for
  * each settings tab, byte codes and limits for voltage cutoff and timing, one int per controller
- * configuration value, preset byte tables, firmware version records with an OleDb data set, worker
- * threads, and an import of the Windows MCI string command. Because the class is partial, every
- * FormR1 method reads and writes these same fields. Most limits, defaults, arrays and strings
- * start at zero or null here and hold no usable value until they are assigned.
+ * configuration value, firmware version records with an OleDb data set, worker threads, and an
+ * import of the Windows MCI string command. Because the class is partial, every FormR1 method
+ * reads and writes these same fields. The settings offsets, limits, defaults and preset byte tables
+ * are declared with their values in FormR1.3.cs.
  */
 using System;
 using System.ComponentModel;
@@ -74,18 +74,6 @@ namespace SelnoMex
 		/// A separate timing advance bound of 1, kept apart from MAX_TA.
 		/// </summary>
 		private const byte MAX_TA_FOR_193 = 1;
-		/// <summary>
-		/// An int constant whose value lies in byte range converts to byte implicitly in C#, so
-		/// ESC_DEFAULT_CL (255, the largest byte) can be assigned to a byte field without a cast or
-		/// loss.
-		/// </summary>
-		private const int ESC_DEFAULT_CL = 255;
-
-		/// <summary>
-		/// Standard Windows Forms container for non-visual components. Components added to it are
-		/// disposed when the container itself is disposed.
-		/// </summary>
-		private System.ComponentModel.IContainer components;
 
 		// Values Editable by User
 		private System.Windows.Forms.Panel panelBrake;
@@ -541,123 +529,7 @@ namespace SelnoMex
 		private CheckBox checkBoxVariableBrakeEnable;
 		private CheckBox checkBoxActiveDrag;
 
-		// Instance Variables
-		private int minVersionForThisHotWire = 0; // Oldest firmware version this version of HW supports.
-		/// <summary>
-		/// All three version bounds start at 0. Until they are assigned, every comparison against
-		/// them sees a supported range of 0 to 0.
-		/// </summary>
-		private int minGen2VersionForThisHotWire = 0;
-		private int maxVersionForThisHotWire = 0; // Newest firmware version this version of HW supports.
-		private bool onlyMostRecentVersionIsInTheDB = false;
-		/// <summary>
-		/// These strings are null until assigned, so calling an instance method on one before then
-		/// throws NullReferenceException.
-		/// </summary>
-		private string DBfilename;
-		private string WEB_SETUPS_URL;
-		private string CURRENT_WEB_URL;
-        /// <summary>
-        /// Release-note texts are held as string fields built by concatenation. Lines are joined
-        /// with \r\n, the Windows line break, and entries are indented with a tab and marked with
-        /// '!)'.
-        /// </summary>
-        private String hotwire_changes_10_23_x = "Updated to allow proper function of the new version 188 ESC.";
-		private String hotwire_changes_10_24_x = "Nothing.  This update is only for compatibility with the new ESC.";
-		private String hotwire_changes_10_26_x = "Updated to allow proper function of the new version 198 ESC.";
-		private String hotwire_changes_10_28_x = "Updated to validate .HEX files before downloading.";
-		private String hotwire_changes_10_31_x = "Updated to be compatible with all new ESC firmware versions." + "\r\n" +
-            "	!) Neutral Width - NEW!  Allows the user to adjust the neutral point as small as 2 counts or as large as 127 counts." + "\r\n" +
-            "	!) Brake Strength - NEW!  Allows the user to determine the force applied when the brakes are activated." + "\r\n" +
-            "	!) Motor Direction - Removed from Throttle Tab.  Use the Brake Gun X.  If you installed this firmware in a gun, you should change the microcontroller stamp.  Once the stamp is set to non-rx8 it cannot be changed.";
-        private String hotwire_changes_10_33_x = "Updated to be compatibled with all new ESC firmware versions." + "\r\n" +
-            "	!) Throttle Profile - NEW!  Allows the user to determine if the ESC produces more or less power for a given throttle range.  Note the max power can be increased to normal by adjusting the TO throttle trim switch to maximum." + "\r\n" +
-            "	!) Drag Brake - Now simply adjusts drag brake.  Note stop brake is added with the frequency at 10kHz.  Note - Stop brake can now be varied from 0-10 counts." + "\r\n" +
-            "	!) Custom LVC now functions properly." + "\r\n" +
-            "	!) Firmware Version 207 has a bug where it can lock the throttle up.  This has been worked around in the HW code when connected to an ESC running the 207 version.";
-		private String hotwire_changes_10_34_x = "Updated User Interface Overall Appearance";
-		private String hotwire_changes_11_38_x = "Updated to be compatibled with all new ESC firmware versions." + "\r\n" +
-            "	!) Push Control - NEW!  Allows the user to vary the amount of throttle punch allowed (Summer Mode).";
-		private String hotwire_changes_12_41_x = "Updated to be compatibled with all new ESC firmware versions." + "\r\n" +
-            "	!) Motion Testing - NEW!  Allows the user to setup the ESC with the motor running;  similar to the RS EVO." + "\r\n" +
-            "	!) Rewrote saving and restoring of settings.  Now a (very) small popup appears when saving." + "\r\n" +
-            "	!) Corrected Clog Detection - It would always flag a dead battery (fixed).";
-		private String hotwire_changes_12_43_x = "Updated to be compatibled with all new ESC firmware versions." + "\r\n" +
-            "   !) Added Lithium Selector Box.  This selects the proper Neutral, Brake, and Throttle values for most lipo applications." + "\r\n" +
-            "   !) Changed Neutral Width to 'DB Neutral Width'." + "\r\n" +
-            "   !) Updated the Graphical Rendition of the Throttle Profile." + "\r\n" +
-            "   !) Updated Throttle Settings Layout." + "\r\n" +
-            "   !) Removed BEC button because it does not do anything in 6V RS" + "\r\n" +
-            "   !) Removed the PULSE! button because it does nothing" + "\r\n" +
-            "   !) Removed Boost Range button because it does nothing in 6V RS" + "\r\n" +
-            "   !) Fixed some bugs related to Firmware Version 254" + "\r\n" +
-            "   !) Added ESC Temp in Motion Testing";
-        
-		/// <summary>
-		/// Short and detailed notes for firmware 254. Both are built only from literals joined with
-		/// +, and \r\n\r\n leaves a blank line between entries of the detail text.
-		/// </summary>
-		private String firmware_changes_254_x = "For maximum GUI interaction speed up, connect this ESC to GUI at the last" +
-			" possible moment in the software installation sequence. You can do this after the GUI" +
-			" application has been launched.";
-		private String firmware_changes_254_x_detail = "LANRAVAN Custom (254) is the standard 6 Volt firmware that allows for the advanced user to " +
-			"create as many settings as they want and validate them before downloading to the ESC. " +
-			"As with all ESCs there must be a connection to one’s computer for validation and updating." + "\r\n" + "\r\n" +
-			"CHANGE LOG: (New to old)  " + "\r\n" + "\r\n" +
-			"JANUARY 2010 - Nitro Buggy Digital ESC Version 2.01" + "\r\n" + "\r\n" +
-			"Fixed issue in this ESC which caused it to perform not equal to the other digital nitro ESCs and has been completely resolved." + "\r\n" + "\r\n" + 
-			"(Firmware Version 1.26.2)" + "\r\n" + "\r\n" +
-			"OCTOBER 2009 - Third Run Custom Digital ESC (v1.19), Formula 1 Digital ESC (v 1.19), and Nitro Digital ESC (v 1.25)" + "\r\n" + "\r\n" +
-			"Updated pulse control.  Updated settings.  Initialized new variables for future upgrades.  Updated rest of program to be able modify " +
-            "and share custom settings without editing the hex.  Fixed throttle profiles.  Dragbrake and Reverse Lanravan High Current Wiring & Hardware." + "\r\n" + "\r\n" +
-			"(Firmware Version 1.19.2)" + "\r\n" + "\r\n" +
-			"MAY 2009 - Nitro Buggy Digital ESC Version 2.0" + "\r\n" + "\r\n" +
-			"Fixed issue in this ESC which caused it to perform not equal to the other digital nitro ESCs and has been completely resolved." + "\r\n" + "\r\n" +
-			"The above version will be tagged as Version 2.0" + "\r\n" + "\r\n" +
-			"(Firmware Version 1.16.3)" + "\r\n" + "\r\n" +
-			"MARCH 2008 - Initial Release" + "\r\n" + "\r\n" +
-			"Everything but the non standard buggy controller versions are tagged version 100, with the release date representing the release version by date";
-
-		private int[] id;
-		/// <summary>
-		/// Byte table of default configuration values; it ends in a run of 0xFF bytes. It is much
-		/// shorter than the RSprofile tables below, so any copy between it and them must be limited
-		/// to the shorter array's Length, or the out-of-range index throws.
-		/// </summary>
-		private byte[] defaultvalues = {0xE7, 2, 20, 9, 10, 1, 20, 1, 44, 48, 48, 20, 34, 5, 199, 30, 0, 11, 10, 10, 12, 80, 30, 70,
-							20, 25, 0, 0, 0, 100, 0xFF, 0, 0, 0, 0, 0, 0, 0, 0, 6, 100, 0, 0, 0, 0, 69,
-							70, 50, 70, 82, 97, 100, 100, 0, 0, 0, 0, 1, 115, 0, 0,
-							30, 0, 13, 100, 152, 75, 3, 0, 0, 3,
-							185, 79, 170, 0, 0, 0, 0, 0, 255, 255,
-							255, 255, 255, 255, 255, 255, 255, 255,
-							255, 255, 255, 255, 255, 255, 255, 255,
-							255, 255, 255, 255, 255, 255, 255, 255,
-							255, 255, 255};
-		/// <summary>
-		/// Preset byte tables. In their opening bytes the five presets differ only at index 8,
-		/// which is 0x47, 0x2F, 0x28, 0x2E and 0x27 for profiles 1 to 5. Arrays are reference
-		/// types, so assigning a preset to another field shares it. Use Clone or Array.Copy when
-		/// the preset itself must stay unchanged after edits.
-		/// </summary>
-		private byte[] RSprofile1 = {0xE3, 0x02, 0x14, 0x09, 0x09, 0x01, 0x19, 0x01, 0x47, 0x3C, 0x30, 0x14, 0x64, 0x07, 0xBF, 0x28, 0x00, 0x0B, 0x0A, 0x0A, 0x0C, 0x50, 0x3B, 0x70, 0x1C, 0x2B, 0x00, 0x00, 0x00, 0x64, 0x87, 0x00, 0x00, 0x00, 0x00, 0x0A, 0x46, 0x0A, 0x29, 0x64, 0x00, 0x00, 0x00, 0x00, 0x46, 0x46, 0x32, 0x48, 0x52, 0x61, 0x64, 0x63, 0x00, 0x00, 0x00, 0x00, 0x01, 0x77, 0x00, 0x00, 0x28, 0x00, 0x0D, 0x64, 0x98, 0x4B, 0x03, 0x00, 0x00, 0x03, 0xB9, 0x4F, 0xAA, 0x00, 0x01, 0x01, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x02, 0x58, 0x00, 0x00, 0x03, 0xE8, 0x03, 0xE8, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,  0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00};     // WeR/RS - Top Hat
-		private byte[] RSprofile2 = {0xE3, 0x02, 0x14, 0x09, 0x09, 0x01, 0x19, 0x01, 0x2F, 0x3C, 0x30, 0x14, 0x64, 0x07, 0xBF, 0x28, 0x00, 0x0B, 0x0A, 0x0A, 0x0C, 0x50, 0x3B, 0x70, 0x1C, 0x2B, 0x00, 0x00, 0x00, 0x64, 0x87, 0x00, 0x00, 0x00, 0x00, 0x0A, 0x46, 0x0A, 0x29, 0x64, 0x00, 0x00, 0x00, 0x00, 0x46, 0x46, 0x32, 0x48, 0x52, 0x61, 0x64, 0x63, 0x00, 0x00, 0x00, 0x00, 0x01, 0x77, 0x00, 0x00, 0x28, 0x00, 0x0D, 0x64, 0x98, 0x4B, 0x03, 0x00, 0x00, 0x03, 0xB9, 0x4F, 0xAA, 0x00, 0x01, 0x01, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x02, 0x58, 0x00, 0x00, 0x03, 0xE8, 0x03, 0xE8, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,  0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00};      // WeR/RS - Inverted Top Hat
-		private byte[] RSprofile3 = {0xE3, 0x02, 0x14, 0x09, 0x09, 0x01, 0x19, 0x01, 0x28, 0x3C, 0x30, 0x14, 0x64, 0x07, 0xBF, 0x28, 0x00, 0x0B, 0x0A, 0x0A, 0x0C, 0x50, 0x3B, 0x70, 0x1C, 0x2B, 0x00, 0x00, 0x00, 0x64, 0x87, 0x00, 0x00, 0x00, 0x00, 0x0A, 0x46, 0x0A, 0x29, 0x64, 0x00, 0x00, 0x00, 0x00, 0x46, 0x46, 0x32, 0x48, 0x52, 0x61, 0x64, 0x63, 0x00, 0x00, 0x00, 0x00, 0x01, 0x77, 0x00, 0x00, 0x28, 0x00, 0x0D, 0x64, 0x98, 0x4B, 0x03, 0x00, 0x00, 0x03, 0xB9, 0x4F, 0xAA, 0x00, 0x01, 0x01, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x02, 0x58, 0x00, 0x00, 0x03, 0xE8, 0x03, 0xE8, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,  0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00};     // Rock Racer - Top Hat
-		private byte[] RSprofile4 = {0xE3, 0x02, 0x14, 0x09, 0x09, 0x01, 0x19, 0x01, 0x2E, 0x3C, 0x30, 0x14, 0x64, 0x07, 0xBF, 0x28, 0x00, 0x0B, 0x0A, 0x0A, 0x0C, 0x50, 0x3B, 0x70, 0x1C, 0x2B, 0x00, 0x00, 0x00, 0x64, 0x87, 0x00, 0x00, 0x00, 0x00, 0x0A, 0x46, 0x0A, 0x29, 0x64, 0x00, 0x00, 0x00, 0x00, 0x46, 0x46, 0x32, 0x48, 0x52, 0x61, 0x64, 0x63, 0x00, 0x00, 0x00, 0x00, 0x01, 0x77, 0x00, 0x00, 0x28, 0x00, 0x0D, 0x64, 0x98, 0x4B, 0x03, 0x00, 0x00, 0x03, 0xB9, 0x4F, 0xAA, 0x00, 0x01, 0x01, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x02, 0x58, 0x00, 0x00, 0x03, 0xE8, 0x03, 0xE8, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,  0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00};      // Rock Racer - Inverted Top Hat
-		private byte[] RSprofile5 = {0xE3, 0x02, 0x14, 0x09, 0x09, 0x01, 0x19, 0x01, 0x27, 0x3C, 0x30, 0x14, 0x64, 0x07, 0xBF, 0x28, 0x00, 0x0B, 0x0A, 0x0A, 0x0C, 0x50, 0x3B, 0x70, 0x1C, 0x2B, 0x00, 0x00, 0x00, 0x64, 0x87, 0x00, 0x00, 0x00, 0x00, 0x0A, 0x46, 0x0A, 0x29, 0x64, 0x00, 0x00, 0x00, 0x00, 0x46, 0x46, 0x32, 0x48, 0x52, 0x61, 0x64, 0x63, 0x00, 0x00, 0x00, 0x00, 0x01, 0x77, 0x00, 0x00, 0x28, 0x00, 0x0D, 0x64, 0x98, 0x4B, 0x03, 0x00, 0x00, 0x03, 0xB9, 0x4F, 0xAA, 0x00, 0x01, 0x01, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x02, 0x58, 0x00, 0x00, 0x03, 0xE8, 0x03, 0xE8, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,  0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00};       // Rock Racer - Flat
-		/// <summary>
-		/// Matches RSprofile5 in its opening bytes except at index 5. That byte is 0x20 here and
-		/// 0x01 in every RSprofile table.
-		/// </summary>
-		private byte[] RScorruptedprofile1 = {0xE3, 0x02, 0x14, 0x09, 0x09, 0x20, 0x19, 0x01, 0x27, 0x3C, 0x30, 0x14, 0x64, 0x07, 0xBF, 0x28, 0x00, 0x0B, 0x0A, 0x0A, 0x0C, 0x50, 0x3B, 0x70, 0x1C, 0x2B, 0x00, 0x00, 0x00, 0x64, 0x87, 0x00, 0x00, 0x00, 0x00, 0x0A, 0x46, 0x0A, 0x29, 0x64, 0x00, 0x00, 0x00, 0x00, 0x46, 0x46, 0x32, 0x48, 0x52, 0x61, 0x64, 0x63, 0x00, 0x00, 0x00, 0x00, 0x01, 0x77, 0x00, 0x00, 0x28, 0x00, 0x0D, 0x64, 0x98, 0x4B, 0x03, 0x00, 0x00, 0x03, 0xB9, 0x4F, 0xAA, 0x00, 0x01, 0x01, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x02, 0x58, 0x00, 0x00, 0x03, 0xE8, 0x03, 0xE8, 0x00, 0xFF, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00,  0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00};       // Alternative Firmware
-		/// <summary>
-		/// Sixteen throttle points. From index 1 to 14 each entry is 16 × (index + 1): index 1
-		/// gives 32 and index 14 gives 240. The last entry is 255 because 256 doesn't fit in a
-		/// byte, and index 0 repeats 32.
-		/// </summary>
-		private byte[] defaultthrottlevalues = {32, 32, 48, 64, 80, 96, 112, 128, 144, 160, 176, 192, 208, 224, 240, 255};
-
 		// Object Instance Vaiables
-		public CommDevice _commDev;
 		/// <summary>
 		/// _commDev, _stateMgr and frmGraph are public fields, so any code holding the form can
 		/// read or replace them directly. Nothing in these declarations guards such changes.
@@ -667,197 +539,11 @@ namespace SelnoMex
 		public FormGraphMain frmGraph;
 
 		/// <summary>
-		/// One int per configuration value, all starting at 0 except lanravan_reserve, which starts
-		/// at 0xFF. Before values are read or loaded, each field reads 0, not its entry in
-		/// defaultvalues. Names such as unknown_7 and trash1 are kept as they stand.
-		/// </summary>
-		private int flash_init_val = 0;
-		private int shift_advance = 0;
-		private int v_cutoff = 0;
-		private int brake_throttle_shift = 0;
-		private int brake_type = 0;
-		private int cutoff_type = 0;
-		private int soft_start = 0;
-		private int unknown_7 = 0;
-		private int reverse_throttle_shift = 0;
-		private int unknown_9 = 0;
-		private int unknown_10 = 0;
-		private int unknown_11 = 0;
-		private int unknown_12 = 0;
-		private int unknown_13 = 0;
-		private int motor_type = 0;
-		private int drag_brake = 0;
-		private int punch_control = 0;
-		private int fore_throttle_profile = 0;
-		private int rev_throttle_profile = 0;
-		private int radio_19 = 0;
-		private int radio_20 = 0;
-		private int radio_21 = 0;
-		private int radio_22 = 0;
-		private int center_pad = 0;
-		private int anti_drag_max = 0;
-		private int custom_v_cutoff = 0;
-		private int throttle_reduce_voltage = 0;
-		private int ten_v_boost = 0;
-		private int pulse_skip_voltage = 0;
-		private int pulse_skip_count = 0;
-		private int sensored_only = 0;
-		private int unknown_31 = 0;
-		private int boost = 0;
-		private int direction = 0;
-		private int turboboost = 0;
-		private int turbodelay = 0;
-		private int unknown_32 = 0;
-		private int unknown_33 = 0;
-		private int unknown_34 = 0;
-		private int unknown_35 = 0;
-		private int unknown_36 = 0;
-		private int turbo_ramp = 0;
-		private int turbo_decay = 0;
-		private int boost_engage_hi = 0;
-		private int boost_engage_lo = 0;
-		private int boost_range = 0;
-		private int unknown_37 = 0;
-		private int unknown_38 = 0;
-		private int unknown_39 = 0;
-		private int timing_mix = 0;
-		private int trash1 = 0;
-		private int trash2 = 0;
-
-		/// <summary>
-		/// Several values are split into separate _hi and _lo int fields: mid_count, min_count,
-		/// max_count, boost_engage, max_power_increment and log_samp_enable. Each half is stored as
-		/// its own int, so keep both halves in step when changing one value.
-		/// </summary>
-		private int mid_count_hi = 0;
-		private int mid_count_lo = 0;
-		private int shift_freq = 0;
-		private int min_count_hi = 0;
-		private int min_count_lo = 0;
-		private int max_count_hi = 0;
-		private int max_count_lo = 0;
-		private int one_cell_mode = 0;
-		private int timing_profile = 0;
-		/// <summary>
-		/// Two parallel sets of sensor, boost and turbo values with the suffixes _custom_1 and
-		/// _custom_2, nine members each. Writing one set leaves the other untouched.
-		/// </summary>
-		private int sensor_run_only_custom_1 = 0;
-		private int sensor_boost_timing_custom_1 = 0;
-		private int sensor_boost_engage_hi_custom_1 = 0;
-		private int sensor_boost_engage_lo_custom_1 = 0;
-		private int sensor_boost_range_custom_1 = 0;
-		private int turbo_boost_custom_1 = 0;
-		private int turbo_delay_custom_1 = 0;
-		private int turbo_boost_ramp_custom_1 = 0;
-		private int shift_advance_custom_1 = 0;
-		private int sensor_run_only_custom_2 = 0;
-		private int sensor_boost_timing_custom_2 = 0;
-		private int sensor_boost_engage_hi_custom_2 = 0;
-		private int sensor_boost_engage_lo_custom_2 = 0;
-		private int sensor_boost_range_custom_2 = 0;
-		private int turbo_boost_custom_2 = 0;
-		private int turbo_delay_custom_2 = 0;
-		private int turbo_boost_ramp_custom_2 = 0;
-		private int shift_advance_custom_2 = 0;
-		private int unknown_46 = 0;
-		private int unknown_47 = 0;
-		private int throttle_minimum = 0;
-		private int brake_minimum = 0;
-		private int stock_brakes_enabled = 0;
-		private int version_location = 0;
-		private int bec_voltage = 0;
-		private int active_brake = 0;
-		private int stock_brake_pulse = 0;
-
-		/// <summary>
-		/// Besides lanravan_reserve, these logging fields are the only value fields here with
-		/// nonzero starting values: log_samp_freq is 100 and log_samp_enable_hi is 0xD4.
-		/// </summary>
-		private int log_samp_freq = 100;
-		private int log_samp_enable_hi = 0xD4;
-		private int log_samp_enable_lo = 0x00;
-
-		private int unknown_48 = 0;
-		private int unknown_49 = 0;
-		private int unknown_50 = 0;
-		private int unknown_51 = 0;
-		private int unknown_52 = 0;
-		private int unknown_53 = 0;
-		private int unknown_54 = 0;
-		private int unknown_55 = 0;
-		private int fan_on_temp_flash = 0;
-		private int throttle_frequency = 0;
-		private int brake_frequency = 0;
-		private int start_frequency = 0;
-		private int reverse_delay = 0;
-		private int per_cell_voltage = 0;
-		private int cell_count = 0;
-		private int lanravan_reserve = 0xFF;
-		private int max_power_increment_hi_byte = 0;
-		private int max_power_increment_lo_byte = 0;
-
-		private int data_reset_by_brake = 0;
-		private int unknown_58 = 0;
-		private int unknown_59 = 0;
-		private int unknown_60 = 0;
-		private int unknown_61 = 0;
-		private int unknown_62 = 0;
-		private int unknown_63 = 0;
-
-		private int variable_brake = 0;
-		private int active_drag = 0;
-
-		/// <summary>
-		/// Public int array, null until assigned, so indexing it before then throws
-		/// NullReferenceException. Its int elements can hold values outside 0..255, unlike the byte
-		/// arrays beside it.
-		/// </summary>
-		public int[] formattedForTrackbarCurrentUserValues;
-
-		// Internal temporary version of the bytes collected that reflects the user's selections.  This is built as the user switches selections and is in the same order
-		// as the other bytes.
-		private byte[] userUnformattedCurrentValues;
-
-		// Internal temporary version of the bytes collected that reflects the user's selected throttle profile.
-		private byte[] userThrottleProfileValues;
-		// Voltage cutoff limits
-		private int VC_MINIMUM;
-		/// <summary>
-		/// Cutoff limits come as int slider bounds (VC_MINIMUM and related fields) and as double
-		/// volt bounds (VC_VOLT_ fields), with separate RX8, RX8G2 and RS-spec entries. None is set
-		/// here, so each reads 0 or 0.0 until assigned. A TrackBar whose Minimum and Maximum are
-		/// both 0 allows only the value 0.
-		/// </summary>
-		private int VC_MINIMUM_RX8;
-		private int VC_MINIMUM_RX8G2;
-		private int VC_MAXIMUM;
-		private double VC_VOLT_MAX;
-		private double VC_VOLT_MIN;
-		private double VC_VOLT_MIN_RX8G2;
-		private double VC_VOLT_MAX_RX8;
-		private double VC_VOLT_MAX_RSSPEC;
-		// ESC Fan On temperature
-		private int FAN_ON_TEMP;
-		/// <summary>
-		/// The fan temperature fields start at 0 until assigned.
-		/// </summary>
-		private int FAN_OFF;
-		// Arrays to store available settings from Firmware: Drag Brake, Brake Strength, Reverse Strength, Current Limit, Neutral Width, Push Control, Timing Advance
-		private int[] dbVals, bsVals, rsVals, clVals, nwVals, pcVals, taVals;
-		/// <summary>
 		/// Despite the lbl prefix these are int fields, not Label controls. They share the setting
 		/// abbreviations used by the Vals arrays and the DEFAULT fields, such as DB, NW, RS and BS.
 		/// </summary>
 		private int lblDB, lblNW, lblRS, lblBS, lblVC, lblTP, lblMT;
-		/// <summary>
-		/// Bounds and defaults for BEC voltage, boost and the brake and throttle minimums, all ints
-		/// starting at 0.
-		/// </summary>
-		private int BEC_VOLTAGE_MIN, BEC_VOLTAGE_MAX, BEC_VOLTAGE_MIN_RX8G2, BEC_VOLTAGE_MAX_RX8G2, MAX_BOOST_TESTING, MAX_BOOST, MIN_BOOST, TASENSORLESS, BRMINDEFAULT, THMINDEFAULT;
-		private int PCDEFAULT;                      // PC (Push Control)
-        private int lblPC, lblCL, lblDIR, lblTM, lblTPRO, lblONES, CLDEFAULT, lblSO, lblBST, lblRPM_START, lblRPM_END, lblRPM_RANGE, TBDEFAULT, lblTB;
-        private int TDDEFAULT, TMDEFAULT, BFDEFAULT, TFDEFAULT;
+        private int lblPC, lblCL, lblDIR, lblTM, lblTPRO, lblONES, lblSO, lblBST, lblRPM_START, lblRPM_END, lblRPM_RANGE, lblTB;
         /// <summary>
         /// Declared decimal, the type of NumericUpDown.Value, so they can be moved to and from such
         /// a control without a cast.
@@ -868,153 +554,18 @@ namespace SelnoMex
         /// lblTB2, lblTD2, lblTR2 and lblTA2) parallel the unsuffixed fields one for one. That
         /// makes nine per set, the same count as each _custom_ group above.
         /// </summary>
-        private int BECDEFAULT, lblTA, ACTIVEBRAKEDEFAULT, STOCKBRAKEDEFAULT, ACTIVEBRAKEDURATION, lblSO2, lblBST2, lblRPM_START2, lblRPM_END2, lblRPM_RANGE2, lblTB2;
+        private int lblTA, lblSO2, lblBST2, lblRPM_START2, lblRPM_END2, lblRPM_RANGE2, lblTB2;
 		private decimal lblTD2, lblTR2;
-		private int lblTA2, lblTH_M, lblBR_M, lblSBR, lblBEC, lblAB, lblBF, lblTF, lblFAN, lblRD, lblCN, lblMPI, lblVBFS, lblVBFC, lblVBF_EN, lblVBF_SIGN, lblADB;
-		/// <summary>
-		/// Only MIN_TIMING_MIX is given an explicit 0. The turbo bounds and MAX_TIMING_MIX start at
-		/// their default of 0, so each range collapses to 0..0 until assigned.
-		/// </summary>
-		private int MIN_TIMING_MIX = 0;	// For 'Timing Mix'
-		private int MAX_TIMING_MIX;		// For 'Timing Mix'
-		private int MIN_TURBO_BOOST;					// For 'Turbo Boost'
-		private int MAX_TURBO_BOOST;					// For 'Turbo Boost'
-		private int MIN_TURBO_DEL;						// For 'Turbo Delay'
-		private int MAX_TURBO_DEL;						// For 'Turbo Delay'
-		private int MAX_TURBO_RAMP;
-		private int MIN_TURBO_RAMP;						// For 'Turbo Ramp'
-		private int MAX_TURBO_DECAY;
-		private int MIN_TURBO_DECAY;					// For 'Turbo Decay'
-		/// <summary>
-		/// Default high and low halves for the minimum and maximum counts, kept as four separate
-		/// ints.
-		/// </summary>
-		private int MIN_COUNT_HI_DEF, MIN_COUNT_LO_DEF, MAX_COUNT_HI_DEF, MAX_COUNT_LO_DEF;
-        private int activeBrakeSliderValGeneratedInFormatValuesTakenFromESC;
-		private int RD_MIN;
-		private int RD_MAX;
-		/// <summary>
-		/// NumericUpDown throws ArgumentOutOfRangeException if Value is set outside
-		/// Minimum..Maximum. Clamp a value against bounds like RD_MIN and RD_MAX before assigning
-		/// it to such a control, or the assignment fails at run time.
-		/// </summary>
-		private int RD_DEF; // Reverse Delay
-		// Voltage per cell limits
-		private int VPC_DEFAULT_RSX;
-		/// <summary>
-		/// Voltage-per-cell limits are kept per variant: RSX, RX8G2 and RSG2 each have a default,
-		/// minimum and maximum, plus double counter bounds. All read 0 until assigned.
-		/// </summary>
-		private int VPC_MIN_RSX;
-		private int VPC_MAX_RSX;
-		private int VPC_DEFAULT_RX8G2;
-		private int VPC_MIN_RX8G2;
-		private int VPC_MAX_RX8G2;
-		private int VPC_DEFAULT_RSG2;
-		private int VPC_MIN_RSG2;
-		private int VPC_MAX_RSG2;
-		private double VPC_COUNTER_MAX;
-		private double VPC_COUNTER_MIN;
-		private double VPC_COUNTER_MIN_RX8G2;
-		private double VPC_COUNTER_MAX_RX8G2;
-		private double VPC_COUNTER_MIN_RSX;
-		private double VPC_COUNTER_MAX_RSX;
-		private double VPC_COUNTER_DEFAULT;
-		private int CELL_COUNT_DEFAULT;
-		// Default values
-		private int DBDEFAULT;
-		/// <summary>
-		/// Default slider values per setting, all 0 until assigned. Each default must fall inside
-		/// its slider's Minimum..Maximum, or setting TrackBar.Value to it throws
-		/// ArgumentOutOfRangeException.
-		/// </summary>
-		private int TADEFAULT;
-		private int NWDEFAULT;
-		private int RSDEFAULT;
-		private int BSDEFAULT;
-		private int VCDEFAULT;
-		private int TPDEFAULT;
-		private int MTDEFAULT;
-		private int BSTDEFAULT;
-		private int RDDEFAULT;
-		/// <summary>
-		/// Max power increment defaults come as a plain value, an RX8 value and separate high and
-		/// low halves.
-		/// </summary>
-		private int MPIDEFAULT_RX8, MPIDEFAULT;
-		private int MPI_HI_DEFAULT;
-		private int MPI_LO_DEFAULT;
-		/// <summary>
-		/// Start and end RPM defaults are declared for the normal case, for 1S, and for the engage
-		/// case, which also has a range default.
-		/// </summary>
-		private int STARTRPMDEFAULT, ENDRPMDEFAULT, STARTRPMDEFAULT1S, ENDRPMDEFAULT1S, STARTRPMDEFAULT_ENGAGE, ENDRPMDEFAULT_ENGAGE, RANGERPMDEFAULT_ENGAGE, STARTRPMDEFAULT1S_ENGAGE, ENDRPMDEFAULT1S_ENGAGE;
-		private int THROTTLE_FREQ_DEF;
-		private int BRAKE_FREQ_DEF;
-		private int START_FREQ_DEF;
-		private int START_FREQ_DEF_RX8;
-		/// <summary>
-		/// Throttle, brake, start and variable brake frequency defaults, with a separate start
-		/// default for RX8.
-		/// </summary>
-		private int VAR_BRAKE_FREQ_DEF;
+		private int lblTA2, lblTH_M, lblBR_M, lblSBR, lblBEC, lblAB, lblBF, lblTF, lblFAN, lblRD, lblCN, lblMPI, lblADB;
 
 		// Variables for IDs for Firmware versions
-		private int[] firmwareVersiondefaultkeys;
-		/// <summary>
-		/// Firmware version bookkeeping. The arrays and strings are null until assigned, and
-		/// newerrecordquantity alone is given an explicit 0.
-		/// </summary>
-		private int[] newerVersions;
-		private bool newerVersionExists;
 		private string deviceChecker;
 		private string _deviceVersion;
 		private string strdeviceVersion;
 		private string strdeviceType;
 		private int defaultkey;
-		private int recordnumber;
-		private int newerrecordquantity = 0;    // Default value
-		private string[] firmwareVersions;
-		private string[] releaseVersions;
-		private int bam_val;
-		// Variables for excess pane on Setup Tab
-		private int expandVal;
-		// Variables for excess pane on Timing Tab
-		private int expandTurboVal;
-		/// <summary>
-		/// Profile selections start at 0.
-		/// </summary>
-		private int selectedThrottleProfile = 0;      // Variables for Throttle Profiles and active throttle profile
-		private int selectedBrakeProfile = 0;         // Variables for Brake Profiles and active brake profile
-		/// <summary>
-		/// State flags. justconnected, warnBeforeUpdating and showSensoredDialog start true; every
-		/// other flag here starts false.
-		/// </summary>
-		private bool databound = false;
-		private bool escDisconnected = false;
-		private bool formIsExpanded = false;
-		private bool formIsExpandedTurbo = false;
-		private bool showSensoredDialog = true;
-		/// <summary>
-		/// The suppress flags are plain bools with no locking or volatile marking, so they only
-		/// give a reliable result when set and read on the same thread.
-		/// </summary>
-		private bool suppressCheckboxEvent = false; // used to avoid endless loop
-		private bool suppressFanRadioEvent = false; // used to avoid endless loop
 
-		private bool suppressLipoCheckboxEvent = false; // used to avoid endless loop
-		private bool skipUpdatingUserProfiles = false;
-		private bool justconnected = true;
-		private bool warnBeforeUpdating = true;
 		private CustomUIControls.TaskbarNotifier taskbarNotifier;
-
-		/// <summary>
-		/// A non-generic ArrayList stores items as object. Each read needs a cast, and an item of
-		/// the wrong type fails only at that cast, with InvalidCastException.
-		/// </summary>
-		private System.Collections.ArrayList _currentComponents;
-
-		private SettingComponent guiComp;
 
         // Message Box for Popups
         private CustomMessageBox.MyMessageBox msgBox;
@@ -1066,13 +617,6 @@ namespace SelnoMex
 		private Thread trd6;
 		private Thread trd7;
 		private Thread trd8;
-		// Variables
-		private bool checkConnection = false;
-		/// <summary>
-		/// checkConnection starts false and pingCounter starts at 0. pingCounter is an int, so in
-		/// an unchecked context it wraps to a negative value after Int32.MaxValue increments.
-		/// </summary>
-		private int pingCounter = 0;
 
 		/// <summary>
 		/// Imports the Windows multimedia MCI string interface from winmm.dll, bound to the ANSI

@@ -16,7 +16,6 @@ using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Threading;
 
-using LanravanPic;
 
 namespace SelnoMex.Servo
 {
