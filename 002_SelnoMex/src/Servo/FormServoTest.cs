@@ -1025,6 +1025,9 @@ namespace SelnoMex.Servo
 
             string keyName = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall";
             Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyName);          
+            // A registry without this key (Mono's) lists no programs.
+            if (key == null)
+                return installLocation;
 
             try
             {
