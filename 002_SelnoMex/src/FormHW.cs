@@ -2617,6 +2617,7 @@ namespace SelnoMex
             this.buttonQuit.Size = new System.Drawing.Size(75, 25);
             this.buttonQuit.TabIndex = 3;
             this.buttonQuit.Text = "Exit";
+            this.buttonQuit.BackColor = System.Drawing.SystemColors.Control;
             this.buttonQuit.UseVisualStyleBackColor = true;
             this.buttonQuit.Click += new System.EventHandler(this.buttonQuit_Click);
             // 
@@ -2642,6 +2643,7 @@ namespace SelnoMex
             this.buttonHelp.Size = new System.Drawing.Size(75, 25);
             this.buttonHelp.TabIndex = 2;
             this.buttonHelp.Text = "Help";
+            this.buttonHelp.BackColor = System.Drawing.SystemColors.Control;
             this.buttonHelp.UseVisualStyleBackColor = true;
             this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
             // 
@@ -2665,6 +2667,7 @@ namespace SelnoMex
             this.buttonLookForUpdates.Size = new System.Drawing.Size(75, 25);
             this.buttonLookForUpdates.TabIndex = 1;
             this.buttonLookForUpdates.Text = "Data Logs";
+            this.buttonLookForUpdates.BackColor = System.Drawing.SystemColors.Control;
             this.buttonLookForUpdates.UseVisualStyleBackColor = true;
             this.buttonLookForUpdates.Visible = false;
             this.buttonLookForUpdates.Click += new System.EventHandler(this.buttonShowDataLogs_Click);
@@ -2677,6 +2680,7 @@ namespace SelnoMex
             this.buttonStartServoApp.Size = new System.Drawing.Size(75, 25);
             this.buttonStartServoApp.TabIndex = 4;
             this.buttonStartServoApp.Text = "Servo";
+            this.buttonStartServoApp.BackColor = System.Drawing.SystemColors.Control;
             this.buttonStartServoApp.UseVisualStyleBackColor = true;
             this.buttonStartServoApp.Click += new System.EventHandler(this.buttonStartServoPortal_Click);
             // 
