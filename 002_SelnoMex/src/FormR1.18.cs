@@ -1,10 +1,11 @@
 /*
  * Moves the settings image between the controller, the form's fields and the sliders.
  * ConvertValuesTakenFromESC turns the bytes read from the controller (or the defaults, or a loaded
- * profile) into the lbl* fields and formattedForTrackbarCurrentUserValues: it converts the older
+ * profile) into the lbl* fields and formattedForTrackbarCurrentUserValues: it runs the BEC and fan
+ * converters first (they set radio buttons whose handlers refresh every slider), converts the older
  * groups itself (drag brake, timing advance, brake and reverse strength, voltage cutoff, motor
  * type, current limit, direction), each the reverse of its ConvertValuesToGiveToESC_* method, and
- * then runs the 28 ConvertValuesTakenFromESC_* converters. UpdateTrackbarsToShowNewValues puts
+ * then runs the other ConvertValuesTakenFromESC_* converters. UpdateTrackbarsToShowNewValues puts
  * those values on the sliders (false) or takes the sliders as they stand (true), and lets each
  * slider's Scroll handler rewrite its lbl field, LED and dashboard text. SendFormattedSettingsToESC
  * writes the image back in 8-byte blocks, the mirror of GetCurrentSettings, and
@@ -39,15 +40,20 @@ namespace SelnoMex
 
 		#region Values taken from the ESC
 		/// <summary>
-		/// Converts a settings image into the form's fields. The older groups are converted here,
-		/// each the reverse of its ConvertValuesToGiveToESC_* method, then every
-		/// ConvertValuesTakenFromESC_* group runs in file order, Cleanup last. A group that fails
+		/// Converts a settings image into the form's fields. BEC and fan go first, the older groups
+		/// are converted here, each the reverse of its ConvertValuesToGiveToESC_* method, then the
+		/// other ConvertValuesTakenFromESC_* groups run in file order, Cleanup last. A group that fails
 		/// throws, and the caller's catch reports it.
 		/// </summary>
 		private void ConvertValuesTakenFromESC(byte[] vals)
 		{
 			byte[] b = vals;
 			int ver = Convert.ToInt16(strdeviceVersion);
+
+			// These two set radio buttons whose handlers take every slider as it stands into the
+			// lbl fields, so they run before the groups that set those fields.
+			ConvertValuesTakenFromESC_BEC_Voltage(b);
+			ConvertValuesTakenFromESC_Fan_Turnon(b);
 
 			// Drag brake was sent as lblDB * 2.55, brake and reverse strength as * 1.28.
 			formattedForTrackbarCurrentUserValues[drag_brake] = ClampValue(Convert.ToInt32(b[drag_brake] / 2.55), DBMIN, DBMAX);
@@ -110,10 +116,8 @@ namespace SelnoMex
 			ConvertValuesTakenFromESC_Throttle_Minimum(b);
 			ConvertValuesTakenFromESC_Brake_Minimum(b);
 			ConvertValuesTakenFromESC_Stock_Brakes_Enabled(b);
-			ConvertValuesTakenFromESC_BEC_Voltage(b);
 			ConvertValuesTakenFromESC_Active_Brake(b);
 			ConvertValuesTakenFromESC_Brake_Duration(b);
-			ConvertValuesTakenFromESC_Fan_Turnon(b);
 			ConvertValuesTakenFromESC_Logging(b);
 			ConvertValuesTakenFromESC_Throttle_Frequency(b);
 			ConvertValuesTakenFromESC_Brake_Frequency(b);

@@ -3296,6 +3296,7 @@ namespace SelnoMex
             this.labelTPdisabled.Location = new System.Drawing.Point(150, 130);
             this.labelTPdisabled.Name = "labelTPdisabled";
             this.labelTPdisabled.Text = "Throttle profile curves are not available for this firmware";
+            this.labelTPdisabled.Visible = false;
             // 
             // upbutton4
             // 
@@ -3304,6 +3305,7 @@ namespace SelnoMex
             this.upbutton4.Size = new System.Drawing.Size(32, 32);
             this.upbutton4.Text = "^";
             this.upbutton4.UseVisualStyleBackColor = true;
+            this.upbutton4.Visible = false;
             this.upbutton4.Click += new System.EventHandler(this.upbuttonThrottleProfile_Click);
             // 
             // labelThrottleProfileLED
@@ -3315,6 +3317,7 @@ namespace SelnoMex
             this.labelThrottleProfileLED.Size = new System.Drawing.Size(32, 20);
             this.labelThrottleProfileLED.Text = "TP";
             this.labelThrottleProfileLED.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelThrottleProfileLED.Visible = false;
             // 
             // trackBarThrottleProfile
             // 
@@ -3325,6 +3328,7 @@ namespace SelnoMex
             this.trackBarThrottleProfile.Name = "trackBarThrottleProfile";
             this.trackBarThrottleProfile.Orientation = System.Windows.Forms.Orientation.Vertical;
             this.trackBarThrottleProfile.Size = new System.Drawing.Size(45, 105);
+            this.trackBarThrottleProfile.Visible = false;
             this.trackBarThrottleProfile.Scroll += new System.EventHandler(this.trackBarThrottleProfile_Scroll);
             // 
             // labelThrottleProfile
@@ -3334,6 +3338,7 @@ namespace SelnoMex
             this.labelThrottleProfile.Location = new System.Drawing.Point(10, 178);
             this.labelThrottleProfile.Name = "labelThrottleProfile";
             this.labelThrottleProfile.Text = "Throttle\r\nProfile";
+            this.labelThrottleProfile.Visible = false;
             // 
             // downbutton4
             // 
@@ -3342,6 +3347,7 @@ namespace SelnoMex
             this.downbutton4.Size = new System.Drawing.Size(32, 32);
             this.downbutton4.Text = "v";
             this.downbutton4.UseVisualStyleBackColor = true;
+            this.downbutton4.Visible = false;
             this.downbutton4.Click += new System.EventHandler(this.downbuttonThrottleProfile_Click);
             // 
             // button1

@@ -1,0 +1,176 @@
+/*
+ * The settings window's jobs (FormR1, issue 7) on the stand-in M2TM254 controller (stubs/USBExpress,
+ * example.state), opened as FormHW opens it and driven through its own handlers. The throttle
+ * minimum is the field followed: settings byte 7, three raw steps a slider step (example.state: 9,
+ * slider 3; the Defaults row of firmware 254 in lanravan3.sql: 0).
+ */
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using SelnoMex;
+using Xunit;
+
+public class FormR1Tests : IDisposable
+{
+	readonly string state = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".state");
+	readonly Ui ui = new Ui();
+	readonly CommDevice device;
+	readonly FormR1 form;
+
+	public FormR1Tests()
+	{
+		File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/USBExpress/example.state"), state);
+		Environment.SetEnvironmentVariable("USBEXPRESS_STATE", state);
+		device = CommDevice.GetDevices().Single();
+		StateManager sm = new StateManager(device);
+		sm.AddFormReference(new FormHW());
+		form = new FormR1(sm);
+		form.Show();
+	}
+
+	public void Dispose()
+	{
+		BackgroundWorker pinger = Ui.Field<BackgroundWorker>(form, "backgroundWorkerPinger");
+		form.Close();
+		// The pinger ends once the closed form drops its device; its completion box is answered here.
+		Ui.WaitFor(() => !pinger.IsBusy, 10);
+		form.Dispose();
+		ui.Dispose();
+		Environment.SetEnvironmentVariable("USBEXPRESS_STATE", null);
+		File.Delete(state);
+	}
+
+	T Get<T>(string name) { return Ui.Field<T>(form, name); }
+	void Click(string handler) { Ui.Call(form, handler, null, EventArgs.Empty); }
+	int ThrottleMinimum { get { return Get<TrackBar>("trackBarThrottleMinimum").Value; } }
+
+	byte[] Settings() { return Enumerable.Range(0, 8).SelectMany(i => device.GetProgramValues(i)).ToArray(); }
+
+	[Fact]
+	public void OpeningShowsTheControllersSettings()
+	{
+		Assert.False(ui.Saw("ENABLED: Adjustments"));
+		Assert.Equal("RX8 Gen 2", form.Text);
+		Assert.Equal(3, ThrottleMinimum);
+		Assert.Equal("3", Get<Label>("labelThrottleMinimumLED").Text);
+		Assert.Equal("Throttle Minimum: 3", Get<Label>("labelDashThrottleMinimum").Text);
+	}
+
+	[Fact]
+	public void AppliedSliderIsWrittenAndReadBack()
+	{
+		byte[] before = Settings();
+		Click("upbuttonThrottleMinimum_Click");
+		Click("buttonUpdateUserSettings_Click");
+		Assert.True(ui.Saw("Settings Saved!"));
+		byte[] after = Settings();
+		Assert.Equal(12, after[7]);
+		// Fields whose conversion is exact come back as they were: brake strength and type, active
+		// brake, brake minimum, reverse strength, direction, motor type, throttle profile, neutral
+		// width, push control, one-cell mode, timing profile.
+		foreach (int i in new[] { 3, 4, 5, 6, 8, 11, 14, 17, 23, 24, 26, 27 })
+			Assert.True(before[i] == after[i], "settings byte " + i);
+		// The throttle page's chosen curve is the one the controller now holds.
+		SettingComponent page = Get<SettingComponent>("guiComp");
+		byte[] curve = Enumerable.Range(0, 8).SelectMany(i => device.GetThrottleValues(i)).ToArray();
+		Assert.Equal(page.ThrottleData().Skip((page.GetCurrentTP() - 1) * 64).Take(64), curve);
+
+		Click("downbuttonThrottleMinimum_Click");
+		Click("buttonGetCurrentValues_Click");
+		Assert.Equal(4, ThrottleMinimum);
+	}
+
+	[Fact]
+	public void DefaultsShowTheDatabaseRow()
+	{
+		Click("buttonDisplayDefaults_Click");
+		Assert.Equal(0, ThrottleMinimum);
+		Assert.Equal("Drag Brake: Off", Get<Label>("labelDashDragBrake").Text);
+		Assert.False(ui.Saw("Unable"));
+	}
+
+	// Answers the program's file dialog (Mono draws it as a managed modal form) as the user does:
+	// types the path into its file name box and presses Save or Open. Ui's answering is paused
+	// meanwhile, as it would close the dialog with OK and no file chosen.
+	void WithFileDialog(string path, string handler)
+	{
+		System.Threading.Timer answering = Ui.Field<System.Threading.Timer>(ui, "timer");
+		answering.Change(Timeout.Infinite, Timeout.Infinite);
+		bool typed = false;
+		using (new System.Threading.Timer(_ =>
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+			{
+				Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
+				if (typed || !f.Modal || !f.IsHandleCreated || ok == null) continue;
+				typed = true;
+				f.BeginInvoke((MethodInvoker)delegate
+				{
+					f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+					ok.PerformClick();
+				});
+			}
+		}, null, 100, 100))
+			Click(handler);
+		answering.Change(100, 100);
+		Assert.True(typed);
+	}
+
+	[Fact]
+	public void SavedProfileIsLoadedBack()
+	{
+		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".rx2");
+		try
+		{
+			Get<TextBox>("textBoxSetupDriver").Text = "Sam";
+			Click("upbuttonThrottleMinimum_Click");
+			WithFileDialog(file, "buttonSaveProfile_Click");
+			Assert.True(File.Exists(file));
+
+			Click("buttonDisplayDefaults_Click");
+			Get<TextBox>("textBoxSetupDriver").Text = "";
+			WithFileDialog(file, "buttonLoadUserProfile_Click");
+			Assert.Equal(4, ThrottleMinimum);
+			Assert.Equal("Sam", Get<TextBox>("textBoxSetupDriver").Text);
+			Assert.DoesNotContain(ui.Seen, s => s.Contains("Unable") || s.Contains("Error"));
+		}
+		finally { File.Delete(file); }
+	}
+
+	[Fact]
+	public void FirmwareUpdateWritesTheDefaults()
+	{
+		// The user picks V254, the controller's own version, in listBox1. Mono's list shows the
+		// data source itself rather than its Firmware rows, so the choice is made on the rows'
+		// position, which .NET's list sets and the update's text boxes follow.
+		ListBox versions = Get<ListBox>("listBox1");
+		versions.BindingContext[versions.DataSource, "Firmware"].Position = 1;
+		Ui.Call(form, "listBox1_SelectedIndexChanged", versions, EventArgs.Empty);
+		Assert.Equal("1", Get<TextBox>("textBoxDefaultKey").Text);
+		Assert.StartsWith(":0800000041484F565D646B722C", Get<TextBox>("textBoxData1").Text);
+		Click("buttonDoUpdate_Click");
+		Assert.True(ui.Saw("Software Update Complete!"));
+		Assert.True(ui.Saw("Settings Saved, OK To Disconnect"));
+		Assert.Equal(0, Settings()[7]);
+		Assert.Equal(0, ThrottleMinimum);
+	}
+
+	[Fact]
+	public void RpmCalculatorListsStartRpmsAndRefusesBelow800()
+	{
+		TextBox end = Get<TextBox>("textBoxEndRPM");
+		ListBox starts = Get<ListBox>("listBoxStartRPM");
+		end.Text = "5000";
+		Click("buttonCalcRPM_Click");
+		Assert.Equal(new[] { "4898", "4800", "4615", "4284", "3748", "2997", "2139", "1361", "787" }, starts.Items.Cast<string>());
+		Assert.True(ui.Saw("Now choose a Start RPM"));
+
+		end.Text = "799";
+		Click("buttonCalcRPM_Click");
+		Assert.True(ui.Saw("Invalid value for End RPM"));
+		Assert.Equal("4898", starts.Items[0]);
+	}
+}
