@@ -85,35 +85,12 @@ public class FormGraphTests : IDisposable
 		return Display.DataSources.Where(s => s.Active).Select(s => s.Samples.Select(p => p.y).ToArray()).ToArray();
 	}
 
-	// Answers the file dialog that the action opens as a user does: types the path as the file
-	// name and presses Save or Open. Ui is stopped first: under Mono a file dialog answered by
-	// setting its DialogResult returns Cancel. Other boxes get OK.
+	// Presses the action's button and chooses the file in the dialog it opens.
 	void ChooseFile(string path, string handler)
 	{
-		ui.Dispose();
-		Timer timer = new Timer();
-		timer.Interval = 50;
-		timer.Tick += delegate
-		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
-			{
-				ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-				if (name == null)
-				{
-					f.DialogResult = DialogResult.OK;
-					continue;
-				}
-				name.Text = path;
-				f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-			}
-		};
-		timer.Start();
+		ui.FileName = path;
 		try { Click(handler); }
-		finally
-		{
-			timer.Dispose();
-			ui = new Ui();
-		}
+		finally { ui.FileName = null; }
 	}
 
 	[Fact]

@@ -92,31 +92,12 @@ public class FormR1Tests : IDisposable
 		Assert.False(ui.Saw("Unable"));
 	}
 
-	// Answers the program's file dialog (Mono draws it as a managed modal form) as the user does:
-	// types the path into its file name box and presses Save or Open. Ui's answering is paused
-	// meanwhile, as it would close the dialog with OK and no file chosen.
+	// Presses the action's button and chooses the file in the dialog it opens.
 	void WithFileDialog(string path, string handler)
 	{
-		System.Threading.Timer answering = Ui.Field<System.Threading.Timer>(ui, "timer");
-		answering.Change(Timeout.Infinite, Timeout.Infinite);
-		bool typed = false;
-		using (new System.Threading.Timer(_ =>
-		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-			{
-				Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Save" || b.Text == "Open");
-				if (typed || !f.Modal || !f.IsHandleCreated || ok == null) continue;
-				typed = true;
-				f.BeginInvoke((MethodInvoker)delegate
-				{
-					f.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-					ok.PerformClick();
-				});
-			}
-		}, null, 100, 100))
-			Click(handler);
-		answering.Change(100, 100);
-		Assert.True(typed);
+		ui.FileName = path;
+		try { Click(handler); }
+		finally { ui.FileName = null; }
 	}
 
 	[Fact]

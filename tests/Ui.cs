@@ -11,6 +11,9 @@ sealed class Ui : IDisposable
     public readonly List<string> Seen = new List<string>();
     // The answer given to the boxes that open from now on.
     public DialogResult Answer = DialogResult.OK;
+    // When set, a file dialog that opens gets this path typed as its file name and confirmed, as
+    // a user does (under Mono a file dialog closed by its DialogResult returns Cancel).
+    public string FileName;
     readonly HashSet<Form> answered = new HashSet<Form>();
     readonly System.Threading.Timer timer;
 
@@ -35,7 +38,17 @@ sealed class Ui : IDisposable
             box.BeginInvoke((MethodInvoker)delegate
             {
                 lock (Seen) Seen.Add(Texts(box));
-                box.DialogResult = Answer;
+                Button confirm = null;
+                foreach (Control c in box.Controls)
+                    if (c is Button && (c.Text == "Save" || c.Text == "Open")) confirm = (Button)c;
+                if (FileName == null || confirm == null)
+                {
+                    box.DialogResult = Answer;
+                    return;
+                }
+                foreach (Control c in box.Controls)
+                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = FileName;
+                confirm.PerformClick();
             });
         }
     }
