@@ -338,7 +338,7 @@ namespace SelnoMex
 		#region Writing to the ESC
 		/// <summary>
 		/// Number of 8-byte settings blocks the device holds: 6, 7 for the listed types from 232,
-		/// 8 from 254 (the same counts GetCurrentSettings reads).
+		/// 8 from 254; GetCurrentSettings reads and SendFormattedSettingsToESC writes that many.
 		/// </summary>
 		private int NumberOfSettingsBlocks()
 		{

@@ -371,42 +371,7 @@ namespace SelnoMex
 			// The block count is 6 by default, 7 for the listed types from version 232, and 8 from
 			// version 254 with B1TM and B2TM added. For example, an M3TM at version 254 reads 8
 			// blocks, which is 64 bytes.
-			int tries = 6;
-
-            int version = System.Convert.ToInt16(strdeviceVersion);
-            if (version >= 232)
-            {
-                if (strdeviceType.Equals("R2TM")
-                 || strdeviceType.Equals("RPTM")
-                 || strdeviceType.Equals("M2TM")
-                 || strdeviceType.Equals("8XTM")
-                 || strdeviceType.Equals("8YTM")
-                 || strdeviceType.Equals("M3TM")
-                 || strdeviceType.Equals("M4TM")
-                 || strdeviceType.Equals("QSTM")
-                 || strdeviceType.Equals("SPTM"))
-                {
-                    tries = 7;
-                }
-            }
-
-            if (version >= 254)
-            {
-                if (strdeviceType.Equals("R2TM")
-                 || strdeviceType.Equals("RPTM")
-                 || strdeviceType.Equals("M2TM")
-                 || strdeviceType.Equals("8XTM")
-                 || strdeviceType.Equals("8YTM")
-                 || strdeviceType.Equals("M3TM")
-                 || strdeviceType.Equals("M4TM")
-                 || strdeviceType.Equals("QSTM")
-                 || strdeviceType.Equals("B2TM")
-                 || strdeviceType.Equals("B1TM")
-                 || strdeviceType.Equals("SPTM"))
-                {
-                    tries = 8;
-                }
-            }
+			int tries = NumberOfSettingsBlocks();
 			int locationvalue = 0;
 			byte[] tempvalue = new byte[8];
 			byte[] myvalueRow = new byte[100];
