@@ -2915,11 +2915,10 @@ namespace SelnoMex
             this.tabPageDash.Controls.Add(this.labelDashTurbo);
             this.tabPageDash.Controls.Add(this.labelDashTurboDelay);
             this.tabPageDash.Controls.Add(this.labelDashTurboRamp);
-            this.tabPageDash.Controls.Add(this.labelDashStartRPM);
-            this.tabPageDash.Controls.Add(this.labelDashEndRPM);
             this.tabPageDash.Controls.Add(this.labelDashSpecMode);
             this.tabPageDash.Controls.Add(this.labelDashRsSpecLocked);
             this.tabPageDash.Controls.Add(this.panelMotion);
+            this.tabPageDash.AutoScroll = true;
             this.tabPageDash.Location = new System.Drawing.Point(4, 22);
             this.tabPageDash.Name = "tabPageDash";
             this.tabPageDash.Size = new System.Drawing.Size(472, 314);
@@ -3090,205 +3089,207 @@ namespace SelnoMex
             // labelDashVoltageCutoff
             // 
             this.labelDashVoltageCutoff.AutoSize = true;
-            this.labelDashVoltageCutoff.Location = new System.Drawing.Point(6, 6);
+            this.labelDashVoltageCutoff.Location = new System.Drawing.Point(6, 172);
             this.labelDashVoltageCutoff.Name = "labelDashVoltageCutoff";
             this.labelDashVoltageCutoff.Text = "Voltage Cutoff";
             // 
             // labelDashVoltageCutoffRX8
             // 
             this.labelDashVoltageCutoffRX8.AutoSize = true;
-            this.labelDashVoltageCutoffRX8.Location = new System.Drawing.Point(6, 27);
+            this.labelDashVoltageCutoffRX8.Location = new System.Drawing.Point(6, 192);
             this.labelDashVoltageCutoffRX8.Name = "labelDashVoltageCutoffRX8";
             this.labelDashVoltageCutoffRX8.Text = "Voltage Cutoff";
             // 
             // labelDashCellCount
             // 
             this.labelDashCellCount.AutoSize = true;
-            this.labelDashCellCount.Location = new System.Drawing.Point(6, 48);
+            this.labelDashCellCount.Location = new System.Drawing.Point(6, 212);
             this.labelDashCellCount.Name = "labelDashCellCount";
             this.labelDashCellCount.Text = "Cell Count";
             // 
             // labelDashCellCountRX8G2
             // 
             this.labelDashCellCountRX8G2.AutoSize = true;
-            this.labelDashCellCountRX8G2.Location = new System.Drawing.Point(6, 69);
+            this.labelDashCellCountRX8G2.Location = new System.Drawing.Point(6, 232);
             this.labelDashCellCountRX8G2.Name = "labelDashCellCountRX8G2";
             this.labelDashCellCountRX8G2.Text = "Cell Count";
             // 
             // labelDashMotorType
             // 
             this.labelDashMotorType.AutoSize = true;
-            this.labelDashMotorType.Location = new System.Drawing.Point(6, 90);
+            this.labelDashMotorType.Location = new System.Drawing.Point(6, 252);
             this.labelDashMotorType.Name = "labelDashMotorType";
             this.labelDashMotorType.Text = "Motor Type";
             // 
             // labelDashMotorDirection
             // 
             this.labelDashMotorDirection.AutoSize = true;
-            this.labelDashMotorDirection.Location = new System.Drawing.Point(6, 111);
+            this.labelDashMotorDirection.Location = new System.Drawing.Point(6, 272);
             this.labelDashMotorDirection.Name = "labelDashMotorDirection";
             this.labelDashMotorDirection.Text = "Motor Direction";
             // 
             // labelDashSensoredOnly
             // 
             this.labelDashSensoredOnly.AutoSize = true;
-            this.labelDashSensoredOnly.Location = new System.Drawing.Point(6, 132);
+            this.labelDashSensoredOnly.Location = new System.Drawing.Point(6, 292);
             this.labelDashSensoredOnly.Name = "labelDashSensoredOnly";
             this.labelDashSensoredOnly.Text = "Sensored Only";
             // 
             // labelDashDragBrake
             // 
             this.labelDashDragBrake.AutoSize = true;
-            this.labelDashDragBrake.Location = new System.Drawing.Point(6, 153);
+            this.labelDashDragBrake.Location = new System.Drawing.Point(6, 312);
             this.labelDashDragBrake.Name = "labelDashDragBrake";
             this.labelDashDragBrake.Text = "Drag Brake";
             // 
             // labelDashBrakeStrength
             // 
             this.labelDashBrakeStrength.AutoSize = true;
-            this.labelDashBrakeStrength.Location = new System.Drawing.Point(6, 174);
+            this.labelDashBrakeStrength.Location = new System.Drawing.Point(6, 332);
             this.labelDashBrakeStrength.Name = "labelDashBrakeStrength";
             this.labelDashBrakeStrength.Text = "Brake Strength";
             // 
             // labelDashBrakeMinimum
             // 
             this.labelDashBrakeMinimum.AutoSize = true;
-            this.labelDashBrakeMinimum.Location = new System.Drawing.Point(6, 195);
+            this.labelDashBrakeMinimum.Location = new System.Drawing.Point(6, 352);
             this.labelDashBrakeMinimum.Name = "labelDashBrakeMinimum";
             this.labelDashBrakeMinimum.Text = "Brake Minimum";
             // 
             // labelDashActiveBrake
             // 
             this.labelDashActiveBrake.AutoSize = true;
-            this.labelDashActiveBrake.Location = new System.Drawing.Point(6, 216);
+            this.labelDashActiveBrake.Location = new System.Drawing.Point(6, 372);
             this.labelDashActiveBrake.Name = "labelDashActiveBrake";
             this.labelDashActiveBrake.Text = "Active Brake";
             // 
             // labelDashPushControl
             // 
             this.labelDashPushControl.AutoSize = true;
-            this.labelDashPushControl.Location = new System.Drawing.Point(6, 237);
+            this.labelDashPushControl.Location = new System.Drawing.Point(6, 392);
             this.labelDashPushControl.Name = "labelDashPushControl";
             this.labelDashPushControl.Text = "Push Control";
             // 
             // labelDashNeutralWidth
             // 
             this.labelDashNeutralWidth.AutoSize = true;
-            this.labelDashNeutralWidth.Location = new System.Drawing.Point(6, 258);
+            this.labelDashNeutralWidth.Location = new System.Drawing.Point(6, 412);
             this.labelDashNeutralWidth.Name = "labelDashNeutralWidth";
             this.labelDashNeutralWidth.Text = "Neutral Width";
             // 
             // labelDashReverseStrength
             // 
             this.labelDashReverseStrength.AutoSize = true;
-            this.labelDashReverseStrength.Location = new System.Drawing.Point(6, 279);
+            this.labelDashReverseStrength.Location = new System.Drawing.Point(6, 432);
             this.labelDashReverseStrength.Name = "labelDashReverseStrength";
             this.labelDashReverseStrength.Text = "Reverse Strength";
             // 
             // labelDashCurrentLimit
             // 
             this.labelDashCurrentLimit.AutoSize = true;
-            this.labelDashCurrentLimit.Location = new System.Drawing.Point(156, 6);
+            this.labelDashCurrentLimit.Location = new System.Drawing.Point(250, 172);
             this.labelDashCurrentLimit.Name = "labelDashCurrentLimit";
             this.labelDashCurrentLimit.Text = "Current Limit";
             // 
             // labelDashThrottleMinimum
             // 
             this.labelDashThrottleMinimum.AutoSize = true;
-            this.labelDashThrottleMinimum.Location = new System.Drawing.Point(156, 27);
+            this.labelDashThrottleMinimum.Location = new System.Drawing.Point(250, 192);
             this.labelDashThrottleMinimum.Name = "labelDashThrottleMinimum";
             this.labelDashThrottleMinimum.Text = "Throttle Minimum";
             // 
             // labelDashTorqueLimit
             // 
             this.labelDashTorqueLimit.AutoSize = true;
-            this.labelDashTorqueLimit.Location = new System.Drawing.Point(156, 48);
+            this.labelDashTorqueLimit.Location = new System.Drawing.Point(250, 212);
             this.labelDashTorqueLimit.Name = "labelDashTorqueLimit";
             this.labelDashTorqueLimit.Text = "Torque Limit";
             // 
             // labelDashThrottleProfile
             // 
             this.labelDashThrottleProfile.AutoSize = true;
-            this.labelDashThrottleProfile.Location = new System.Drawing.Point(156, 69);
+            this.labelDashThrottleProfile.Location = new System.Drawing.Point(250, 232);
             this.labelDashThrottleProfile.Name = "labelDashThrottleProfile";
             this.labelDashThrottleProfile.Text = "Throttle Profile";
             // 
             // labelDashTimingAdvance
             // 
             this.labelDashTimingAdvance.AutoSize = true;
-            this.labelDashTimingAdvance.Location = new System.Drawing.Point(156, 90);
+            this.labelDashTimingAdvance.Location = new System.Drawing.Point(250, 252);
             this.labelDashTimingAdvance.Name = "labelDashTimingAdvance";
             this.labelDashTimingAdvance.Text = "Timing Advance";
             // 
             // labelDashBoost
             // 
             this.labelDashBoost.AutoSize = true;
-            this.labelDashBoost.Location = new System.Drawing.Point(156, 111);
+            this.labelDashBoost.Location = new System.Drawing.Point(250, 272);
             this.labelDashBoost.Name = "labelDashBoost";
             this.labelDashBoost.Text = "Boost";
             // 
             // labelDashTurbo
             // 
             this.labelDashTurbo.AutoSize = true;
-            this.labelDashTurbo.Location = new System.Drawing.Point(156, 132);
+            this.labelDashTurbo.Location = new System.Drawing.Point(250, 292);
             this.labelDashTurbo.Name = "labelDashTurbo";
             this.labelDashTurbo.Text = "Turbo Boost";
             // 
             // labelDashTurboDelay
             // 
             this.labelDashTurboDelay.AutoSize = true;
-            this.labelDashTurboDelay.Location = new System.Drawing.Point(156, 153);
+            this.labelDashTurboDelay.Location = new System.Drawing.Point(250, 312);
             this.labelDashTurboDelay.Name = "labelDashTurboDelay";
             this.labelDashTurboDelay.Text = "Turbo Delay";
             // 
             // labelDashTurboRamp
             // 
             this.labelDashTurboRamp.AutoSize = true;
-            this.labelDashTurboRamp.Location = new System.Drawing.Point(156, 174);
+            this.labelDashTurboRamp.Location = new System.Drawing.Point(250, 332);
             this.labelDashTurboRamp.Name = "labelDashTurboRamp";
             this.labelDashTurboRamp.Text = "Turbo Ramp";
             // 
             // labelDashStartRPM
             // 
             this.labelDashStartRPM.AutoSize = true;
-            this.labelDashStartRPM.Location = new System.Drawing.Point(156, 195);
+            this.labelDashStartRPM.Location = new System.Drawing.Point(22, 42);
             this.labelDashStartRPM.Name = "labelDashStartRPM";
             this.labelDashStartRPM.Text = "Start RPM";
             // 
             // labelDashEndRPM
             // 
             this.labelDashEndRPM.AutoSize = true;
-            this.labelDashEndRPM.Location = new System.Drawing.Point(156, 216);
+            this.labelDashEndRPM.Location = new System.Drawing.Point(207, 42);
             this.labelDashEndRPM.Name = "labelDashEndRPM";
             this.labelDashEndRPM.Text = "End RPM";
             // 
             // labelDashSpecMode
             // 
             this.labelDashSpecMode.AutoSize = true;
-            this.labelDashSpecMode.Location = new System.Drawing.Point(156, 237);
+            this.labelDashSpecMode.Location = new System.Drawing.Point(250, 352);
             this.labelDashSpecMode.Name = "labelDashSpecMode";
             this.labelDashSpecMode.Text = "Spec Mode";
             // 
             // labelDashRsSpecLocked
             // 
             this.labelDashRsSpecLocked.AutoSize = true;
-            this.labelDashRsSpecLocked.Location = new System.Drawing.Point(156, 258);
+            this.labelDashRsSpecLocked.Location = new System.Drawing.Point(250, 372);
             this.labelDashRsSpecLocked.Name = "labelDashRsSpecLocked";
             this.labelDashRsSpecLocked.Text = "Spec Locked";
             this.labelDashRsSpecLocked.Visible = false;
             // 
             // panelMotion
             // 
+            this.panelMotion.Controls.Add(this.labelDashStartRPM);
+            this.panelMotion.Controls.Add(this.labelDashEndRPM);
             this.panelMotion.Controls.Add(this.pictureBoxMotion);
-            this.panelMotion.Location = new System.Drawing.Point(305, 6);
+            this.panelMotion.Location = new System.Drawing.Point(6, 6);
             this.panelMotion.Name = "panelMotion";
-            this.panelMotion.Size = new System.Drawing.Size(160, 150);
+            this.panelMotion.Size = new System.Drawing.Size(440, 160);
             // 
             // pictureBoxMotion
             // 
             this.pictureBoxMotion.Location = new System.Drawing.Point(0, 0);
             this.pictureBoxMotion.Name = "pictureBoxMotion";
-            this.pictureBoxMotion.Size = new System.Drawing.Size(160, 150);
+            this.pictureBoxMotion.Size = new System.Drawing.Size(440, 160);
             // 
             // labelTPdisabled
             // 
