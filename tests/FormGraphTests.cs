@@ -85,14 +85,6 @@ public class FormGraphTests : IDisposable
 		return Display.DataSources.Where(s => s.Active).Select(s => s.Samples.Select(p => p.y).ToArray()).ToArray();
 	}
 
-	// Presses the action's button and chooses the file in the dialog it opens.
-	void ChooseFile(string path, string handler)
-	{
-		ui.FileName = path;
-		try { Click(handler); }
-		finally { ui.FileName = null; }
-	}
-
 	[Fact]
 	public void DownloadListsTheRunsAndDrawsTheLast()
 	{
@@ -143,9 +135,9 @@ public class FormGraphTests : IDisposable
 		Session[] saved = Runs;
 		string file = Path.Combine(dir, "runs.tek");
 
-		ChooseFile(file, "saveDataToolStripMenuItem_Click");
+		ui.ChooseFile(file, () => Click("saveDataToolStripMenuItem_Click"));
 		Assert.True(File.Exists(file));
-		ChooseFile(file, "openFileToolStripMenuItem_Click");
+		ui.ChooseFile(file, () => Click("openFileToolStripMenuItem_Click"));
 
 		Assert.NotSame(saved, Runs);
 		Assert.Equal(saved.Select(s => s.ToString()), Runs.Select(s => s.ToString()));
@@ -165,7 +157,7 @@ public class FormGraphTests : IDisposable
 		Download();
 		string file = Path.Combine(dir, "run.csv");
 
-		ChooseFile(file, "exportDataToolStripMenuItem_Click");
+		ui.ChooseFile(file, () => Click("exportDataToolStripMenuItem_Click"));
 
 		string[] lines = File.ReadAllLines(file);
 		Assert.StartsWith("Throttle", lines[0]);
@@ -251,7 +243,7 @@ public class FormGraphTests : IDisposable
 		graph = Application.OpenForms.OfType<FormGraphMain>().Single();
 		Assert.False(Ui.Field<ToolStripMenuItem>(graph, "downloadToolStripMenuItem").Enabled);
 
-		ChooseFile(file, "openFileToolStripMenuItem_Click");
+		ui.ChooseFile(file, () => Click("openFileToolStripMenuItem_Click"));
 		Assert.Equal(2, Runs.Length);
 		Assert.Equal(2, Drawn().Length);
 
@@ -266,7 +258,7 @@ public class FormGraphTests : IDisposable
 		Click("newToolStripMenuItem_Click");
 		graph = Application.OpenForms.OfType<FormGraphMain>().Single(f => f != graph);
 		Assert.True(graph.Visible);
-		ChooseFile(file, "openFileToolStripMenuItem_Click");
+		ui.ChooseFile(file, () => Click("openFileToolStripMenuItem_Click"));
 		Assert.Equal(2, Runs.Length);
 		Assert.Equal(2, Drawn().Length);
 	}

@@ -92,14 +92,6 @@ public class FormR1Tests : IDisposable
 		Assert.False(ui.Saw("Unable"));
 	}
 
-	// Presses the action's button and chooses the file in the dialog it opens.
-	void WithFileDialog(string path, string handler)
-	{
-		ui.FileName = path;
-		try { Click(handler); }
-		finally { ui.FileName = null; }
-	}
-
 	[Fact]
 	public void SavedProfileIsLoadedBack()
 	{
@@ -108,12 +100,12 @@ public class FormR1Tests : IDisposable
 		{
 			Get<TextBox>("textBoxSetupDriver").Text = "Sam";
 			Click("upbuttonThrottleMinimum_Click");
-			WithFileDialog(file, "buttonSaveProfile_Click");
+			ui.ChooseFile(file, () => Click("buttonSaveProfile_Click"));
 			Assert.True(File.Exists(file));
 
 			Click("buttonDisplayDefaults_Click");
 			Get<TextBox>("textBoxSetupDriver").Text = "";
-			WithFileDialog(file, "buttonLoadUserProfile_Click");
+			ui.ChooseFile(file, () => Click("buttonLoadUserProfile_Click"));
 			Assert.Equal(4, ThrottleMinimum);
 			Assert.Equal("Sam", Get<TextBox>("textBoxSetupDriver").Text);
 			Assert.DoesNotContain(ui.Seen, s => s.Contains("Unable") || s.Contains("Error"));

@@ -60,6 +60,14 @@ sealed class Ui : IDisposable
         return s;
     }
 
+    // Runs the action, choosing path in the file dialog that it opens.
+    public void ChooseFile(string path, Action action)
+    {
+        FileName = path;
+        try { action(); }
+        finally { FileName = null; }
+    }
+
     // Whether a box answered so far holds the text.
     public bool Saw(string text)
     {
