@@ -1,7 +1,6 @@
 using System;
-using System.Collections;
-using System.Configuration.Install;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using InstallerExpressOrFullVersion;
 using Xunit;
@@ -11,7 +10,8 @@ using Xunit;
 public class InstallerTests : IDisposable
 {
     static readonly string[] Models = { "b1", "mr", "fx", "rs", "r1", "rx8", "rx8g2", "rsx", "rsg2" };
-    readonly string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+    // Capitals in the path, which the install context must keep.
+    readonly string dir = Path.Combine(Path.GetTempPath(), "Install." + Guid.NewGuid().ToString("N").ToUpper());
 
     public InstallerTests()
     {
@@ -23,7 +23,7 @@ public class InstallerTests : IDisposable
 
     public void Dispose() { Directory.Delete(dir, true); }
 
-    // Runs the installer as the example does; once the dialog shows, picks the radio button and presses Next.
+    // Runs the example; once the dialog shows, picks the radio button and presses Next.
     void Install(string radioButton)
     {
         EventHandler onIdle = null;
@@ -39,9 +39,10 @@ public class InstallerTests : IDisposable
             }
         };
         Application.Idle += onIdle;
-        VersionInstaller installer = new VersionInstaller();
-        installer.Context = new InstallContext(null, new[] { "link=http://localhost/help", "TARGETDIR=" + dir + "/" });
-        installer.Install(new Hashtable());
+        string[] args = { "link=http://localhost/help", "TARGETDIR=" + dir + "/" };
+        Type example = Type.GetType("InstallerExpressOrFullVersion.Program, InstallExample");
+        using (new Ui())
+            example.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
     }
 
     [Fact]

@@ -13,7 +13,11 @@ namespace InstallerExpressOrFullVersion
         static void Main(string[] args)
         {
             VersionInstaller installer = new VersionInstaller();
-            installer.Context = new InstallContext(null, args);
+            // Mono's InstallContext(string, string[]) lowercases each whole argument, value too,
+            // so the arguments are split here and their values kept as given.
+            installer.Context = new InstallContext();
+            foreach (string arg in args)
+                installer.Context.Parameters[arg.Substring(0, arg.IndexOf('='))] = arg.Substring(arg.IndexOf('=') + 1);
             installer.Install(new Hashtable());
         }
     }
