@@ -1,7 +1,10 @@
 -- The local database lanravan3.esc in plain SQL: the build feeds this file to sqlite3 and puts the
 -- result beside the program, where FormHW, FormR1 and FormServoTest open it through the OleDb
 -- stand-in (stubs/OleDb). Tables and columns are the ones the program's SQL names. The Intel HEX
--- texts are small made-up records with valid checksums, not firmware.
+-- texts are small made-up records with valid checksums, not firmware. The adapter images and the
+-- controllers' main images (data3) end with a record at address 0020 holding the version text the
+-- device reports once it runs them (the adapter's stored so that it reads as text after FormHW
+-- scrambles it for sending), which the USBXpress stand-in takes from the uploaded data.
 
 -- One row: major version 13 (FormHW's hotwiremajorVersion) and the minor version the program shows.
 CREATE TABLE Application (
@@ -23,11 +26,13 @@ INSERT INTO Hotwire VALUES (1, 3012, ':0800000030373E454C535A61B4
 :08000800383F464D545B62696C
 :0800100040474E555C636A7124
 :08001800484F565D646B7279DC
+:07002000F387B9FEEBD9C71D
 :00000001FF', 1);
 INSERT INTO Hotwire VALUES (2, 2012, ':0800000020272E353C434A5134
 :08000800282F363D444B5259EC
 :0800100030373E454C535A61A4
 :08001800383F464D545B62695C
+:07002000F386B9FEEBD9C71E
 :00000001FF', 1);
 
 -- Controller firmware: versions are 3-digit text compared with the version the controller reports
@@ -52,6 +57,7 @@ INSERT INTO Firmware VALUES (1, '254', 'V254', 1, 'M2TM', 'M2TM V254', ':0800000
 :080008006B727980878E959CD4
 :08001000737A81888F969DA48C
 :080018007B828990979EA5AC44
+:070020004D32544D3235341E
 :00000001FF');
 INSERT INTO Firmware VALUES (2, '260', 'V260', 2, 'M2TM', 'M2TM V260', ':08000000444B525960676E7514
 :080008004C535A61686F767DCC
@@ -62,6 +68,7 @@ INSERT INTO Firmware VALUES (2, '260', 'V260', 2, 'M2TM', 'M2TM V260', ':0800000
 :080008006E757C838A91989FBC
 :08001000767D848B9299A0A774
 :080018007E858C939AA1A8AF2C
+:070020004D32544D32363021
 :00000001FF');
 
 -- Default settings image per default_key: byte_N is settings slot N (columns 2 to 65 in order).

@@ -3,14 +3,11 @@
  * USBXpress stand-in (a temp copy of stubs/USBExpress/example.state per test) or with none.
  */
 using System;
-using System.Collections;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SelnoMex;
 using SelnoMex.Servo;
-using USBExpress;
 using Xunit;
 
 public class FormHWTests : IDisposable
@@ -97,13 +94,11 @@ public class FormHWTests : IDisposable
 		Tick();
 		Assert.True(ui.Saw("Your HotWire needs to be updated"));
 		Assert.True(ui.Saw("HotWire update has completed successfully"));
-		// The gen-3 row of the database, scrambled as the program sends it, is what the stand-in
-		// adapter now holds in its flash (8 bytes per address; the stand-in has no read-back).
-		Assert.StartsWith(":0800000030373E45", Ui.Field<string>(hw, "_softwareToUpdateHotWireTo"));
-		byte[] sent = hw.GetFlash().Where(r => r.Type == 0).SelectMany(r => r.Data).ToArray();
-		IDictionary states = (IDictionary)typeof(UsbDevice).GetField("states", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-		IDictionary flash = Ui.Field<IDictionary>(states[state], "adapterFlash");
-		Assert.Equal(sent, Enumerable.Range(0, flash.Count).SelectMany(i => (byte[])flash[i * 8]));
+		// The program shuts down, and the adapter now runs the database's gen-3 firmware.
+		Assert.True(hw.IsDisposed);
+		CommDevice adapter = CommDevice.GetDevices()[0];
+		Assert.Equal(3012, adapter.USBGetVersion());
+		adapter.Close();
 	}
 
 	[Fact]

@@ -132,6 +132,22 @@ public class FormR1Tests : IDisposable
 	}
 
 	[Fact]
+	public void UpdatedControllerReportsItsNewVersion()
+	{
+		// V260, the newest release, is the one chosen when the window opens.
+		Click("buttonDoUpdate_Click");
+		Assert.Equal("260", Get<TextBox>("textBoxCurrentVersion").Text);
+		// A window opened on the controller again finds it current.
+		StateManager sm = new StateManager(device);
+		sm.AddFormReference(new FormHW());
+		using (FormR1 again = new FormR1(sm))
+		{
+			again.Show();
+			Assert.Equal("Current", Ui.Field<TextBox>(again, "textBoxUploadData").Text);
+		}
+	}
+
+	[Fact]
 	public void RpmCalculatorListsStartRpmsAndRefusesBelow800()
 	{
 		TextBox end = Get<TextBox>("textBoxEndRPM");

@@ -858,6 +858,7 @@ namespace SelnoMex
 
 
                         labelUpdateInfo.Text =  "Unplug \nHotWire \nand \nreconnect!"; 
+                        this.Enabled = true; // Mono ignores Close() on a disabled form
 
                             String q1 = "HotWire update has completed successfully! The HotWire app will now shut down, you will need to disconnect the HotWire, then restart the HotWire app. \n\n\n";
                             String q2 = "Important Update Information: \n\n";
@@ -919,6 +920,7 @@ namespace SelnoMex
 
                 }
 
+                this.Enabled = true; // Mono ignores Close() on a disabled form
                 Close();  //Close the Form
 
             }

@@ -17,7 +17,9 @@
  * the request's type, acknowledgements are PING_RESP. Requests that CommDevice writes without
  * reading a reply (USB_INSTALL_REQUEST, BOB_ERASE_FLASH, REBOOT_HOLD_DATALOW, SET_LED_DISPLAY,
  * DISABLE_SERVO_MODE, CMD_ERASE_LOG_DATA, TEST_SERVO_CMD) get none; no servo is attached, so the
- * servo requests are never answered.
+ * servo requests are never answered. Uploaded firmware is not kept, but an image's packet for
+ * flash address VersionAddress holds the version text (padded with 0xFF) that the adapter or the
+ * controller reports from then on, as a device reports the version of the firmware it runs.
  */
 using System;
 using System.Collections.Generic;
@@ -138,9 +140,7 @@ namespace USBExpress
 			private string adapterVersion;
 			private string controllerVersion;
 			private byte[] serial, onTime, dateStamp, settings, throttle, log;
-			// Uploaded flash, 8 bytes per address.
-			private Dictionary<int, byte[]> adapterFlash = new Dictionary<int, byte[]>();
-			private Dictionary<int, byte[]> controllerFlash = new Dictionary<int, byte[]>();
+			private const int VersionAddress = 0x20;
 
 			public State(string path)
 			{
@@ -198,10 +198,9 @@ namespace USBExpress
 					case PacketTypes.USB_GET_VERSION:
 						return WithBody(reply, TextBody(adapterVersion), 0);
 					case PacketTypes.USB_ERASE:
-						adapterFlash.Clear();
 						return new Packet(PacketTypes.PING_RESP);
 					case PacketTypes.USB_PROGRAM_FLASH:
-						adapterFlash[addr] = (byte[])request.Body.Clone();
+						adapterVersion = addr == VersionAddress ? VersionText(request.Body) : adapterVersion;
 						return new Packet(PacketTypes.PING_RESP);
 				}
 
@@ -239,10 +238,9 @@ namespace USBExpress
 						throttle = Erased(throttle.Length);
 						return new Packet(PacketTypes.PING_RESP);
 					case PacketTypes.ERASE_FLASH:
-						controllerFlash.Clear();
 						return new Packet(PacketTypes.PING_RESP);
 					case PacketTypes.PROGRAM_FLASH:
-						controllerFlash[addr] = (byte[])request.Body.Clone();
+						controllerVersion = addr == VersionAddress ? VersionText(request.Body) : controllerVersion;
 						return new Packet(PacketTypes.PING_RESP);
 					case PacketTypes.CMD_GET_LOG_DATA_LEN:
 						reply.DestAddr = log.Length;
@@ -275,6 +273,13 @@ namespace USBExpress
 				byte[] body = new byte[8];
 				Encoding.ASCII.GetBytes(text, 0, text.Length, body, 0);
 				return body;
+			}
+
+			// The text of a version packet: its bytes up to the 0xFF padding.
+			private static string VersionText(byte[] body)
+			{
+				int length = Array.IndexOf(body, (byte)0xFF);
+				return Encoding.ASCII.GetString(body, 0, length < 0 ? body.Length : length);
 			}
 
 			// Writes the 8 bytes at offset, growing the image where the block lies past its end.

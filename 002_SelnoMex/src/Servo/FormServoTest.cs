@@ -239,6 +239,7 @@ namespace SelnoMex.Servo
             this.buttonStartServoGui.Size = new System.Drawing.Size(118, 23);
             this.buttonStartServoGui.TabIndex = 11;
             this.buttonStartServoGui.Text = "Start Servo GUI";
+            this.buttonStartServoGui.BackColor = System.Drawing.SystemColors.Control;
             this.buttonStartServoGui.UseVisualStyleBackColor = true;
             this.buttonStartServoGui.Click += new System.EventHandler(this.buttonStartServoGui_Click);
             // 
@@ -260,6 +261,7 @@ namespace SelnoMex.Servo
             this.buttonDownloadServoGui.Size = new System.Drawing.Size(118, 23);
             this.buttonDownloadServoGui.TabIndex = 13;
             this.buttonDownloadServoGui.Text = "Download Servo GUI";
+            this.buttonDownloadServoGui.BackColor = System.Drawing.SystemColors.Control;
             this.buttonDownloadServoGui.UseVisualStyleBackColor = true;
             this.buttonDownloadServoGui.Click += new System.EventHandler(this.buttonDownloadServoGui_Click);
             // 
