@@ -84,6 +84,38 @@ public class FormR1Tests : IDisposable
 	}
 
 	[Fact]
+	public void SendCarriesTheSetupAndTimingControlsAsShown()
+	{
+		// The Setup tab shows only the cell controls that M2TM's read and write paths use.
+		Get<TabControl>("tabControlPublicFeatures").SelectedTab = Get<TabPage>("tabPageSetup");
+		Assert.False(Get<TrackBar>("trackBarNumberOfCells").Visible);
+		Assert.True(Get<TrackBar>("trackBarNumberOfCellsRX8G2").Visible);
+		Get<NumericUpDown>("numericUpDownVoltagePerCellRX8G2").Value = 3.5m;
+		Click("upbButtonNumberOfCellsRX8G2_Click");
+		Get<RadioButton>("radioButtonFanTempAuto").Checked = true;
+		// Straight after connecting, the timing profile steps from 1 to 2.
+		Click("upbuttonTimingProfile_Click");
+		// Pressed past M2TM's top of 20, the throttle minimum stays there.
+		for (int i = 0; i < 20; i++) Click("upbuttonThrottleMinimum_Click");
+		Assert.Equal(20, ThrottleMinimum);
+		Click("buttonUpdateUserSettings_Click");
+		byte[] sent = Settings();
+		Assert.Equal(3, sent[2]);
+		Assert.Equal(130, sent[54]);
+		Assert.Equal(74, sent[50]);
+		Assert.Equal(2, sent[27]);
+		Assert.Equal(60, sent[7]);
+	}
+
+	[Fact]
+	public void LinkErrorDuringSendLeavesTheConnectionWatcherOn()
+	{
+		File.Delete(state);
+		Assert.ThrowsAny<Exception>(() => Ui.Call(form, "SendFormattedSettingsToESC", new byte[100]));
+		Assert.True(Get<bool>("checkConnection"));
+	}
+
+	[Fact]
 	public void DefaultsShowTheDatabaseRow()
 	{
 		Click("buttonDisplayDefaults_Click");
@@ -114,30 +146,22 @@ public class FormR1Tests : IDisposable
 	}
 
 	[Fact]
-	public void FirmwareUpdateWritesTheDefaults()
+	public void FirmwareUpdateInstallsTheChosenRelease()
 	{
-		// The user picks V254, the controller's own version, in listBox1. Mono's list shows the
-		// data source itself rather than its Firmware rows, so the choice is made on the rows'
-		// position, which .NET's list sets and the update's text boxes follow.
+		// The versions list and the update's text boxes follow one position.
 		ListBox versions = Get<ListBox>("listBox1");
-		versions.BindingContext[versions.DataSource, "Firmware"].Position = 1;
-		Ui.Call(form, "listBox1_SelectedIndexChanged", versions, EventArgs.Empty);
+		Assert.Equal(new[] { "V260", "V254" }, versions.Items.Cast<object>().Select(versions.GetItemText));
+		versions.SelectedIndex = 1;
 		Assert.Equal("1", Get<TextBox>("textBoxDefaultKey").Text);
 		Assert.StartsWith(":0800000041484F565D646B722C", Get<TextBox>("textBoxData1").Text);
+		versions.SelectedIndex = 0;
 		Click("buttonDoUpdate_Click");
 		Assert.True(ui.Saw("Software Update Complete!"));
 		Assert.True(ui.Saw("Settings Saved, OK To Disconnect"));
 		Assert.Equal(0, Settings()[7]);
 		Assert.Equal(0, ThrottleMinimum);
-	}
-
-	[Fact]
-	public void UpdatedControllerReportsItsNewVersion()
-	{
-		// V260, the newest release, is the one chosen when the window opens.
-		Click("buttonDoUpdate_Click");
+		// The controller now runs V260, and a window opened on it again finds it current.
 		Assert.Equal("260", Get<TextBox>("textBoxCurrentVersion").Text);
-		// A window opened on the controller again finds it current.
 		StateManager sm = new StateManager(device);
 		sm.AddFormReference(new FormHW());
 		using (FormR1 again = new FormR1(sm))

@@ -655,21 +655,22 @@ namespace SelnoMex
                 dAdapter = new System.Data.OleDb.OleDbDataAdapter(sql, myConn);
                 dAdapter.SelectCommand.Parameters.AddWithValue("@esc_type", strdeviceType ?? string.Empty);
                 dset = new System.Data.DataSet();
-                // Mapping the default "Table" name to "Firmware" is what lets the
-                // "Firmware.column" binding paths below resolve through the DataViewManager.
+                // Mapping the default "Table" name to "Firmware" names the table bound below.
                 dAdapter.TableMappings.Add("Table", "Firmware");
                 dAdapter.Fill(dset);
                 dviewmanager = dset.DefaultViewManager;
-                listBox1.DataSource = dviewmanager;
-                listBox1.DisplayMember = "Firmware.release_version";
+                // Bound to the Firmware table itself: Mono's ListBox does not follow a
+                // "Firmware.column" path through the DataViewManager.
+                listBox1.DataSource = dset.Tables["Firmware"];
+                listBox1.DisplayMember = "release_version";
                 // The text boxes share listBox1's data source and binding context, so selecting a
                 // release in the list changes the esc_name, data1 to data3 and default_key values
                 // shown.
-                textBoxUploadData.DataBindings.Add("Text", dviewmanager, "Firmware.esc_name");
-                textBoxData1.DataBindings.Add("Text", dviewmanager, "Firmware.data1");
-                textBoxData2.DataBindings.Add("Text", dviewmanager, "Firmware.data2");
-                textBoxData3.DataBindings.Add("Text", dviewmanager, "Firmware.data3");
-                textBoxDefaultKey.DataBindings.Add("Text", dviewmanager, "Firmware.default_key");
+                textBoxUploadData.DataBindings.Add("Text", dset.Tables["Firmware"], "esc_name");
+                textBoxData1.DataBindings.Add("Text", dset.Tables["Firmware"], "data1");
+                textBoxData2.DataBindings.Add("Text", dset.Tables["Firmware"], "data2");
+                textBoxData3.DataBindings.Add("Text", dset.Tables["Firmware"], "data3");
+                textBoxDefaultKey.DataBindings.Add("Text", dset.Tables["Firmware"], "default_key");
 
                 myConn.Close();
             }

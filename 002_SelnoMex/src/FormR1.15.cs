@@ -710,8 +710,8 @@ namespace SelnoMex
 		private void upbuttonThrottleMinimum_Click(object sender, System.EventArgs e) 
 		{
 			// There are two ceilings. The first branch steps while the value is below
-			// TMINMAX_RX8G2. Once the value reaches that, the else-if allows further steps only
-			// while it is below TMINMAX and the device-type test holds.
+			// TMINMAX_RX8G2. Once the value reaches that, the else-if allows further steps up to
+			// TMINMAX for every type except M2TM, M3TM, M4TM and QSTM, which stop at TMINMAX_RX8G2.
 			if (this.trackBarThrottleMinimum.Value < TMINMAX_RX8G2) 
 			{
 				this.trackBarThrottleMinimum.Value += 1;
@@ -719,7 +719,7 @@ namespace SelnoMex
 				bool updateEntireRow = true;
 				UpdateTrackbarsToShowNewValues(updateEntireRow);
 			} 
-			else if (this.trackBarThrottleMinimum.Value < TMINMAX && (strdeviceType != "M2TM" || strdeviceType != "M3TM" || strdeviceType != "M4TM" || strdeviceType != "QSTM")) 
+			else if (this.trackBarThrottleMinimum.Value < TMINMAX && (strdeviceType != "M2TM" && strdeviceType != "M3TM" && strdeviceType != "M4TM" && strdeviceType != "QSTM")) 
 			{
 				this.trackBarThrottleMinimum.Value += 1;
 

@@ -235,7 +235,7 @@ namespace SelnoMex
 		{
 			int ver = Convert.ToInt16(strdeviceVersion);
 			bool rx8Cutoff = (strdeviceType == "MSTM" || strdeviceType == "M2TM" || strdeviceType == "M3TM" || strdeviceType == "M4TM" || strdeviceType == "QSTM");
-			bool rsCells = (strdeviceType == "8XTM" || strdeviceType == "8YTM" || strdeviceType == "R2TM" || strdeviceType == "SPTM" || strdeviceType == "B2TM" || strdeviceType == "B1TM");
+			bool rsCells = UsesRsCellControls();
 
 			Label[] leds = { labelMotorTypeLED, labelDragBrakeLED, labelTimingAdvanceLED, labelNeutralWidthLED, labelThrottleProfileLED,
 							 labelBrakeStrengthLED, labelReverseStrengthLED, labelVoltageCutoffLED, labelPushControlLED,
@@ -327,11 +327,27 @@ namespace SelnoMex
 			{
 				trackBarTimingProfile_Scroll(this, EventArgs.Empty);
 			}
+			// A read raises skipUpdatingUserProfiles for its converters; its refresh ends that.
+			if (!updateEntireRow)
+			{
+				skipUpdatingUserProfiles = false;
+			}
+			// The fan byte follows the checked fan radio button, as ConvertValuesTakenFromESC_Fan_Turnon sets it.
+			lblFAN = radioButtonFanTempAuto.Checked ? FAN_ON_TEMP : FAN_OFF;
 
 			for (int i = 0; i < leds.Length; i++)
 			{
 				leds[i].BackColor = ledColors[i];
 			}
+		}
+
+		/// <summary>
+		/// The types whose cell count and volts per cell (254 and up) use the plain controls; the
+		/// others use the RX8G2 set.
+		/// </summary>
+		private bool UsesRsCellControls()
+		{
+			return (strdeviceType == "8XTM" || strdeviceType == "8YTM" || strdeviceType == "R2TM" || strdeviceType == "SPTM" || strdeviceType == "B2TM" || strdeviceType == "B1TM");
 		}
 		#endregion
 
@@ -375,7 +391,8 @@ namespace SelnoMex
 		/// Writes the settings image to program locations 0, 1, 2 and onward, 8 bytes each, the
 		/// mirror of GetCurrentSettings. The block with data_reset_by_brake is left for
 		/// WriteSafetyResetUserValue, which the save sequence runs after the throttle profile, so
-		/// every block is written once after the erase. Link errors reach the caller.
+		/// every block is written once after the erase. Link errors reach the caller, with the
+		/// connection watcher on again.
 		/// </summary>
 		public void SendFormattedSettingsToESC(byte[] vals)
 		{
@@ -403,7 +420,10 @@ namespace SelnoMex
 			{
 				Debug.WriteLine("Unable to save settings! Verify ESC connected.");
 			}
-			checkConnection = true;
+			finally
+			{
+				checkConnection = true;
+			}
 		}
 
 		/// <summary>
@@ -427,7 +447,10 @@ namespace SelnoMex
 			{
 				Debug.WriteLine("Unable to save settings! Verify ESC connected.");
 			}
-			checkConnection = true;
+			finally
+			{
+				checkConnection = true;
+			}
 		}
 		#endregion
 

@@ -46,6 +46,18 @@ namespace SelnoMex
 				labelTurboRamp.Visible = true;
 				numericUpDownTurboRamp.Visible = true;
 			}
+			// From 254 the cell count and volts per cell are set in the one set of controls that the
+			// read and write paths use for the type; below 254 neither set is used.
+			HidePerCellVoltageControls();
+			HidePerCellVoltageControlsRX8G2();
+			if (cvers >= 254 && UsesRsCellControls())
+			{
+				ShowPerCellVoltageControls();
+			}
+			else if (cvers >= 254)
+			{
+				ShowPerCellVoltageControlsRX8G2();
+			}
 		}
 
 		/// <summary>

@@ -784,8 +784,8 @@ namespace SelnoMex
 						// if it's a user profile (1-7/8), don't continuously update the values because it messes the user up
 						if (lblTPRO < TPROMAX - 1)
 						{
-							// skipUpdatingUserProfiles is only ever set to true in this method and
-							// is never cleared here.
+							// skipUpdatingUserProfiles is only ever set to true in this method; the
+							// read's refresh (UpdateTrackbarsToShowNewValues(false)) clears it.
 							skipUpdatingUserProfiles = true;
 						}
 						// Any byte outside 1 to 7 resets the array slot and lblTPRO to 1,
