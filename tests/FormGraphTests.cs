@@ -46,12 +46,12 @@ public class FormGraphTests : IDisposable
 		Directory.Delete(dir, true);
 	}
 
-	// The controller's settings window, then its Data Logging button.
-	void OpenOnController(string firmware = "M2TM254")
+	// The controller's settings window, then its Data Logging button; edit changes the example state's text.
+	void OpenOnController(Func<string, string> edit = null)
 	{
 		string state = Path.Combine(dir, "controller.state");
-		File.WriteAllText(state, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/USBExpress/example.state"))
-			.Replace("controller_version = M2TM254", "controller_version = " + firmware));
+		string text = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/USBExpress/example.state"));
+		File.WriteAllText(state, edit == null ? text : edit(text));
 		Environment.SetEnvironmentVariable("USBEXPRESS_STATE", state);
 		StateManager sm = new StateManager(CommDevice.GetDevices().Single());
 		hw = new FormHW();
@@ -130,9 +130,15 @@ public class FormGraphTests : IDisposable
 	[Fact]
 	public void SavedDataFileOpensToTheSameRuns()
 	{
-		OpenOnController();
+		// Run 2 logged without a cutoff, then a last run too short to keep.
+		OpenOnController(s => s.Replace("43 C0 03 60", "43 C0 03 00")
+			+ "log = 00 03 05 43 C0 01 60 C3 C0 7A 05 10 40 B0 C3 C0 7A 06 1C 48 AF C3 C0 7A 07 28 50 AE FF FF FF FF FF FF FF FF\n");
 		Download();
 		Session[] saved = Runs;
+		Assert.Equal(2, saved.Length);
+		Func<Session, double> cutoff = r => Math.Round(Ui.Field<double>(r, "voltageCutoff"), 2);
+		Assert.NotEqual(0, cutoff(saved[0]));
+		Assert.Equal(0, cutoff(saved[1]));
 		string file = Path.Combine(dir, "runs.tek");
 
 		ui.ChooseFile(file, () => Click("saveDataToolStripMenuItem_Click"));
@@ -146,6 +152,7 @@ public class FormGraphTests : IDisposable
 			// the file keeps values to a few decimals
 			Assert.Equal(saved[i].GetDataPoints().Select(p => new { T = Math.Round(p.Throttle, 2), V = Math.Round(p.Voltage, 2) }),
 				Runs[i].GetDataPoints().Select(p => new { T = Math.Round(p.Throttle, 2), V = Math.Round(p.Voltage, 2) }));
+			Assert.Equal(cutoff(saved[i]), cutoff(Runs[i]));
 		}
 		Assert.Equal(2, Ui.Field<ToolStripComboBox>(graph, "toolStripComboBoxRuns").Items.Count);
 	}
@@ -186,7 +193,7 @@ public class FormGraphTests : IDisposable
 	[Fact]
 	public void BelowFirmware254SaveSettingsWritesNoRemoteEraseByte()
 	{
-		OpenOnController("M2TM250");
+		OpenOnController(s => s.Replace("controller_version = M2TM254", "controller_version = M2TM250"));
 		Assert.False(Ui.Field<ToolStripMenuItem>(graph, "toolStripMenuItemDataAutoErase").Available);
 		Click("every2SecondsToolStripMenuItem_Click");
 		Click("toolStripMenuItemLoggingTimeSaveSettings_Click");
@@ -210,6 +217,8 @@ public class FormGraphTests : IDisposable
 		Assert.True(Ui.WaitFor(() => !Ui.Field<ProgressBar>(graph, "progressBarDownload").Visible, 20));
 		Assert.Empty(Ui.Field<ToolStripComboBox>(graph, "toolStripComboBoxRuns").Items);
 		Assert.False(ui.Saw("Data Corrupted"));
+		// An erased log as the flash holds it, all FF, holds no run either.
+		Assert.Empty(Session.ParseMultiSessionData(Enumerable.Repeat((byte)0xFF, 16).ToArray(), 0, 0.109, 3455, 10200, 3455, 10200, 3.3, 0));
 	}
 
 	[Fact]

@@ -3809,9 +3809,8 @@ namespace SelnoMex
 			// toolStripMenuItemSpeed
 			// 
 			this.toolStripMenuItemSpeed.CheckOnClick = true;
-			this.toolStripMenuItemSpeed.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.poleMotorToolStripMenuItem,
-            this.poleMotorToolStripMenuItem1});
+			// The always-hidden 2/4 Pole Motor items stay out of its drop-down: Mono opens an item
+			// with sub-items as a sub-menu and never raises its Click.
 			this.toolStripMenuItemSpeed.Name = "toolStripMenuItemSpeed";
 			this.toolStripMenuItemSpeed.Size = new System.Drawing.Size(181, 22);
 			this.toolStripMenuItemSpeed.Text = "RPM";
@@ -3834,9 +3833,7 @@ namespace SelnoMex
 			// toolStripMenuItemMotorTemp
 			// 
 			this.toolStripMenuItemMotorTemp.CheckOnClick = true;
-			this.toolStripMenuItemMotorTemp.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.englishFToolStripMenuItem,
-            this.metricFToolStripMenuItem});
+			// The always-hidden English/Metric items stay out of its drop-down, as for RPM above.
 			this.toolStripMenuItemMotorTemp.Name = "toolStripMenuItemMotorTemp";
 			this.toolStripMenuItemMotorTemp.Size = new System.Drawing.Size(181, 22);
 			this.toolStripMenuItemMotorTemp.Text = "Motor Temp";

@@ -428,7 +428,8 @@ namespace SelnoMex.Data
 						idleTimes = new System.Collections.ArrayList();
 					}
 
-					// Now load the new session
+					// Now load the new session; a run without cutoff lines has no cutoffs
+					voltCutoff = curCutoff = tempCutoff = 0.0;
 					sampleTime = double.Parse( line.Substring( 34 ).Trim() );
 					// The reset line must come right after the sample time line. Substring(34)
 					// skips the fixed "# Reset Source (Cause of reset):  " prefix.
@@ -796,7 +797,8 @@ namespace SelnoMex.Data
 						idleTimes = new System.Collections.ArrayList();
 					}
 
-					// Now load the new session
+					// Now load the new session; a run without cutoff lines has no cutoffs
+					voltCutoff = curCutoff = tempCutoff = 0.0;
 					sampleTime = double.Parse(decLine.Substring( 25 ).Trim() );
 					// The cutoff block comes straight after the sample line because no reset line
 					// is stored.
@@ -1407,12 +1409,6 @@ namespace SelnoMex.Data
             else
             {
                 System.Console.Out.WriteLine("Discarding short data run" );
-                DataPoint[] pts = (DataPoint[])(points.ToArray(typeof(DataPoint)));
-                SimpleTimeSpan[] spans = (SimpleTimeSpan[])(idleTimes.ToArray(typeof(SimpleTimeSpan)));
-                Session ses = new Session(sessions.Count + 1, sampleTime, resetNum,
-                    cutoffVoltage, voltageEnab, ripEnab, becEnab, tempEnab, thrEnab, pwmEnab,
-                    timingEnab, motorTempEnab, pts, spans);
-                sessions.Add(ses);
             }
             // The sessions come back in the order their runs appear in the data.
             return (Session[])(sessions.ToArray(typeof(Session)));
