@@ -1,5 +1,5 @@
 /*
- * The data-log window's jobs (FormGraphMain, issue 8), driven through its own handlers: on the
+ * The data-log window's jobs (FormGraphMain), driven through its own handlers: on the
  * stand-in M2TM254 controller holding two logged runs, opened as the settings window's Data
  * Logging button opens it; and with no controller, opened by the main window's Data Logs button.
  */
@@ -217,20 +217,11 @@ public class FormGraphTests : IDisposable
 		Assert.True(Ui.WaitFor(() => !Ui.Field<ProgressBar>(graph, "progressBarDownload").Visible, 20));
 		Assert.Empty(Ui.Field<ToolStripComboBox>(graph, "toolStripComboBoxRuns").Items);
 		Assert.False(ui.Saw("Data Corrupted"));
-		// An erased log as the flash holds it, all FF, holds no run either.
-		Assert.Empty(Session.ParseMultiSessionData(Enumerable.Repeat((byte)0xFF, 16).ToArray(), 0, 0.109, 3455, 10200, 3455, 10200, 3.3, 0));
-	}
-
-	[Fact]
-	public void EraseDataClearsTheLog()
-	{
-		OpenOnController();
-		ui.Answer = DialogResult.Yes;
-		Click("eraseDataToolStripMenuItem_Click");
-
 		Assert.True(ui.Saw("Confirmation"));
 		Assert.True(ui.Saw("Data Erased"));
 		Assert.Equal(0, CommDevice.GetDevices().Single().GetLoggedDataLength());
+		// An erased log as the flash holds it, all FF, holds no run either.
+		Assert.Empty(Session.ParseMultiSessionData(Enumerable.Repeat((byte)0xFF, 16).ToArray(), 0, 0.109, 3455, 10200, 3455, 10200, 3.3, 0));
 	}
 
 	[Fact]

@@ -1,5 +1,5 @@
 /*
- * The main window's jobs (FormHW, issue 9) through its own timer and button handlers, on the
+ * The main window's jobs (FormHW) through its own timer and button handlers, on the
  * USBXpress stand-in (a temp copy of stubs/USBExpress/example.state per test) or with none.
  */
 using System;

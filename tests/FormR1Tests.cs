@@ -1,5 +1,5 @@
 /*
- * The settings window's jobs (FormR1, issue 7) on the stand-in M2TM254 controller (stubs/USBExpress,
+ * The settings window's jobs (FormR1) on the stand-in M2TM254 controller (stubs/USBExpress,
  * example.state), opened as FormHW opens it and driven through its own handlers. The throttle
  * minimum is the field followed: settings byte 7, three raw steps a slider step (example.state: 9,
  * slider 3; the Defaults row of firmware 254 in lanravan3.sql: 0).
@@ -57,6 +57,12 @@ public class FormR1Tests : IDisposable
 		Assert.Equal(3, ThrottleMinimum);
 		Assert.Equal("3", Get<Label>("labelThrottleMinimumLED").Text);
 		Assert.Equal("Throttle Minimum: 3", Get<Label>("labelDashThrottleMinimum").Text);
+		// From the database: the defaults of the running 254, all 64 slots (slot 59 is 0 for 254,
+		// 1 for 260), and the newest version heading the list offered for update.
+		Assert.Equal(1, Get<int>("defaultkey"));
+		Assert.Equal(0, Get<byte[]>("defaultvalues")[59]);
+		Assert.Equal(255, Get<byte[]>("defaultvalues")[63]);
+		Assert.Equal("M2TM V260", Get<TextBox>("textBoxUploadData").Text);
 	}
 
 	[Fact]

@@ -209,15 +209,7 @@ namespace SelnoMex
 		/// </summary>
 		private void SetTrackBarToValue(TrackBar tb, int val)
 		{
-			if (val < tb.Minimum)
-			{
-				val = tb.Minimum;
-			}
-			if (val > tb.Maximum)
-			{
-				val = tb.Maximum;
-			}
-			tb.Value = val;
+			tb.Value = ClampValue(val, tb.Minimum, tb.Maximum);
 		}
 		#endregion
 
@@ -380,7 +372,7 @@ namespace SelnoMex
 		{
 			int version = Convert.ToInt16(strdeviceVersion);
 			int blocks = NumberOfSettingsBlocks();
-			if (version >= 254 && blocks == 8 && data_reset_by_brake / 8 < blocks)
+			if (version >= 254 && blocks == 8)
 			{
 				return data_reset_by_brake / 8;
 			}
