@@ -38,6 +38,7 @@ public class FormGraphTests : IDisposable
 			System.ComponentModel.BackgroundWorker pinger = Ui.Field<System.ComponentModel.BackgroundWorker>(settings, "backgroundWorkerPinger");
 			settings.Close();
 			Ui.WaitFor(() => !pinger.IsBusy, 10);
+			Ui.WaitFor(() => ui.Saw("ESC Disconnected"), 10);
 			settings.Dispose();
 		}
 		if (hw != null) hw.Dispose();

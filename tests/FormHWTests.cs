@@ -27,6 +27,9 @@ public class FormHWTests : IDisposable
 		FormServoTest servo = Open<FormServoTest>();
 		if (servo != null) servo.Dispose();
 		hw.Dispose();
+		// The tick that closed the window (the adapter update) turns its timer on again after it:
+		// the program ends there, but the tests go on.
+		Ui.Field<Timer>(hw, "tmrLookForHotWire").Enabled = false;
 		ui.Dispose();
 		Environment.SetEnvironmentVariable("USBEXPRESS_STATE", null);
 	}

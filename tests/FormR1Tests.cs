@@ -17,6 +17,7 @@ public class FormR1Tests : IDisposable
 {
 	readonly string state = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".state");
 	readonly Ui ui = new Ui();
+	readonly FormHW hw = new FormHW();
 	readonly CommDevice device;
 	readonly FormR1 form;
 
@@ -26,7 +27,7 @@ public class FormR1Tests : IDisposable
 		Environment.SetEnvironmentVariable("USBEXPRESS_STATE", state);
 		device = CommDevice.GetDevices().Single();
 		StateManager sm = new StateManager(device);
-		sm.AddFormReference(new FormHW());
+		sm.AddFormReference(hw);
 		form = new FormR1(sm);
 		form.Show();
 	}
@@ -35,9 +36,13 @@ public class FormR1Tests : IDisposable
 	{
 		BackgroundWorker pinger = Ui.Field<BackgroundWorker>(form, "backgroundWorkerPinger");
 		form.Close();
-		// The pinger ends once the closed form drops its device; its completion box is answered here.
+		// The pinger ends once the closed form drops its device; its completion box is answered
+		// here, so that its handler runs before the next test.
 		Ui.WaitFor(() => !pinger.IsBusy, 10);
+		Ui.WaitFor(() => ui.Saw("ESC Disconnected"), 10);
 		form.Dispose();
+		// Disposed, the main window's timer no longer looks for adapters in later tests.
+		hw.Dispose();
 		ui.Dispose();
 		Environment.SetEnvironmentVariable("USBEXPRESS_STATE", null);
 		File.Delete(state);
@@ -166,15 +171,9 @@ public class FormR1Tests : IDisposable
 		Assert.True(ui.Saw("Settings Saved, OK To Disconnect"));
 		Assert.Equal(0, Settings()[7]);
 		Assert.Equal(0, ThrottleMinimum);
-		// The controller now runs V260, and a window opened on it again finds it current.
+		// The controller now runs V260, and no newer version is offered.
 		Assert.Equal("260", Get<TextBox>("textBoxCurrentVersion").Text);
-		StateManager sm = new StateManager(device);
-		sm.AddFormReference(new FormHW());
-		using (FormR1 again = new FormR1(sm))
-		{
-			again.Show();
-			Assert.Equal("Current", Ui.Field<TextBox>(again, "textBoxUploadData").Text);
-		}
+		Assert.False((bool)Ui.Call(form, "CompareDBToCurrentVersion"));
 	}
 
 	[Fact]

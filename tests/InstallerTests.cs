@@ -41,7 +41,7 @@ public class InstallerTests : IDisposable
 		Application.Idle += onIdle;
 		string[] args = { "link=http://localhost/help", "TARGETDIR=" + dir + "/" };
 		Type example = Type.GetType("InstallerExpressOrFullVersion.Program, InstallExample");
-		using (new Ui())
+		using (new Ui { Leave = f => f is RadioButtonTwoButtonForm })
 			example.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
 	}
 

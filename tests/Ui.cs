@@ -11,6 +11,8 @@ sealed class Ui : IDisposable
 	public readonly List<string> Seen = new List<string>();
 	// The answer given to the boxes that open from now on.
 	public DialogResult Answer = DialogResult.OK;
+	// The modal windows left to the test to answer.
+	public Predicate<Form> Leave = f => false;
 	// When set, a file dialog that opens gets this path typed as its file name and confirmed, as
 	// a user does (under Mono a file dialog closed by its DialogResult returns Cancel).
 	public string FileName;
@@ -32,7 +34,7 @@ sealed class Ui : IDisposable
 		catch (Exception) { return; }
 		foreach (Form form in forms)
 		{
-			if (form == null || !form.Modal || !form.IsHandleCreated) continue;
+			if (form == null || !form.Modal || !form.IsHandleCreated || Leave(form)) continue;
 			lock (answered) { if (!answered.Add(form)) continue; }
 			Form box = form;
 			box.BeginInvoke((MethodInvoker)delegate
