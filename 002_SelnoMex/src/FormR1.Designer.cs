@@ -666,19 +666,22 @@ namespace SelnoMex
             this.downbuttonBrakeFrequencySlope.TabIndex = 87;
             this.downbuttonBrakeFrequencySlope.TabStop = false;
             this.downbuttonBrakeFrequencySlope.Text = "v";
+            this.downbuttonBrakeFrequencySlope.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonBrakeFrequencySlope.UseVisualStyleBackColor = true;
             this.downbuttonBrakeFrequencySlope.Visible = false;
             this.downbuttonBrakeFrequencySlope.Click += new System.EventHandler(this.downbuttonBrakeFrequencySlope_Click);
             // 
             // upbuttonBrakeFrequencySlope
             // 
-            this.upbuttonBrakeFrequencySlope.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            // 15F rather than 18F: Mono leaves out text taller than a 32-pixel button can hold.
+            this.upbuttonBrakeFrequencySlope.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.upbuttonBrakeFrequencySlope.Location = new System.Drawing.Point(256, 12);
             this.upbuttonBrakeFrequencySlope.Name = "upbuttonBrakeFrequencySlope";
             this.upbuttonBrakeFrequencySlope.Size = new System.Drawing.Size(32, 32);
             this.upbuttonBrakeFrequencySlope.TabIndex = 86;
             this.upbuttonBrakeFrequencySlope.TabStop = false;
             this.upbuttonBrakeFrequencySlope.Text = "^";
+            this.upbuttonBrakeFrequencySlope.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonBrakeFrequencySlope.UseVisualStyleBackColor = true;
             this.upbuttonBrakeFrequencySlope.Visible = false;
             this.upbuttonBrakeFrequencySlope.Click += new System.EventHandler(this.upbuttonBrakeFrequencySlope_Click);
@@ -734,19 +737,21 @@ namespace SelnoMex
             this.downbuttonActiveBrake.TabIndex = 82;
             this.downbuttonActiveBrake.TabStop = false;
             this.downbuttonActiveBrake.Text = "v";
+            this.downbuttonActiveBrake.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonActiveBrake.UseVisualStyleBackColor = true;
             this.downbuttonActiveBrake.Visible = false;
             this.downbuttonActiveBrake.Click += new System.EventHandler(this.downbuttonStockBrake_Click);
             // 
             // upbuttonActiveBrake
             // 
-            this.upbuttonActiveBrake.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonActiveBrake.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.upbuttonActiveBrake.Location = new System.Drawing.Point(209, 12);
             this.upbuttonActiveBrake.Name = "upbuttonActiveBrake";
             this.upbuttonActiveBrake.Size = new System.Drawing.Size(32, 32);
             this.upbuttonActiveBrake.TabIndex = 81;
             this.upbuttonActiveBrake.TabStop = false;
             this.upbuttonActiveBrake.Text = "^";
+            this.upbuttonActiveBrake.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonActiveBrake.UseVisualStyleBackColor = true;
             this.upbuttonActiveBrake.Visible = false;
             this.upbuttonActiveBrake.Click += new System.EventHandler(this.upbuttonStockBrake_Click);
@@ -837,18 +842,20 @@ namespace SelnoMex
             this.downbuttonBrakeMinimum.TabIndex = 77;
             this.downbuttonBrakeMinimum.TabStop = false;
             this.downbuttonBrakeMinimum.Text = "v";
+            this.downbuttonBrakeMinimum.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonBrakeMinimum.UseVisualStyleBackColor = true;
             this.downbuttonBrakeMinimum.Click += new System.EventHandler(this.downbuttonBrakeMinimum_Click);
             // 
             // upbuttonBrakeMinimum
             // 
-            this.upbuttonBrakeMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonBrakeMinimum.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.upbuttonBrakeMinimum.Location = new System.Drawing.Point(158, 12);
             this.upbuttonBrakeMinimum.Name = "upbuttonBrakeMinimum";
             this.upbuttonBrakeMinimum.Size = new System.Drawing.Size(32, 32);
             this.upbuttonBrakeMinimum.TabIndex = 76;
             this.upbuttonBrakeMinimum.TabStop = false;
             this.upbuttonBrakeMinimum.Text = "^";
+            this.upbuttonBrakeMinimum.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonBrakeMinimum.UseVisualStyleBackColor = true;
             this.upbuttonBrakeMinimum.Click += new System.EventHandler(this.upbuttonBrakeMinimum_Click);
             // 
@@ -918,13 +925,14 @@ namespace SelnoMex
             // 
             // upbutton3b
             // 
-            this.upbutton3b.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbutton3b.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.upbutton3b.Location = new System.Drawing.Point(107, 12);
             this.upbutton3b.Name = "upbutton3b";
             this.upbutton3b.Size = new System.Drawing.Size(32, 32);
             this.upbutton3b.TabIndex = 70;
             this.upbutton3b.TabStop = false;
             this.upbutton3b.Text = "^";
+            this.upbutton3b.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton3b.UseVisualStyleBackColor = true;
             this.upbutton3b.Click += new System.EventHandler(this.upbuttonPushControl_Click);
             // 
@@ -975,6 +983,7 @@ namespace SelnoMex
             this.upbutton0.Name = "upbutton0";
             this.upbutton0.Size = new System.Drawing.Size(32, 32);
             this.upbutton0.Text = "^";
+            this.upbutton0.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton0.UseVisualStyleBackColor = true;
             this.upbutton0.Click += new System.EventHandler(this.upbuttonDragBrake_Click);
             // 
@@ -1013,6 +1022,7 @@ namespace SelnoMex
             this.downbutton0.Name = "downbutton0";
             this.downbutton0.Size = new System.Drawing.Size(32, 32);
             this.downbutton0.Text = "v";
+            this.downbutton0.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton0.UseVisualStyleBackColor = true;
             this.downbutton0.Click += new System.EventHandler(this.downbuttonDragBrake_Click);
             // 
@@ -1022,6 +1032,7 @@ namespace SelnoMex
             this.upbutton7.Name = "upbutton7";
             this.upbutton7.Size = new System.Drawing.Size(32, 32);
             this.upbutton7.Text = "^";
+            this.upbutton7.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton7.UseVisualStyleBackColor = true;
             this.upbutton7.Click += new System.EventHandler(this.upbuttonBrakeStrength_Click);
             // 
@@ -1060,6 +1071,7 @@ namespace SelnoMex
             this.downbutton7.Name = "downbutton7";
             this.downbutton7.Size = new System.Drawing.Size(32, 32);
             this.downbutton7.Text = "v";
+            this.downbutton7.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton7.UseVisualStyleBackColor = true;
             this.downbutton7.Click += new System.EventHandler(this.downbuttonBrakeStrength_Click);
             // 
@@ -1069,6 +1081,7 @@ namespace SelnoMex
             this.downbutton3b.Name = "downbutton3b";
             this.downbutton3b.Size = new System.Drawing.Size(32, 32);
             this.downbutton3b.Text = "v";
+            this.downbutton3b.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton3b.UseVisualStyleBackColor = true;
             this.downbutton3b.Click += new System.EventHandler(this.downbuttonPushControl_Click);
             // 
@@ -1707,6 +1720,7 @@ namespace SelnoMex
             this.upbutton2.Name = "upbutton2";
             this.upbutton2.Size = new System.Drawing.Size(32, 32);
             this.upbutton2.Text = "^";
+            this.upbutton2.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton2.UseVisualStyleBackColor = true;
             this.upbutton2.Click += new System.EventHandler(this.upbuttonNeutralWidth_Click);
             // 
@@ -1745,6 +1759,7 @@ namespace SelnoMex
             this.downbutton2.Name = "downbutton2";
             this.downbutton2.Size = new System.Drawing.Size(32, 32);
             this.downbutton2.Text = "v";
+            this.downbutton2.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton2.UseVisualStyleBackColor = true;
             this.downbutton2.Click += new System.EventHandler(this.downbuttonNeutralWidth_Click);
             // 
@@ -1754,6 +1769,7 @@ namespace SelnoMex
             this.upbutton3.Name = "upbutton3";
             this.upbutton3.Size = new System.Drawing.Size(32, 32);
             this.upbutton3.Text = "^";
+            this.upbutton3.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton3.UseVisualStyleBackColor = true;
             this.upbutton3.Click += new System.EventHandler(this.upbuttonReverseSpeed_Click);
             // 
@@ -1792,6 +1808,7 @@ namespace SelnoMex
             this.downbutton3.Name = "downbutton3";
             this.downbutton3.Size = new System.Drawing.Size(32, 32);
             this.downbutton3.Text = "v";
+            this.downbutton3.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton3.UseVisualStyleBackColor = true;
             this.downbutton3.Click += new System.EventHandler(this.downbuttonReverseSpeed_Click);
             // 
@@ -1801,6 +1818,7 @@ namespace SelnoMex
             this.upbutton6.Name = "upbutton6";
             this.upbutton6.Size = new System.Drawing.Size(32, 32);
             this.upbutton6.Text = "^";
+            this.upbutton6.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton6.UseVisualStyleBackColor = true;
             this.upbutton6.Click += new System.EventHandler(this.upbuttonCurrentLimit_Click);
             // 
@@ -1839,6 +1857,7 @@ namespace SelnoMex
             this.downbutton6.Name = "downbutton6";
             this.downbutton6.Size = new System.Drawing.Size(32, 32);
             this.downbutton6.Text = "v";
+            this.downbutton6.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton6.UseVisualStyleBackColor = true;
             this.downbutton6.Click += new System.EventHandler(this.downbuttonCurrentLimit_Click);
             // 
@@ -1848,6 +1867,7 @@ namespace SelnoMex
             this.upbuttonThrottleMinimum.Name = "upbuttonThrottleMinimum";
             this.upbuttonThrottleMinimum.Size = new System.Drawing.Size(32, 32);
             this.upbuttonThrottleMinimum.Text = "^";
+            this.upbuttonThrottleMinimum.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonThrottleMinimum.UseVisualStyleBackColor = true;
             this.upbuttonThrottleMinimum.Click += new System.EventHandler(this.upbuttonThrottleMinimum_Click);
             // 
@@ -1886,6 +1906,7 @@ namespace SelnoMex
             this.downbuttonThrottleMinimum.Name = "downbuttonThrottleMinimum";
             this.downbuttonThrottleMinimum.Size = new System.Drawing.Size(32, 32);
             this.downbuttonThrottleMinimum.Text = "v";
+            this.downbuttonThrottleMinimum.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonThrottleMinimum.UseVisualStyleBackColor = true;
             this.downbuttonThrottleMinimum.Click += new System.EventHandler(this.downbuttonThrottleMinimum_Click);
             // 
@@ -1895,6 +1916,7 @@ namespace SelnoMex
             this.upbuttonMaxPowerIncrement.Name = "upbuttonMaxPowerIncrement";
             this.upbuttonMaxPowerIncrement.Size = new System.Drawing.Size(32, 32);
             this.upbuttonMaxPowerIncrement.Text = "^";
+            this.upbuttonMaxPowerIncrement.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonMaxPowerIncrement.UseVisualStyleBackColor = true;
             this.upbuttonMaxPowerIncrement.Click += new System.EventHandler(this.upbuttonMaxPowerIncrement_Click);
             // 
@@ -1932,6 +1954,7 @@ namespace SelnoMex
             this.downbuttonMaxPowerIncrement.Name = "downbuttonMaxPowerIncrement";
             this.downbuttonMaxPowerIncrement.Size = new System.Drawing.Size(32, 32);
             this.downbuttonMaxPowerIncrement.Text = "v";
+            this.downbuttonMaxPowerIncrement.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonMaxPowerIncrement.UseVisualStyleBackColor = true;
             this.downbuttonMaxPowerIncrement.Click += new System.EventHandler(this.downbuttonMaxPowerIncrement_Click);
             // 
@@ -1985,6 +2008,7 @@ namespace SelnoMex
             this.upbuttonVoltageCutoff.Name = "upbuttonVoltageCutoff";
             this.upbuttonVoltageCutoff.Size = new System.Drawing.Size(32, 32);
             this.upbuttonVoltageCutoff.Text = "^";
+            this.upbuttonVoltageCutoff.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonVoltageCutoff.UseVisualStyleBackColor = true;
             this.upbuttonVoltageCutoff.Click += new System.EventHandler(this.upbuttonVoltageCutoff_Click);
             // 
@@ -2023,6 +2047,7 @@ namespace SelnoMex
             this.downbuttonVoltageCutoff.Name = "downbuttonVoltageCutoff";
             this.downbuttonVoltageCutoff.Size = new System.Drawing.Size(32, 32);
             this.downbuttonVoltageCutoff.Text = "v";
+            this.downbuttonVoltageCutoff.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonVoltageCutoff.UseVisualStyleBackColor = true;
             this.downbuttonVoltageCutoff.Click += new System.EventHandler(this.downbuttonVoltageCutoff_Click);
             // 
@@ -2032,6 +2057,7 @@ namespace SelnoMex
             this.upbuttonVoltageCutoffRX8.Name = "upbuttonVoltageCutoffRX8";
             this.upbuttonVoltageCutoffRX8.Size = new System.Drawing.Size(32, 32);
             this.upbuttonVoltageCutoffRX8.Text = "^";
+            this.upbuttonVoltageCutoffRX8.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonVoltageCutoffRX8.UseVisualStyleBackColor = true;
             this.upbuttonVoltageCutoffRX8.Click += new System.EventHandler(this.upbuttonVoltageCutoffRX8_Click);
             // 
@@ -2052,6 +2078,7 @@ namespace SelnoMex
             this.downbuttonVoltageCutoffRX8.Name = "downbuttonVoltageCutoffRX8";
             this.downbuttonVoltageCutoffRX8.Size = new System.Drawing.Size(32, 32);
             this.downbuttonVoltageCutoffRX8.Text = "v";
+            this.downbuttonVoltageCutoffRX8.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonVoltageCutoffRX8.UseVisualStyleBackColor = true;
             this.downbuttonVoltageCutoffRX8.Click += new System.EventHandler(this.downbuttonVoltageCutoffRX8_Click);
             // 
@@ -2073,6 +2100,7 @@ namespace SelnoMex
             this.upButtonCellNumber.Name = "upButtonCellNumber";
             this.upButtonCellNumber.Size = new System.Drawing.Size(32, 32);
             this.upButtonCellNumber.Text = "^";
+            this.upButtonCellNumber.BackColor = System.Drawing.SystemColors.Control;
             this.upButtonCellNumber.UseVisualStyleBackColor = true;
             this.upButtonCellNumber.Click += new System.EventHandler(this.upButtonCellNumber_Click);
             // 
@@ -2100,6 +2128,7 @@ namespace SelnoMex
             this.downButtonCellNumber.Name = "downButtonCellNumber";
             this.downButtonCellNumber.Size = new System.Drawing.Size(32, 32);
             this.downButtonCellNumber.Text = "v";
+            this.downButtonCellNumber.BackColor = System.Drawing.SystemColors.Control;
             this.downButtonCellNumber.UseVisualStyleBackColor = true;
             this.downButtonCellNumber.Click += new System.EventHandler(this.downButtonCellNumber_Click);
             // 
@@ -2109,6 +2138,7 @@ namespace SelnoMex
             this.upButtonNumberOfCellsRX8G2.Name = "upButtonNumberOfCellsRX8G2";
             this.upButtonNumberOfCellsRX8G2.Size = new System.Drawing.Size(32, 32);
             this.upButtonNumberOfCellsRX8G2.Text = "^";
+            this.upButtonNumberOfCellsRX8G2.BackColor = System.Drawing.SystemColors.Control;
             this.upButtonNumberOfCellsRX8G2.UseVisualStyleBackColor = true;
             this.upButtonNumberOfCellsRX8G2.Click += new System.EventHandler(this.upbButtonNumberOfCellsRX8G2_Click);
             // 
@@ -2136,6 +2166,7 @@ namespace SelnoMex
             this.downButtonNumberOfCellsRX8G2.Name = "downButtonNumberOfCellsRX8G2";
             this.downButtonNumberOfCellsRX8G2.Size = new System.Drawing.Size(32, 32);
             this.downButtonNumberOfCellsRX8G2.Text = "v";
+            this.downButtonNumberOfCellsRX8G2.BackColor = System.Drawing.SystemColors.Control;
             this.downButtonNumberOfCellsRX8G2.UseVisualStyleBackColor = true;
             this.downButtonNumberOfCellsRX8G2.Click += new System.EventHandler(this.downButtonNumberOfCellsRX8G2_Click);
             // 
@@ -2159,6 +2190,7 @@ namespace SelnoMex
             this.upbuttonMT.Name = "upbuttonMT";
             this.upbuttonMT.Size = new System.Drawing.Size(32, 32);
             this.upbuttonMT.Text = "^";
+            this.upbuttonMT.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonMT.UseVisualStyleBackColor = true;
             this.upbuttonMT.Click += new System.EventHandler(this.upbuttonMT_Click);
             // 
@@ -2197,6 +2229,7 @@ namespace SelnoMex
             this.downbuttonMT.Name = "downbuttonMT";
             this.downbuttonMT.Size = new System.Drawing.Size(32, 32);
             this.downbuttonMT.Text = "v";
+            this.downbuttonMT.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonMT.UseVisualStyleBackColor = true;
             this.downbuttonMT.Click += new System.EventHandler(this.downbuttonMotorType);
             // 
@@ -2277,6 +2310,7 @@ namespace SelnoMex
             this.buttonOnlineSetups.Name = "buttonOnlineSetups";
             this.buttonOnlineSetups.Size = new System.Drawing.Size(130, 25);
             this.buttonOnlineSetups.Text = "Online Setups";
+            this.buttonOnlineSetups.BackColor = System.Drawing.SystemColors.Control;
             this.buttonOnlineSetups.UseVisualStyleBackColor = true;
             this.buttonOnlineSetups.ForeColor = System.Drawing.SystemColors.ControlText;
             this.buttonOnlineSetups.Click += new System.EventHandler(this.buttonUserProfiles_Click);
@@ -2287,6 +2321,7 @@ namespace SelnoMex
             this.buttonExportSetup.Name = "buttonExportSetup";
             this.buttonExportSetup.Size = new System.Drawing.Size(130, 25);
             this.buttonExportSetup.Text = "Export Setup";
+            this.buttonExportSetup.BackColor = System.Drawing.SystemColors.Control;
             this.buttonExportSetup.UseVisualStyleBackColor = true;
             this.buttonExportSetup.ForeColor = System.Drawing.SystemColors.ControlText;
             this.buttonExportSetup.Click += new System.EventHandler(this.buttonExportSetup_Click);
@@ -2469,6 +2504,7 @@ namespace SelnoMex
             this.buttonSaveSetup.Name = "buttonSaveSetup";
             this.buttonSaveSetup.Size = new System.Drawing.Size(75, 25);
             this.buttonSaveSetup.Text = "Save Setup";
+            this.buttonSaveSetup.BackColor = System.Drawing.SystemColors.Control;
             this.buttonSaveSetup.UseVisualStyleBackColor = true;
             this.buttonSaveSetup.ForeColor = System.Drawing.SystemColors.ControlText;
             this.buttonSaveSetup.Click += new System.EventHandler(this.buttonSaveProfile_Click);
@@ -2479,6 +2515,7 @@ namespace SelnoMex
             this.buttonLoadSetup.Name = "buttonLoadSetup";
             this.buttonLoadSetup.Size = new System.Drawing.Size(75, 25);
             this.buttonLoadSetup.Text = "Load Setup";
+            this.buttonLoadSetup.BackColor = System.Drawing.SystemColors.Control;
             this.buttonLoadSetup.UseVisualStyleBackColor = true;
             this.buttonLoadSetup.ForeColor = System.Drawing.SystemColors.ControlText;
             this.buttonLoadSetup.Click += new System.EventHandler(this.buttonLoadUserProfile_Click);
@@ -2505,6 +2542,7 @@ namespace SelnoMex
             this.upbuttonTimingAdvance.Name = "upbuttonTimingAdvance";
             this.upbuttonTimingAdvance.Size = new System.Drawing.Size(32, 32);
             this.upbuttonTimingAdvance.Text = "^";
+            this.upbuttonTimingAdvance.BackColor = System.Drawing.SystemColors.Control;
             this.upbuttonTimingAdvance.UseVisualStyleBackColor = true;
             this.upbuttonTimingAdvance.Click += new System.EventHandler(this.upbuttonTimingAdvance_Click);
             // 
@@ -2543,6 +2581,7 @@ namespace SelnoMex
             this.downbuttonTimingAdvance.Name = "downbuttonTimingAdvance";
             this.downbuttonTimingAdvance.Size = new System.Drawing.Size(32, 32);
             this.downbuttonTimingAdvance.Text = "v";
+            this.downbuttonTimingAdvance.BackColor = System.Drawing.SystemColors.Control;
             this.downbuttonTimingAdvance.UseVisualStyleBackColor = true;
             this.downbuttonTimingAdvance.Click += new System.EventHandler(this.downbuttonTimingAdvance_Click);
             // 
@@ -2714,6 +2753,7 @@ namespace SelnoMex
             this.buttonCalcRPM.Name = "buttonCalcRPM";
             this.buttonCalcRPM.Size = new System.Drawing.Size(52, 23);
             this.buttonCalcRPM.Text = "Calc";
+            this.buttonCalcRPM.BackColor = System.Drawing.SystemColors.Control;
             this.buttonCalcRPM.UseVisualStyleBackColor = true;
             this.buttonCalcRPM.ForeColor = System.Drawing.SystemColors.ControlText;
             this.buttonCalcRPM.Click += new System.EventHandler(this.buttonCalcRPM_Click);
@@ -3305,6 +3345,7 @@ namespace SelnoMex
             this.upbutton4.Name = "upbutton4";
             this.upbutton4.Size = new System.Drawing.Size(32, 32);
             this.upbutton4.Text = "^";
+            this.upbutton4.BackColor = System.Drawing.SystemColors.Control;
             this.upbutton4.UseVisualStyleBackColor = true;
             this.upbutton4.Visible = false;
             this.upbutton4.Click += new System.EventHandler(this.upbuttonThrottleProfile_Click);
@@ -3347,6 +3388,7 @@ namespace SelnoMex
             this.downbutton4.Name = "downbutton4";
             this.downbutton4.Size = new System.Drawing.Size(32, 32);
             this.downbutton4.Text = "v";
+            this.downbutton4.BackColor = System.Drawing.SystemColors.Control;
             this.downbutton4.UseVisualStyleBackColor = true;
             this.downbutton4.Visible = false;
             this.downbutton4.Click += new System.EventHandler(this.downbuttonThrottleProfile_Click);
@@ -3357,6 +3399,7 @@ namespace SelnoMex
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(32, 32);
             this.button1.Text = "^";
+            this.button1.BackColor = System.Drawing.SystemColors.Control;
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Visible = false;
             // 
@@ -3394,6 +3437,7 @@ namespace SelnoMex
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(32, 32);
             this.button2.Text = "v";
+            this.button2.BackColor = System.Drawing.SystemColors.Control;
             this.button2.UseVisualStyleBackColor = true;
             this.button2.Visible = false;
             // 
@@ -3403,6 +3447,7 @@ namespace SelnoMex
             this.button3.Name = "button3";
             this.button3.Size = new System.Drawing.Size(32, 32);
             this.button3.Text = "^";
+            this.button3.BackColor = System.Drawing.SystemColors.Control;
             this.button3.UseVisualStyleBackColor = true;
             this.button3.Visible = false;
             // 
@@ -3440,6 +3485,7 @@ namespace SelnoMex
             this.button4.Name = "button4";
             this.button4.Size = new System.Drawing.Size(32, 32);
             this.button4.Text = "v";
+            this.button4.BackColor = System.Drawing.SystemColors.Control;
             this.button4.UseVisualStyleBackColor = true;
             this.button4.Visible = false;
             // 
@@ -3449,6 +3495,7 @@ namespace SelnoMex
             this.button5.Name = "button5";
             this.button5.Size = new System.Drawing.Size(32, 32);
             this.button5.Text = "^";
+            this.button5.BackColor = System.Drawing.SystemColors.Control;
             this.button5.UseVisualStyleBackColor = true;
             this.button5.Visible = false;
             // 
@@ -3486,6 +3533,7 @@ namespace SelnoMex
             this.button6.Name = "button6";
             this.button6.Size = new System.Drawing.Size(32, 32);
             this.button6.Text = "v";
+            this.button6.BackColor = System.Drawing.SystemColors.Control;
             this.button6.UseVisualStyleBackColor = true;
             this.button6.Visible = false;
             // 
@@ -3495,6 +3543,7 @@ namespace SelnoMex
             this.button7.Name = "button7";
             this.button7.Size = new System.Drawing.Size(32, 32);
             this.button7.Text = "^";
+            this.button7.BackColor = System.Drawing.SystemColors.Control;
             this.button7.UseVisualStyleBackColor = true;
             this.button7.Visible = false;
             // 
@@ -3532,6 +3581,7 @@ namespace SelnoMex
             this.button8.Name = "button8";
             this.button8.Size = new System.Drawing.Size(32, 32);
             this.button8.Text = "v";
+            this.button8.BackColor = System.Drawing.SystemColors.Control;
             this.button8.UseVisualStyleBackColor = true;
             this.button8.Visible = false;
         }
