@@ -63,7 +63,24 @@ namespace CustomMessageBox
         internal string ShowAnswer(int seconds)
         {
             closeSeconds = seconds;
-            return ShowDialog() == DialogResult.OK ? "1" : "2";
+            // A box shown while a click moves the focus (a text box's Leave check) takes that
+            // click's button-up. Mono then leaves the mouse captured by the clicked control, so the
+            // next click would go there; let go of it once that click is handled. The focused form
+            // is looked up because Mono's Form.ActiveForm is null without a window manager.
+            Control clicked = null;
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.ContainsFocus)
+                {
+                    clicked = form.ActiveControl;
+                }
+            }
+            string answer = ShowDialog() == DialogResult.OK ? "1" : "2";
+            if (clicked != null && clicked.IsHandleCreated)
+            {
+                clicked.BeginInvoke((MethodInvoker)delegate { clicked.Capture = false; });
+            }
+            return answer;
         }
 
         protected override void Dispose(bool disposing)

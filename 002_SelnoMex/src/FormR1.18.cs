@@ -492,11 +492,7 @@ namespace SelnoMex
 			}
 			if (!textBoxEndRPM.Text.Equals(shown))
 			{
-				Control clicked = ActiveControl;
 				buttonCalcRPM_Click(this, EventArgs.Empty);
-				// Mono gives the mouse to the clicked control once the box has taken its button-up,
-				// so the next click would go there; let it go after that click is handled.
-				BeginInvoke((MethodInvoker)delegate { if (clicked != null) clicked.Capture = false; });
 			}
 		}
 
