@@ -38,8 +38,8 @@ namespace InstallerExpressOrFullVersion
             string link = this.Context.Parameters["file"];
 		   	string askLink = this.Context.Parameters["link"];
 			string installDir = this.Context.Parameters["TARGETDIR"];
-			RadioButtonTwoButtonForm rbform1 = new RadioButtonTwoButtonForm(askLink, installDir);
-			rbform1.ShowDialog();
+			using (RadioButtonTwoButtonForm rbform1 = new RadioButtonTwoButtonForm(askLink, installDir))
+				rbform1.ShowDialog();
         }
 		/// <summary>
 		/// Returns everything before the last backslash, for example "C:\\a\\b.exe" gives "C:\\a".
@@ -92,38 +92,40 @@ namespace InstallerExpressOrFullVersion
                     // first exception stops the remaining files, and those already replaced stay
                     // replaced.
                     bool repl = true;
+                    // Each model file is deleted before its copy is made, so a missing shared file stops here.
+                    if (!System.IO.File.Exists(InstallDirectory + "\\skf\\hw.skf")) throw new System.IO.FileNotFoundException("hw.skf is missing");
                     System.IO.File.Delete(InstallDirectory + "\\skf\\b1.skf");
-                    System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\b1.skf", repl);
+                    System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\b1.skf", repl);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\mr.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\mr.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\mr.skf", repl);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\fx.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\fx.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\fx.skf", repl);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\rs.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\rs.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rs.skf", repl);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\r1.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\r1.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\r1.skf", repl);
 
                     System.IO.File.Delete(InstallDirectory + "\\skf\\rx8.skf");
-                    System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\rx8.skf", repl);
+                    System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rx8.skf", repl);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\rx8g2.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\rx8g2.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rx8g2.skf", repl);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\rsx.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\rsx.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rsx.skf", repl);
 					
 					System.IO.File.Delete(InstallDirectory + "\\skf\\rsg2.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "skf\\rsg2.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rsg2.skf", repl);
                 
 
                 }
                 catch (Exception e)
                 {
-                    Console.WriteLine("Could not install full version.", e);
+                    Console.WriteLine("Could not install full version. {0}", e);
                     MessageBox.Show("Couldn't Install Full Version! \nPerforming Classic Version Install");
                     Close();
                 }
@@ -139,7 +141,7 @@ namespace InstallerExpressOrFullVersion
             }
             catch (Exception e)
             {
-                Console.WriteLine("Could not show help page.", e);
+                Console.WriteLine("Could not show help page. {0}", e);
                 MessageBox.Show("Couldn't Show Page " + HelpLink);
             }
 
@@ -170,7 +172,7 @@ namespace InstallerExpressOrFullVersion
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Could not show help page.", ex);
+                Console.WriteLine("Could not show help page. {0}", ex);
                 MessageBox.Show("Couldn't Show Page " + HelpLink);
             }
         }
