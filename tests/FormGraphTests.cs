@@ -111,6 +111,15 @@ public class FormGraphTests : IDisposable
 	}
 
 	[Fact]
+	public void DownloadReadsTemperaturesInCelsius()
+	{
+		// a third run logging both temperatures (mask 3000), each byte 80: the sensors at 10.2 kOhm, 24.5 C
+		OpenOnController(s => s + "log = 00 03 05 30 00 01 60" + string.Concat(Enumerable.Repeat(" 30 80 80", 14)) + " FF FF FF FF FF FF FF FF\n");
+		Download();
+		Assert.All(Runs[2].GetDataPoints(), p => Assert.Equal(new[] { 24.5, 24.5 }, new[] { Math.Round(p.Temperature, 1), Math.Round(p.MotorTemperature, 1) }));
+	}
+
+	[Fact]
 	public void ChoosingARunAndChannelsRedraws()
 	{
 		OpenOnController();

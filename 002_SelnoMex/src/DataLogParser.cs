@@ -168,6 +168,7 @@ namespace SelnoMex
 					Console.WriteLine("DEBUG - Error Clearing Logged Data:\n" + ex.ToString());
 					Console.Out.Flush();
 				}
+				MessageBox.Show(this, "Error while erasing logged data:\n\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
 			_currentTaskString = "Ready...";
@@ -215,6 +216,13 @@ namespace SelnoMex
 					Console.WriteLine("DEBUG - Error Downloading Logged Data:\n" + ex.ToString());
 					Console.Out.Flush();
 				}
+
+				// Back to ready, and the null data shows the "Unable to retrieve data" box
+				_currentTaskString = "Ready...";
+				_maxSteps = 100;
+				_currentStep = 0;
+				this.Invoke(new MethodInvoker(UpdateGUI));
+				this.Invoke(new MethodInvoker(ParseDownloadedData));
 			}
 
 			#endregion //Download Current Data
@@ -321,10 +329,12 @@ namespace SelnoMex
 				string filename = saveDlg.FileName;
 				try
 				{
-					StreamWriter sw = new StreamWriter(filename, false, System.Text.Encoding.ASCII);
-					Data.Session.StoreMultiSessionFile(sw, sessions, userSetup, _esc, _numPoles, _gearRatio, _kv);
-					sw.Flush();
-					sw.Close();
+					using(StreamWriter sw = new StreamWriter(filename, false, System.Text.Encoding.ASCII))
+					{
+						Data.Session.StoreMultiSessionFile(sw, sessions, userSetup, _esc, _numPoles, _gearRatio, _kv);
+						sw.Flush();
+						sw.Close();
+					}
 				}
 				catch(Exception ex)
 				{

@@ -49,7 +49,7 @@ namespace SelnoMex
 			Directory.CreateDirectory(path);
 			lock(cmdLock)
 			{
-				outputFile = new StreamWriter(path+"/log"+DateTime.Now.ToString("yyyyMMddmmss")+".tek");
+				outputFile = new StreamWriter(path+"/log"+DateTime.Now.ToString("yyyyMMddHHmmss")+".tek");
 				NumberStreamFormatter format = new NumberStreamFormatter(-1,",");
 				// The header stamp is the current tick count minus a fixed offset, divided by
 				// 1,000,000 and formatted by NumberStreamFormatter.
@@ -65,7 +65,8 @@ namespace SelnoMex
 			lock(cmdLock)
 			{
 				if(shouldLog == false) return;
-				outputFile.WriteLine(p);
+				// One row in the header's column order (Battery is the ripple channel)
+				outputFile.WriteLine(p.Throttle+","+p.Pwm+","+p.Voltage+","+p.Ripple+","+p.Bec+","+p.Temperature+","+p.Speed+","+p.MotorTemperature);
 			}
 		}
 

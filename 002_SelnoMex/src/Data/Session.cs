@@ -319,8 +319,8 @@ namespace SelnoMex.Data
 		}
 
         /// <summary>
-        /// Any exception, including an out-of-range sessionNum, is caught and only reported through
-        /// Debug.WriteLine. The caller gets no signal, and rows already written stay in the stream.
+        /// Any exception, including an out-of-range sessionNum, is reported through Debug.WriteLine
+        /// and passed on to the caller; rows already written stay in the stream.
         /// </summary>
         public static void ExportSingleSessionFile(StreamWriter w, Session[] sessions, int sessionNum, bool convertToMetric)
         {
@@ -331,6 +331,7 @@ namespace SelnoMex.Data
             catch (Exception e)
             {
                 Debug.WriteLine("Invalid run, cancelling export");
+                throw;
             }
         }
 
@@ -531,13 +532,14 @@ namespace SelnoMex.Data
 				{
 					// A line that doesn't start with a # should have data, parse it out
 					string[] parts = line.Split(',');
-					// Needs at least seven comma-separated fields. Motor temperature is never read
-					// from a plain text row and is always set to 0.0.
+					// Needs at least seven comma-separated fields. Motor temperature is read from the
+					// eighth and is 0.0 in rows of files written without it.
 					DataPoint p = new DataPoint( double.Parse( parts[0].Trim() ),
                         double.Parse(parts[1].Trim()),
 						double.Parse( parts[2].Trim() ), 
 						double.Parse( parts[3].Trim() ), double.Parse( parts[4].Trim() ), 
-						double.Parse( parts[5].Trim() ), double.Parse( parts[6].Trim() ) , 0.0 );
+						double.Parse( parts[5].Trim() ), double.Parse( parts[6].Trim() ) ,
+						parts.Length >= 8 ? double.Parse( parts[7].Trim() ) : 0.0 );
 					points.Add( p );
 				}
 			}
@@ -611,21 +613,20 @@ namespace SelnoMex.Data
                 w.WriteLine(encLineFour);
 			}			
 
-			// The prefix is encrypted and written on its own, and each pair is encrypted
-			// separately and appended to the same physical line. The line is therefore a joining
-			// of several encrypted pieces.
+			// The prefix and every pair, separated as in the plain store, are encrypted together as
+			// one line, which the parser decrypts whole and splits on the commas.
 			string idleLineFive = "Idle Times: ";
-            string encIdleLineFive = EncrypterDecrypter.Encrypt(idleLineFive, isRevGraph);
-            w.Write(encIdleLineFive);
 			for ( int i=0; i<IdleTimes.Length; i++ )
 			{
 				string lineSix = "{0}, {1}";
                 parameters[0] = IdleTimes[i].Start.ToString("0.000");
                 parameters[1] = IdleTimes[i].Span.ToString("0.000");
                 lineSix = String.Format(lineSix, parameters);
-                string encLineSix = EncrypterDecrypter.Encrypt(lineSix, isRevGraph);
-                if (i < IdleTimes.Length - 1) w.Write(encLineSix);
+                idleLineFive += lineSix;
+                if (i < IdleTimes.Length - 1) idleLineFive += ", ";
 			}
+            string encIdleLineFive = EncrypterDecrypter.Encrypt(idleLineFive, isRevGraph);
+            w.Write(encIdleLineFive);
 			// Ends the idle line. The parser skips the following row, the column names, without
 			// reading it.
 			w.WriteLine();
@@ -1308,7 +1309,7 @@ namespace SelnoMex.Data
                             if (curTemp == 0) curTemp = 1;
                             // With tempB set, the byte (as a fraction of 256 times 3.3) is turned
                             // into a resistance using tempR2. Then R = R0 * e^(B(1/T - 1/298.15))
-                            // is solved for T, and 272.15 is subtracted. R0 is 10000 when tempR0
+                            // is solved for T, and 273.15 is subtracted. R0 is 10000 when tempR0
                             // is 0 and 10270 otherwise.
                             if (tempB != 0)
                             {
@@ -1322,7 +1323,7 @@ namespace SelnoMex.Data
                                     sensorR0 = 10270;
                                 }
                                 curTemp = tempR2 / (3.3 / (curTemp / 256.0 * 3.3) - 1.0);
-                                curTemp = tempB / Math.Log(curTemp / (sensorR0 * Math.Pow(Math.E, -tempB / 298.15)), Math.E) - 272.15;
+                                curTemp = tempB / Math.Log(curTemp / (sensorR0 * Math.Pow(Math.E, -tempB / 298.15)), Math.E) - 273.15;
                             }
                             else
                             {
@@ -1338,8 +1339,10 @@ namespace SelnoMex.Data
                             curMotorTemp = data[pos++];
                             if (curMotorTemp == 0) curMotorTemp = 1;
                             curMotorTemp = motorTempR2 / (motorTempV / (curMotorTemp / 256.0 * 3.3) - 1.0);
-                            curMotorTemp = motorTempB / Math.Log(curMotorTemp / (10000 * Math.Pow(Math.E, -motorTempB / 298.15)), Math.E) - 272.15;
+                            curMotorTemp = motorTempB / Math.Log(curMotorTemp / (10000 * Math.Pow(Math.E, -motorTempB / 298.15)), Math.E) - 273.15;
                         }
+                        // Without motorTempB the byte is still there; it is skipped and the value kept.
+                        else if (motorTempc) pos++;
                         // The high byte is shifted into bits 8 to 15 and the low byte fills bits 0
                         // to 7. With high 0x01 and low 0x2C the combined value is 300.
                         if (erpmc) curErpm = data[pos++] << 8;

@@ -23,7 +23,7 @@ namespace GraphLib
             float msd = 1 * Math.Sign(Value);
             if (unsignedValue > 1)
             {
-                while (divisor < unsignedValue)
+                while (divisor <= unsignedValue)
                 {
                     divisor *= 10;                    
                 }
