@@ -105,6 +105,23 @@ public class FormHWTests : IDisposable
 	}
 
 	[Fact]
+	public void AdapterNotFoundAgainAfterTheUpdateIsReportedAsAFailure()
+	{
+		Attach("T3x0010", false);
+		hw.Show();
+		// Unplugged while the update runs, the adapter is looked for in vain for 40 s.
+		System.Threading.Tasks.Task.Run(() =>
+		{
+			System.Threading.SpinWait.SpinUntil(() => ui.Saw("Performing HotWire Update"), 20000);
+			File.Delete(state);
+		});
+		Tick();
+		Assert.True(ui.Saw("HotWire update failed"));
+		Assert.False(ui.Saw("completed successfully"));
+		Assert.True(hw.IsDisposed);
+	}
+
+	[Fact]
 	public void HelpShowsTheVersionFromTheDatabase()
 	{
 		hw.Show();

@@ -392,11 +392,10 @@ namespace SelnoMex
             String myselectquery2;
 
             String DBConnection = GetDBConnectionString();
+            OleDbConnection myConnection = new OleDbConnection(DBConnection);
 
             try
             {
-                OleDbConnection myConnection = new OleDbConnection(DBConnection);
-
                 myselectQuery = @"SELECT app_major_version, app_newversion_url, app_download_url, minor_version FROM Application";
                 myselectQuery += " order by minor_version asc";
                 System.Diagnostics.Debug.WriteLine(myselectQuery);
@@ -452,6 +451,11 @@ namespace SelnoMex
                 Console.WriteLine("{0} DB error.", e);
                 throw new Exception();
             }
+            finally
+            {
+                if (myConnection != null) //Still open when the query or a read failed
+                    myConnection.Close();
+            }
 
             return latestversion;
         }
@@ -481,8 +485,14 @@ namespace SelnoMex
             myCommand.CommandTimeout = 30;
             myCommand.Connection = myConnection;
 
-            rowsAffected = myCommand.ExecuteNonQuery();
-            myConnection.Close();
+            try
+            {
+                rowsAffected = myCommand.ExecuteNonQuery();
+            }
+            finally
+            {
+                myConnection.Close(); //Also when the update fails
+            }
 
 
             myCommand = null;
@@ -613,9 +623,10 @@ namespace SelnoMex
                 String SaveFilePath = _SaveDlg.FileName;
 
 
+                StreamWriter sw = null;
                 try
                 {
-                    StreamWriter sw = new StreamWriter(SaveFilePath, false, Encoding.ASCII);
+                    sw = new StreamWriter(SaveFilePath, false, Encoding.ASCII);
 
                     for (int i = 0; i < records.Length; i++)
                     {
@@ -634,6 +645,11 @@ namespace SelnoMex
                 catch (Exception ex)
                 {
                     MessageBox.Show("Error: " + ex.Message);
+                }
+                finally
+                {
+                    if (sw != null) //Also after a failed write
+                        sw.Close();
                 }
 
             }
@@ -732,13 +748,11 @@ namespace SelnoMex
 
             string myselectQuery;
             string DBConnection = GetDBConnectionString();
-            
+            OleDbConnection myConnection = new OleDbConnection(DBConnection);
 
 
             try
             {
-                OleDbConnection myConnection = new OleDbConnection(DBConnection);
-
                 myselectQuery = @"SELECT usbfirmware FROM Hotwire where usbversion = " + versionToGet;
                 System.Diagnostics.Debug.WriteLine(myselectQuery);
 
@@ -774,6 +788,11 @@ namespace SelnoMex
             {
                 Console.WriteLine("{0} DB error.", e);
                 throw new Exception();
+            }
+            finally
+            {
+                if (myConnection != null) //Still open when the query or the read failed
+                    myConnection.Close();
             }
 
 
@@ -812,6 +831,9 @@ namespace SelnoMex
                 trd5.IsBackground = true;
                 trd5.Name = "USBUpdate";
                 trd5.Start();
+
+                //The HotWire restarts on its new firmware, so only one found again below counts
+                _commDevice = null;
 
                 for (int i = 0; i < 8; i++)
                 {
@@ -909,12 +931,13 @@ namespace SelnoMex
             {
                 System.Diagnostics.Debug.WriteLine("Update may have failed!");
                 trd4.Join();
-                trd5.Join();
+                if (trd5 != null) //Not started when the flashing failed
+                    trd5.Join();
 
                 _commDevice = null;
 
                 int Seconds2 = 5;
-                string Answers = MyMessageBox.ShowBox(Seconds2, "HotWire updated, shutting down.", 255, 0, 0);
+                string Answers = MyMessageBox.ShowBox(Seconds2, "HotWire update failed, shutting down.", 255, 0, 0);
                 if (Answers.Equals("1"))
                 {
 
@@ -1588,12 +1611,13 @@ namespace SelnoMex
         private string GetLatestHotWireVersionNumberFromWebsite(string site)
         {
 	          string webfirmware;
+            WebClient webFormatClient = new WebClient();
+            Stream webstream = null;
 
             try
             {
-                WebClient webFormatClient = new WebClient();
                 Debug.WriteLine("Webclient open");
-                Stream webstream = webFormatClient.OpenRead("http://www.vendor.example/hotwire/latestversion4.txt");
+                webstream = webFormatClient.OpenRead(site);
                 Debug.WriteLine("Stream Open");
                 StreamReader webstreamreader = new StreamReader(webstream);
                 webfirmware = webstreamreader.ReadLine();
@@ -1606,6 +1630,12 @@ namespace SelnoMex
                     webfirmware = 1.ToString();
 
                 }
+                finally
+                {
+                    if (webstream != null) //Also after a failed read
+                        webstream.Close();
+                    webFormatClient.Dispose();
+                }
                 return webfirmware;
             }
        
@@ -1614,12 +1644,13 @@ namespace SelnoMex
         private string GetMajorVersionNumberFromWebsite(string site)
         {
             string webfirmware;
+            WebClient webFormatClient = new WebClient();
+            Stream webstream = null;
 
             try
             {
 
-                WebClient webFormatClient = new WebClient();
-                Stream webstream = webFormatClient.OpenRead("http://www.vendor.example/hotwire/majorversion4.txt");
+                webstream = webFormatClient.OpenRead(site);
                 StreamReader webstreamreader = new StreamReader(webstream);
                 webfirmware = webstreamreader.ReadLine();
                 webstream.Close();
@@ -1630,6 +1661,12 @@ namespace SelnoMex
                 Debug.WriteLine("Version Data not found");
                 webfirmware = 1.ToString();
 
+            }
+            finally
+            {
+                if (webstream != null) //Also after a failed read
+                    webstream.Close();
+                webFormatClient.Dispose();
             }
             return webfirmware;
         }
@@ -1815,7 +1852,7 @@ namespace SelnoMex
 
                 catch (Exception ex)
                 {
-                    Console.WriteLine("No device connected, caught exception.", ex);
+                    Console.WriteLine("No device connected, caught exception: {0}", ex);
                     this.Enabled = true;
                     tmrLookForHotWire.Enabled = true;
                     _commDevice = null;

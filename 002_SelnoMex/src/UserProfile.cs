@@ -74,8 +74,11 @@ namespace SelnoMex
             set
             {
                 string[] arr = value.Split('*');
-                _parameters = arr[0];
                 string[] arr2 = arr[1].Split('|');
+                // A profile with more values than the settings is refused before any is taken.
+                if (arr2.Length - 1 > _data.Length)
+                    throw new FormatException("The profile holds more settings than this controller has.");
+                _parameters = arr[0];
                 for (int x = 1; x < arr2.Length; x++)
                 {
                     _data[x - 1] = (byte)int.Parse(arr2[x]);

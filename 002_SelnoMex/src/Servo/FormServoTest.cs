@@ -44,7 +44,7 @@ namespace SelnoMex.Servo
         public CommDevice _commDev;
         private CommDevice[] d;
         /// <summary>
-        /// Required by FormServoTest_Load, which registers the form with it before reading the
+        /// FormServoTest_Load registers the form with it, when there is one, before reading the
         /// device. The catch path of an update clears it.
         /// </summary>
         public StateManager _stateMgr;
@@ -314,8 +314,8 @@ namespace SelnoMex.Servo
 		}
 
         /// <summary>
-        /// The only constructor that sets _stateMgr, which FormServoTest_Load needs for
-        /// AddFormReference before it touches the device.
+        /// The only constructor that sets _stateMgr, with which FormServoTest_Load registers the
+        /// form before it touches the device.
         /// </summary>
         public FormServoTest(StateManager sm)
 		{
@@ -341,7 +341,8 @@ namespace SelnoMex.Servo
             {
                 this.Closing +=new System.ComponentModel.CancelEventHandler(FormServoTest_Closing);
                 
-                this._stateMgr.AddFormReference(this);                    
+                if (this._stateMgr != null)
+                    this._stateMgr.AddFormReference(this);
                 LoadGUISkins();
                 if (_commDev != null)
                 {
@@ -517,11 +518,10 @@ namespace SelnoMex.Servo
         {
             // Create connection to the database.
             string DBConnectionString = GetDBConnectionString();
+            OleDbConnection myConnection = new OleDbConnection(DBConnectionString);
             
             try
             {
-                // Create connection to the database.
-                OleDbConnection myConnection = new OleDbConnection(DBConnectionString);
                 // The Jet provider binds ? placeholders by position, so the name given to
                 // AddWithValue has no effect and only the order of the parameters matters.
                 string m_strSQLCmd = "SELECT usbfirmware FROM Hotwire where usbversion = ?";
@@ -555,6 +555,12 @@ namespace SelnoMex.Servo
             {
                 Console.WriteLine("{0} DB error.", e);
                 throw new Exception();
+            }
+            finally
+            {
+                // Closes it after a failed query or read; the try clears it once it has closed it.
+                if (myConnection != null)
+                    myConnection.Close();
             }
         }
 
@@ -641,6 +647,8 @@ namespace SelnoMex.Servo
 
                 
                                                
+                // The device restarts on its new firmware, so only one found again below counts.
+                this._commDev = null;
                 // At most 8 tries of 5 seconds each, so about 40 seconds before giving up.
                 while (attempts < 8)
                 {
@@ -723,7 +731,7 @@ namespace SelnoMex.Servo
 
 
                 int temp = 5;                
-                string result = CustomMessageBox.MyMessageBox.ShowBox(temp, "HotWire updated, shutting down.", 255, 0, 0);
+                string result = CustomMessageBox.MyMessageBox.ShowBox(temp, "HotWire update failed, shutting down.", 255, 0, 0);
                 if (result.Equals("1"))
                 {
                 }
@@ -829,7 +837,16 @@ namespace SelnoMex.Servo
 
         private void buttonUpdate_Click(object sender, System.EventArgs e)
         {
-            this.doHotWireUpdate();
+            try
+            {
+                this.doHotWireUpdate();
+            }
+            catch (Exception)
+            {
+                // The version read or the firmware database failed, before anything was written.
+                this.Enabled = true;
+                labelUpdateInfo.Text = "Unable to update HotWire!";
+            }
         }
 
         /// <summary>
@@ -905,52 +922,60 @@ namespace SelnoMex.Servo
             if (result.Equals("1"))
             {
             }
-            if (_commDev != null)
-            {      
-                System.Diagnostics.Debug.WriteLine("Updating HotWire");
+            try
+            {
+                if (_commDev != null)
+                {
+                    System.Diagnostics.Debug.WriteLine("Updating HotWire");
 
-          int tempHotWireVersion = this._commDev.USBGetVersion();
-                string t = tempHotWireVersion.ToString();
-                string newVersion;
-                if (t.StartsWith("3"))
-                {
-                    newVersion = this.newestGen3HotWireVersion;
-                    if (newVersion != null)
+              int tempHotWireVersion = this._commDev.USBGetVersion();
+                    string t = tempHotWireVersion.ToString();
+                    string newVersion;
+                    if (t.StartsWith("3"))
                     {
-                        GetHotWireFirmwareFromDB(newVersion);
-                        System.Diagnostics.Debug.WriteLine("Rolling Back HotWire to " + this.newestGen3HotWireVersion);
-                        UpdateHotWireToNewFirmware();
+                        newVersion = this.newestGen3HotWireVersion;
+                        if (newVersion != null)
+                        {
+                            GetHotWireFirmwareFromDB(newVersion);
+                            System.Diagnostics.Debug.WriteLine("Rolling Back HotWire to " + this.newestGen3HotWireVersion);
+                            UpdateHotWireToNewFirmware();
+                        }
+                        else
+                        {
+                            System.Diagnostics.Debug.WriteLine("Update HotWire Aborted");
+                            textBoxDataReceived.Text = "Unable to update HotWire!";
+                        }
+                    }
+                    else if (t.StartsWith("2"))
+                    {
+                        newVersion = this.newestGen2HotWireVersion;
+                        if (newVersion != null)
+                        {
+                            GetHotWireFirmwareFromDB(newVersion);
+                            System.Diagnostics.Debug.WriteLine("Rolling Back HotWire to " + this.newestGen2HotWireVersion);
+                            UpdateHotWireToNewFirmware();
+                        }
+                        else
+                        {
+                            System.Diagnostics.Debug.WriteLine("Update HotWire Aborted");
+                            labelUpdateInfo.Text = "Unable to update HotWire!";
+                        }
                     }
                     else
                     {
-                        System.Diagnostics.Debug.WriteLine("Update HotWire Aborted");
-                        textBoxDataReceived.Text = "Unable to update HotWire!";
-                    }
-                }
-                else if (t.StartsWith("2"))
-                {
-                    newVersion = this.newestGen2HotWireVersion;
-                    if (newVersion != null)
-                    {
-                        GetHotWireFirmwareFromDB(newVersion);
-                        System.Diagnostics.Debug.WriteLine("Rolling Back HotWire to " + this.newestGen2HotWireVersion);
-                        UpdateHotWireToNewFirmware();
-                    }
-                    else
-                    {
-                        System.Diagnostics.Debug.WriteLine("Update HotWire Aborted");
-                        labelUpdateInfo.Text = "Unable to update HotWire!";
+                        labelUpdateInfo.Text = "Unable to update, disconnect/reconnect HotWire!";
                     }
                 }
                 else
                 {
+                    System.Diagnostics.Debug.WriteLine("Unable to update HotWire");
                     labelUpdateInfo.Text = "Unable to update, disconnect/reconnect HotWire!";
                 }
             }
-            else
+            catch (Exception)
             {
-                System.Diagnostics.Debug.WriteLine("Unable to update HotWire");
-                labelUpdateInfo.Text = "Unable to update, disconnect/reconnect HotWire!";
+                // The version read or the firmware database failed, before anything was written.
+                labelUpdateInfo.Text = "Unable to update HotWire!";
             }
             this.Enabled = true;
         }
