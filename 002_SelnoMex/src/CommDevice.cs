@@ -414,7 +414,7 @@ namespace SelnoMex
 
                 response = WritePacketWithResponse(p, 5);
 
-                byte[] returnValues = GetProgramValues(address);
+                byte[] returnValues = GetThrottleValues(address);
             }
 		}
 		
@@ -445,6 +445,7 @@ namespace SelnoMex
             {
                 Packet p;
                 p = new Packet(PacketTypes.SET_LED_DISPLAY);
+                p.DestAddr = (int)address;
                 p.SetBody(values, offset, values.Length - offset);
                 p.SetChecksum();
 

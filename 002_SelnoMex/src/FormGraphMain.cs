@@ -402,17 +402,17 @@ namespace SelnoMex
 		            strdeviceType = ExtractESCType();
 		            strdeviceVersion = ExtractCurrentVersion();
 					
-                    if (strdeviceType != "R2TM" ||
-						strdeviceType != "M2TM" ||
-						strdeviceType != "RPTM" ||
-						strdeviceType != "8XTM" ||
-						strdeviceType != "8YTM" ||
-						strdeviceType != "M3TM" ||
-						strdeviceType != "M4TM" ||
-						strdeviceType != "QSTM" ||
-						strdeviceType != "B2TM" ||
-						strdeviceType != "B1TM" ||
-						strdeviceType != "SPTM")
+                    if (strdeviceType == "R2TM" ||
+						strdeviceType == "M2TM" ||
+						strdeviceType == "RPTM" ||
+						strdeviceType == "8XTM" ||
+						strdeviceType == "8YTM" ||
+						strdeviceType == "M3TM" ||
+						strdeviceType == "M4TM" ||
+						strdeviceType == "QSTM" ||
+						strdeviceType == "B2TM" ||
+						strdeviceType == "B1TM" ||
+						strdeviceType == "SPTM")
                     {
                         // Convert.ToInt16 throws on version text that is not a number. The catch
                         // below then switches to demo mode.
@@ -747,8 +747,8 @@ namespace SelnoMex
 				DialogResult result = MessageBox.Show("Do you want to erase all data?", "Confirmation", MessageBoxButtons.YesNoCancel);
 				if(result == DialogResult.Yes)
 				{
-					// Erases the log first, then restarts the controller. Any exception is only
-					// written to debug output.
+					// Erases the log first, then restarts the controller. Any exception is shown
+					// to the user.
 					_commDev.EraseLoggedData();
 					_commDev.RebootHoldDataLow();
 					MessageBox.Show(Form.ActiveForm,"Hint: When on the track, you can press and hold the 'INC' to erase ALL data in the controller.  Or, in the Logging->Sample Rate menu, put a checkmark by 'Remote Data Erase' and now you can use your radio to erase the data logs by holding full brake for about 5 seconds.", "Data Erased", MessageBoxButtons.OK);
@@ -757,6 +757,7 @@ namespace SelnoMex
 			catch(Exception ex)
 			{
 				System.Diagnostics.Debug.WriteLine("Error Clearing Logged Data:\n" + ex.ToString());
+				MessageBox.Show(Form.ActiveForm, ex.Message, "Erase Failed", MessageBoxButtons.OK);
 			}
 		}
 
@@ -827,8 +828,8 @@ namespace SelnoMex
 		/// <summary>
 		/// Runs on the worker thread. It shows the bar, fetches the bytes while the comm device
 		/// advances _currentStep, then marshals parsing, menu update, run list and bar hiding to
-		/// the UI thread in that order. On failure _loggedData is set to null and the error only
-		/// goes to debug output.
+		/// the UI thread in that order. On failure _loggedData is set to null and, unless the
+		/// window has closed, the same steps show the error, empty the run list and hide the bar.
 		/// </summary>
 		private void DownloadLoggedDataThread()
 		{
@@ -847,6 +848,17 @@ namespace SelnoMex
 			{
 				_loggedData = null;
 				System.Diagnostics.Debug.WriteLine("Error Downloading Logged Data:\n" + ex.ToString());
+				try
+				{
+					this.Invoke(new MethodInvoker(ParseDownloadedData));
+					this.Invoke(new MethodInvoker(UpdateGUI));
+					this.Invoke(new MethodInvoker(CreateSessionListAndDisplayMostRecent));
+					this.Invoke(new MethodInvoker(progressBarDownload.Hide));
+				}
+				catch(Exception)
+				{
+					// The window has closed meanwhile, or the step that failed fails again.
+				}
 			}
 		}
 
@@ -1331,9 +1343,9 @@ namespace SelnoMex
 
 							mSerial = _commDev.GetSerialNumber();
 							mVersion = _commDev.GetBootloaderVersion();
-							// "hh" is the 12-hour hour, so a save at 14:05 and one at 02:05 on the
-							// same day give the same time stamp.
-							mNow = DateTime.Now.ToString("yyyyMMdd_hhmm");
+							// "HH" is the 24-hour hour, so a save at 14:05 and one at 02:05 on the
+							// same day get different time stamps.
+							mNow = DateTime.Now.ToString("yyyyMMdd_HHmm");
 							path = mPath + mSerial + "_" + mVersion + "_" + mNow + ".tek";
 							StreamWriter myFile = new StreamWriter(path);
 							SelnoMex.Data.Session.StoreEncryptedMultiSessionFile(myFile, sessions, notes, _esc
@@ -1346,14 +1358,15 @@ namespace SelnoMex
 						else if(fileName == "rawdata") // Split out raw data with MCU local time, for debugging
 						{
 							// Store raw data files
-							StreamWriter myFile = new StreamWriter(path);
-							// Needs bytes from a download or a raw file. Each byte is written in
-							// decimal on its own line, the format GetDataFromFile reads back.
-							for (int n = 0; n < _loggedData.Length; n++)
+							using (StreamWriter myFile = new StreamWriter(path))
 							{
-								myFile.WriteLine(_loggedData[n].ToString());
+								// Needs bytes from a download or a raw file. Each byte is written in
+								// decimal on its own line, the format GetDataFromFile reads back.
+								for (int n = 0; n < _loggedData.Length; n++)
+								{
+									myFile.WriteLine(_loggedData[n].ToString());
+								}
 							}
-							myFile.Close();
 						}
 						else // General purpose test file, contains data only
 						{
@@ -1439,19 +1452,20 @@ namespace SelnoMex
 						_loggedData = new  byte[lineCount];
 
 						// Now read back into the single dim byte array, for plotting.
-						StreamReader myfile2 = new StreamReader(filePath);
-						String line2;
-						int j=0;
-						while((line2 = myfile2.ReadLine()) != null)
+						using (StreamReader myfile2 = new StreamReader(filePath))
 						{
-							// int.Parse throws on a line that is not a number, which ends in the
-							// "Open Failed" message. The byte cast keeps only the low eight bits,
-							// so 300 becomes 44.
-							int numData = int.Parse(line2);
-							_loggedData[j] = ((byte)numData);
-							j++;
+							String line2;
+							int j=0;
+							while((line2 = myfile2.ReadLine()) != null)
+							{
+								// int.Parse throws on a line that is not a number, which ends in the
+								// "Open Failed" message. The byte cast keeps only the low eight bits,
+								// so 300 becomes 44.
+								int numData = int.Parse(line2);
+								_loggedData[j] = ((byte)numData);
+								j++;
+							}
 						}
-						myfile2.Close();
 
                         // Parses against the current strEscAndVersion. In a viewer window that is
                         // still "DEMO000", so no prefix matches and the fallback factors apply.
@@ -1462,15 +1476,16 @@ namespace SelnoMex
 						Boolean testVer = true;
 						if(testVer==true)
 						{
-							StreamReader myfile = new StreamReader(filePath);
-							string notes = "Encrypt";
-							// Pole count and units come back through out parameters and are used
-							// later by AssumeMotorPoleBasedOnEscType; _esc is passed in and is not
-							// changed by this call.
-							_sessions = SelnoMex.Data.Session.ParseEncryptedMultiSessionFile
-                                (myfile, notes, 
-                                 _esc, out _numPoles, out _units, _kv);
-							myfile.Close();
+							using (StreamReader myfile = new StreamReader(filePath))
+							{
+								string notes = "Encrypt";
+								// Pole count and units come back through out parameters and are used
+								// later by AssumeMotorPoleBasedOnEscType; _esc is passed in and is not
+								// changed by this call.
+								_sessions = SelnoMex.Data.Session.ParseEncryptedMultiSessionFile
+                                    (myfile, notes, 
+                                     _esc, out _numPoles, out _units, _kv);
+							}
 						}
 						else
 						{
@@ -2654,12 +2669,12 @@ namespace SelnoMex
 
 		private void highSpeedToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			display.Smoothing = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
+			display.Smoothing = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
 		}
 
 		private void highQualityToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			display.Smoothing = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
+			display.Smoothing = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
 		}
 
 		private void normalToolStripMenuItem_Click(object sender, System.EventArgs e)
