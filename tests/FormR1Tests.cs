@@ -177,6 +177,17 @@ public class FormR1Tests : IDisposable
 	}
 
 	[Fact]
+	public void UpdateWithAnUnusableDefaultKeyLeavesTheSettingsAlone()
+	{
+		byte[] before = Settings();
+		Get<ListBox>("listBox1").SelectedIndex = 0;
+		Get<TextBox>("textBoxDefaultKey").Text = "40000";
+		Click("buttonDoUpdate_Click");
+		Assert.True(ui.Saw("Communication to ESC failed after"));
+		Assert.Equal(before, Settings());
+	}
+
+	[Fact]
 	public void RpmCalculatorListsStartRpmsAndRefusesBelow800()
 	{
 		TextBox end = Get<TextBox>("textBoxEndRPM");

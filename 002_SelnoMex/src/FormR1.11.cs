@@ -681,6 +681,14 @@ namespace SelnoMex
                 MessageBox.Show("Error in connection ..." + e.Message);
                 buttonDoUpdate.Enabled = false;
             }
+            finally
+            {
+                // Closed on the error paths too; closing it again after the try is harmless.
+                if (myConn != null)
+                {
+                    myConn.Close();
+                }
+            }
         }
         #endregion
     }

@@ -366,16 +366,17 @@ namespace SelnoMex
                         // read latest firmware version from ESC 
                         strdeviceVersion = ExtractCurrentVersion();
 
+                        // Convert.ToInt16 throws on non-numeric text or on values outside -32768
+                        // to 32767, which sends control to the catch block below before the
+                        // controller's stores are touched.
+                        defaultkey = Convert.ToInt16(textBoxDefaultKey.Text);
+
                         // Both stores are erased before the defaults are converted and written
                         // back below, so each is rebuilt from the default table.
                         _commDev.EraseProgramValues();
                         Debug.WriteLine("Erased Program Values");
                         _commDev.EraseThrottleValues();
                         Debug.WriteLine("Erased Throttle Values");
-
-                        // Convert.ToInt16 throws on non-numeric text or on values outside -32768
-                        // to 32767, which sends control to the catch block below.
-                        defaultkey = Convert.ToInt16(textBoxDefaultKey.Text);
 
                         // this is just a place to load some initial settings for the ESC
                         // they will be over-written

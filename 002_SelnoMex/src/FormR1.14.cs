@@ -481,8 +481,8 @@ namespace SelnoMex
                         }
 
                         // Upgrades the profile's bytes in place before they are converted for
-                        // display. UpdateCustomSetupToCurrentVersion throws if the profile's raw
-                        // version byte is not lower than the device's.
+                        // display. UpdateCustomSetupToCurrentVersion throws if the profile's
+                        // version is not lower than the device's.
                         UpdateCustomSetupToCurrentVersion();
                         ConvertValuesTakenFromESC(userUnformattedCurrentValues);
 
@@ -554,7 +554,9 @@ namespace SelnoMex
             }
             catch
             {
-               
+                // No device type was read, so the callers' type check fails rather than
+                // matching the type left by an earlier load.
+                this.deviceChecker = "";
                 string Message = MyMessageBox.ShowBox("Setup Values Corrupted", 192, 192, 192);
                 PopulateControlsWithESCvalues();
               
@@ -564,13 +566,18 @@ namespace SelnoMex
         /// Brings an older profile's bytes up to the connected firmware. Each block covers one
         /// version span and resets the fields added in that span to the defaults for the current
         /// firmware. Finally the profile is stamped with the device version. A profile whose
-        /// version byte is not lower than the device's throws instead.
+        /// version is not lower than the device's throws instead.
         /// </summary>
         private void UpdateCustomSetupToCurrentVersion()
         {
-            // The version byte is compared raw here, without the 256 adjustment the load method
-            // applies.
-            if (this.userUnformattedCurrentValues[version_location] < Convert.ToInt16(strdeviceVersion))
+            // Saving keeps only the version's low byte, so a byte that is at least 256 below the
+            // device's version stands for a version above 255 (2 on a device at 260 is 258).
+            int profileVersion = this.userUnformattedCurrentValues[version_location];
+            if (profileVersion + 256 <= Convert.ToInt16(strdeviceVersion))
+            {
+                profileVersion += 256;
+            }
+            if (profileVersion < Convert.ToInt16(strdeviceVersion))
             {
                 this.userUnformattedCurrentValues[bec_voltage] = this.defaultvalues[bec_voltage];
                 this.userUnformattedCurrentValues[stock_brake_pulse] = this.defaultvalues[stock_brake_pulse];
@@ -578,7 +585,7 @@ namespace SelnoMex
                 
                 // Profiles from FW_2_38 or earlier also take the default log-sampling bytes, and
                 // for the listed device types the fan temperature byte as well.
-                if (this.userUnformattedCurrentValues[version_location] <= FW_2_38)
+                if (profileVersion <= FW_2_38)
                 {
                     this.userUnformattedCurrentValues[log_samp_freq] = this.defaultvalues[log_samp_freq];
                     this.userUnformattedCurrentValues[log_samp_enable_hi] = this.defaultvalues[log_samp_enable_hi];
@@ -598,20 +605,20 @@ namespace SelnoMex
                 // Each of the following blocks needs the device to be at or past one firmware
                 // version and the profile to be at or before another, so a profile can pick up
                 // several blocks in one pass.
-                if (Convert.ToInt16(strdeviceVersion) >= FW_2_53 && this.userUnformattedCurrentValues[version_location] <= FW_2_50)
+                if (Convert.ToInt16(strdeviceVersion) >= FW_2_53 && profileVersion <= FW_2_50)
                 {
                     this.userUnformattedCurrentValues[start_frequency] = this.defaultvalues[start_frequency];
                     this.userUnformattedCurrentValues[brake_frequency] = this.defaultvalues[brake_frequency];
                     this.userUnformattedCurrentValues[throttle_frequency] = this.defaultvalues[throttle_frequency];
                 }
-                if (Convert.ToInt16(strdeviceVersion) >= FW_2_54 && this.userUnformattedCurrentValues[version_location] <= FW_2_53)
+                if (Convert.ToInt16(strdeviceVersion) >= FW_2_54 && profileVersion <= FW_2_53)
                 {
                     this.userUnformattedCurrentValues[reverse_delay] = this.defaultvalues[reverse_delay];
                     this.userUnformattedCurrentValues[cell_count] = this.defaultvalues[cell_count];
                     this.userUnformattedCurrentValues[per_cell_voltage] = this.defaultvalues[per_cell_voltage];
                     this.userUnformattedCurrentValues[lanravan_reserve] = this.defaultvalues[lanravan_reserve];
                 }
-                if (Convert.ToInt16(strdeviceVersion) >= FW_2_54 && this.userUnformattedCurrentValues[version_location] <= FW_2_53)
+                if (Convert.ToInt16(strdeviceVersion) >= FW_2_54 && profileVersion <= FW_2_53)
                 {
                     this.userUnformattedCurrentValues[max_power_increment_hi_byte] = this.defaultvalues[max_power_increment_hi_byte];
                     this.userUnformattedCurrentValues[max_power_increment_lo_byte] = this.defaultvalues[max_power_increment_lo_byte];
@@ -625,9 +632,9 @@ namespace SelnoMex
 
                 }
                 // This block runs only when the device is exactly FW_2_50 and the profile's
-                // version byte is FW_2_54 or later, and it resets that group of fields to the
+                // version is FW_2_54 or later, and it resets that group of fields to the
                 // FW_2_50 defaults.
-                if (Convert.ToInt16(strdeviceVersion) == FW_2_50 && this.userUnformattedCurrentValues[version_location] >= FW_2_54)
+                if (Convert.ToInt16(strdeviceVersion) == FW_2_50 && profileVersion >= FW_2_54)
                 {
                     this.userUnformattedCurrentValues[shift_freq] = this.defaultvalues[shift_freq];
                     this.userUnformattedCurrentValues[v_cutoff] = this.defaultvalues[v_cutoff];

@@ -891,10 +891,12 @@ namespace SelnoMex {
 			}
 			catch
 			{
-				// Same adjust-only message as the compatible no-database path, but no buttons are
-				// disabled here.
+				// Same adjust-only message as the compatible no-database path, and the same
+				// database buttons disabled.
 				int whichmessage = 6;
 				string temp_s = CustomMessageBox.MyMessageBox.ShowBox(whichmessage, "ENABLED: Adjustments \n DISABLED: Updates", "*Lanravan HotWire", 0, 0);
+				buttonDisplayDefaults.Enabled = false;
+				buttonViewAllVersions.Enabled = false;
 
 			}
 		}

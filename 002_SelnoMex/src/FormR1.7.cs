@@ -70,9 +70,10 @@ namespace SelnoMex
 			int major = 0;
 			string sql;
 			string conString = GetDBConnectionString();
+			OleDbConnection myConnection = null;
 			try
 			{
-				OleDbConnection myConnection = new OleDbConnection(conString);
+				myConnection = new OleDbConnection(conString);
 				sql = "SELECT app_major_version, minor_version FROM Application";
 				sql += " order by minor_version asc";
 				Debug.WriteLine(sql);
@@ -100,6 +101,14 @@ namespace SelnoMex
 				System.Console.WriteLine("{0} DB error.", OleDbEx);
 				return major = 0;
 			}
+			finally
+			{
+				// Closed on the error paths too; the try has already closed and cleared it.
+				if (myConnection != null)
+				{
+					myConnection.Close();
+				}
+			}
 			return major;
 		}
 
@@ -116,10 +125,11 @@ namespace SelnoMex
 			int i = 0;
 			string sql;
 			string conString = GetDBConnectionString();
+			OleDbConnection myConnection = null;
 
             try
             {
-				OleDbConnection myConnection = new OleDbConnection(conString);
+				myConnection = new OleDbConnection(conString);
 				sql = "SELECT primary_key, firmware_version, release_version, default_key FROM Firmware where esc_type = ";
 				// OleDb binds parameters by position, not by name. This single "?" takes the one
 				// value added below, and the "@esc_type" name is only a label.
@@ -173,6 +183,14 @@ namespace SelnoMex
 				System.Console.WriteLine("{0} DB connection error.", OleDbEx);
                 return 0;
             }
+			finally
+			{
+				// Closed on the error paths too; the try has already closed and cleared it.
+				if (myConnection != null)
+				{
+					myConnection.Close();
+				}
+			}
 			return i;
 		}
 
@@ -319,6 +337,14 @@ namespace SelnoMex
 				defaultvalues[0] = 0;
 				return defaultvalues;
 			}
+			finally
+			{
+				// Closed on the error paths too; the try has already closed and cleared it.
+				if (myConnection != null)
+				{
+					myConnection.Close();
+				}
+			}
 
 			// A key of 0 discards whatever was read and returns the shared defaultvalues array
 			// instead.
@@ -341,6 +367,7 @@ namespace SelnoMex
 		{
 			string device_version = strdeviceVersion;
 			int cvers = System.Convert.ToInt32(device_version);
+			newerVersionExists = false;
 			for (int i = 0; i < newerrecordquantity; i++)
 			{
 				string db_version = firmwareVersions[i];
@@ -355,7 +382,6 @@ namespace SelnoMex
 				else
 				{
 					Debug.WriteLine("Version is current");
-					newerVersionExists = false;
 				}			
 			}
 			return newerVersionExists;
@@ -694,11 +720,15 @@ namespace SelnoMex
 			catch(System.FormatException)
 			{
 				// Only a FormatException from parsing the version string is caught here. Link
-				// errors, or a vals array too short for the indexes used, propagate to the caller.
+				// errors, or a vals array too short for the indexes used, propagate to the caller,
+				// with the connection watcher on again.
 				Debug.WriteLine("Unable to save settings! Verify ESC connected.");
 				checkConnection = true;
 			}
-			checkConnection = true;
+			finally
+			{
+				checkConnection = true;
+			}
 		}
 
 		//Convert Values

@@ -513,17 +513,18 @@ namespace SelnoMex
 					{
 						// By now every branch has put the custom byte in cutOffPossibility, so
 						// this compares that byte with VC_MAXIMUM. When it is above the maximum
-						// and not 254, VC_MAXIMUM is written into v_cutoff.
+						// and not 254, VC_MAXIMUM is written into custom_v_cutoff; v_cutoff keeps
+						// the chosen preset or custom marker.
 						cutOffPossibility = (byte)VC_MAXIMUM;
-						tempValues[v_cutoff] = cutOffPossibility;
+						tempValues[custom_v_cutoff] = cutOffPossibility;
 					}
 
 					if (cutOffPossibility < 1)
 					{
 						// A byte is below 1 only when it is 0, and in that case 1 is written into
-						// v_cutoff.
+						// custom_v_cutoff.
 						cutOffPossibility = 1;
-						tempValues[v_cutoff] = cutOffPossibility;
+						tempValues[custom_v_cutoff] = cutOffPossibility;
 					}
 				}
 			}
@@ -1313,7 +1314,7 @@ namespace SelnoMex
 						long onecellsliderval = Convert.ToInt16(textBox1.Text);
 						
 						Debug.WriteLine(onecellsliderval, " is the value sent");
-						tempValues[throttle_reduce_voltage] = (byte)onecellsliderval;
+						tempValues[throttle_reduce_voltage] = Convert.ToByte(onecellsliderval);
 						tempValues[ten_v_boost] = Convert.ToByte(0);
 
 						tempValues[pulse_skip_voltage] = Convert.ToByte(textBox3.Text);
