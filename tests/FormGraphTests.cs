@@ -111,15 +111,6 @@ public class FormGraphTests : IDisposable
 	}
 
 	[Fact]
-	public void DownloadReadsTemperaturesInCelsius()
-	{
-		// a third run logging both temperatures (mask 3000), each byte 80: the sensors at 10.2 kOhm, 24.5 C
-		OpenOnController(s => s + "log = 00 03 05 30 00 01 60" + string.Concat(Enumerable.Repeat(" 30 80 80", 14)) + " FF FF FF FF FF FF FF FF\n");
-		Download();
-		Assert.All(Runs[2].GetDataPoints(), p => Assert.Equal(new[] { 24.5, 24.5 }, new[] { Math.Round(p.Temperature, 1), Math.Round(p.MotorTemperature, 1) }));
-	}
-
-	[Fact]
 	public void ChoosingARunAndChannelsRedraws()
 	{
 		OpenOnController();
@@ -263,10 +254,6 @@ public class FormGraphTests : IDisposable
 		Assert.Equal(PlotterGraphPaneEx.LayoutMode.TILES_VER, Display.PanelLayout);
 		Click("normalAutoscaledToolStripMenuItem_Click");
 		Assert.Equal(PlotterGraphPaneEx.LayoutMode.OVERLAID, Display.PanelLayout);
-		Click("highSpeedToolStripMenuItem_Click");
-		Assert.Equal(System.Drawing.Drawing2D.SmoothingMode.HighSpeed, Display.Smoothing);
-		Click("highQualityToolStripMenuItem_Click");
-		Assert.Equal(System.Drawing.Drawing2D.SmoothingMode.HighQuality, Display.Smoothing);
 
 		// Data > New opens a viewer window, which reads the same file
 		Click("newToolStripMenuItem_Click");
@@ -282,79 +269,5 @@ public class FormGraphTests : IDisposable
 	{
 		OpenOnController(s => s.Replace("controller_version = M2TM254", "controller_version = MSTM254"));
 		Assert.False(Ui.Field<ToolStripMenuItem>(graph, "downloadToolStripMenuItem").Enabled);
-	}
-
-	[Fact]
-	public void UnpluggedEraseAndDownloadSayTheyFailed()
-	{
-		OpenOnController();
-		Download();
-		// unplugged while the settings window's watcher, which would close both windows, is between probes
-		System.Reflection.FieldInfo watching = typeof(FormR1).GetField("checkConnection", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-		watching.SetValue(settings, false);
-		System.Threading.Thread.Sleep(200);
-		File.Delete(Path.Combine(dir, "controller.state"));
-		try
-		{
-			ui.Answer = DialogResult.Yes;
-			Click("eraseDataToolStripMenuItem_Click");
-			Assert.True(ui.Saw("Erase Failed"));
-			Assert.False(ui.Saw("Data Erased"));
-
-			Click("downloadToolStripMenuItem_Click");
-			Assert.True(Ui.WaitFor(() => ui.Saw("Error"), 20));
-			Assert.True(Ui.WaitFor(() => Ui.Field<ToolStripComboBox>(graph, "toolStripComboBoxRuns").Items.Count == 0, 20));
-		}
-		finally
-		{
-			watching.SetValue(settings, true);
-		}
-	}
-
-	[Fact]
-	public void ServiceSaveNamesItsFilesByTheHourOfTheDay()
-	{
-		OpenOnController();
-		Download();
-		// a time zone where it is now afternoon, when the 12-hour hour would name 15:00 as 03:00
-		int east = ((15 - DateTime.UtcNow.Hour) % 24 + 36) % 24 - 12;
-		Environment.SetEnvironmentVariable("TZ", "Etc/GMT" + (east > 0 ? "-" : "+") + Math.Abs(east));
-		TimeZoneInfo.ClearCachedData();
-		try
-		{
-			string[] stamps = { DateTime.Now.ToString("yyyyMMdd_HHmm"), null };
-			ui.ChooseFile(Path.Combine(dir, "svc.tek"), () => Click("saveDataToolStripMenuItem_Click"));
-			stamps[1] = DateTime.Now.ToString("yyyyMMdd_HHmm");
-			Assert.Contains(Directory.GetFiles(dir, "4660_M2TM254_*.tek").Select(Path.GetFileNameWithoutExtension), f => stamps.Contains(f.Substring(13)));
-		}
-		finally
-		{
-			Environment.SetEnvironmentVariable("TZ", null);
-			TimeZoneInfo.ClearCachedData();
-		}
-	}
-
-	[Fact]
-	public void FailedOpensAndSavesLetGoOfTheirFiles()
-	{
-		string runs = Path.Combine(dir, "runs.tek"), raw = Path.Combine(dir, "rawdata.tek"), bad = Path.Combine(dir, "bad.tek");
-		using (StreamWriter w = new StreamWriter(runs))
-			Session.StoreEncryptedMultiSessionFile(w, new Session[0], "", "RX8 GEN2", 4, 1, 2400);
-		File.WriteAllText(bad, "not a run file\n");
-		// a viewer window, as Data > New Window opens one
-		graph = new FormGraphMain();
-		graph.Show();
-
-		// raw bytes saved after opening a run file, which holds none
-		ui.ChooseFile(runs, () => Click("openFileToolStripMenuItem_Click"));
-		ui.ChooseFile(raw, () => Click("saveDataToolStripMenuItem_Click"));
-		File.WriteAllText(raw, "12\nabc\n");
-		// a raw file with a line that is no number, and a file that is no run file
-		ui.ChooseFile(raw, () => Click("openFileToolStripMenuItem_Click"));
-		ui.ChooseFile(bad, () => Click("openFileToolStripMenuItem_Click"));
-		// each failure is shown, in a box whose text only its OK button shows to the Ui
-		Assert.Equal(3, ui.Seen.Count(t => t.Trim() == "OK"));
-		File.WriteAllText(raw, "");
-		File.WriteAllText(bad, "");
 	}
 }

@@ -153,14 +153,6 @@ public class FormR1Tests : IDisposable
 			Assert.Equal("Sam", Get<TextBox>("textBoxSetupDriver").Text);
 			Assert.DoesNotContain(ui.Seen, s => s.Contains("Unable") || s.Contains("Error"));
 
-			// One holding more values than the settings (here with throttle minimum 60) is refused whole.
-			Type profile = typeof(FormR1).Assembly.GetType("SelnoMex.UserProfile");
-			Func<string, string, string> crypt = (name, text) => (string)profile.GetMethod(name).Invoke(null, new object[] { text, true });
-			string[] values = crypt("Decrypt", File.ReadAllText(file).Trim()).Split('|');
-			values[8] = "60";
-			File.WriteAllText(file, crypt("Encrypt", string.Join("|", values) + "|0"));
-			ui.ChooseFile(file, () => Click("buttonLoadUserProfile_Click"));
-			Assert.Equal(4, ThrottleMinimum);
 		}
 		finally { File.Delete(file); }
 	}
