@@ -54,6 +54,14 @@ public class FormR1Tests : IDisposable
 
 	byte[] Settings() { return Enumerable.Range(0, 8).SelectMany(i => device.GetProgramValues(i)).ToArray(); }
 
+	// The controller holds these bytes from now on (index, value pairs).
+	void Store(params int[] pairs)
+	{
+		byte[] b = Settings();
+		for (int i = 0; i < pairs.Length; i += 2) b[pairs[i]] = (byte)pairs[i + 1];
+		for (int block = 0; block < 8; block++) device.SetProgramValues(block, b.Skip(block * 8).Take(8).ToArray(), 0);
+	}
+
 	[Fact]
 	public void OpeningShowsTheControllersSettings()
 	{
@@ -116,6 +124,20 @@ public class FormR1Tests : IDisposable
 		Assert.Equal(74, sent[50]);
 		Assert.Equal(2, sent[27]);
 		Assert.Equal(60, sent[7]);
+	}
+
+	[Fact]
+	public void UnprogrammedBytesOfTheFirstCustomProfileLeaveTheRestShown()
+	{
+		// Timing profile 6 (the first custom one, byte 27) with its sensored byte (28) and RPM
+		// range (32) unprogrammed; the second custom profile is sensored only (byte 37).
+		Store(27, 6, 28, 255, 32, 255, 37, 1);
+		Click("buttonGetCurrentValues_Click");
+		// The engage end falls back to its default period, 765: 15312500 / 765 RPM.
+		Assert.Equal("20016", Get<TextBox>("textBoxEndRPM").Text);
+		Assert.Equal(3, ThrottleMinimum);
+		Click("upbuttonTimingProfile_Click");
+		Assert.Equal("Drive Mode: Sensored Only", Get<Label>("labelDashSensoredOnly").Text);
 	}
 
 	[Fact]

@@ -84,9 +84,9 @@ namespace SelnoMex
                 }
                 else
                 {
-                    // Unrecognised pairs put the slider at 0 but store active brake 0 and stock
-                    // pulse 25, not the 0/0 pair of the first branch.
-                    activeBrakeSliderValGeneratedInFormatValuesTakenFromESC = 0;
+                    // Unrecognised pairs put the slider at 3 and store its pair, active brake 0
+                    // and stock pulse 25, the pair that unknown modes send.
+                    activeBrakeSliderValGeneratedInFormatValuesTakenFromESC = 3;
                     formattedForTrackbarCurrentUserValues[active_brake] = 0;
                     formattedForTrackbarCurrentUserValues[stock_brake_pulse] = 25; //set array val to default(25)
                 }

@@ -101,7 +101,7 @@ namespace SelnoMex
             else if (val <= 48) esc_val = 23;
             else if (val <= 50) esc_val = 24;
             else if (val <= 52) esc_val = 25;
-            else if (val <= 54) esc_val = 26;
+            else if (val <= 55) esc_val = 26;
             else if (val <= 57) esc_val = 27;
             else if (val <= 60) esc_val = 28;
             else if (val <= 62) esc_val = 29;
@@ -111,9 +111,10 @@ namespace SelnoMex
             else if (val <= 73) esc_val = 33;
             else if (val <= 76) esc_val = 34;
             else if (val <= 78) esc_val = 35;
+            else if (val <= 80) esc_val = 36;
             else if (val <= 82) esc_val = 37;
             else if (val <= 84) esc_val = 38;
-            else if (val <= 85) esc_val = 39;
+            else if (val <= 86) esc_val = 39;
             else if (val <= 88) esc_val = 40;
             else if (val <= 90) esc_val = 41;
             else if (val <= 92) esc_val = 42;
@@ -182,13 +183,13 @@ namespace SelnoMex
             if (checkBoxVariableBrakeEnable.Checked == false)
             {
                 formattedForTrackbarCurrentUserValues[variable_brake] = 
-                    formattedForTrackbarCurrentUserValues[variable_brake] & ESC_DEFAULT_CL;
+                    formattedForTrackbarCurrentUserValues[variable_brake] & 254;
                 lblVBF_EN = 0;
             }
             else
             {
                 formattedForTrackbarCurrentUserValues[variable_brake] = 
-                    formattedForTrackbarCurrentUserValues[variable_brake] & 254;
+                    formattedForTrackbarCurrentUserValues[variable_brake] | 1;
                 lblVBF_EN = 1;
             }
         }

@@ -318,8 +318,7 @@ namespace SelnoMex
             dbVals = new int[] { DBMIN, 8, 17, 25, 33, 42, 50, 58, 67, 75, 83, 92, DBMAX };
             bsVals = new int[] { BSMIN, 9, 17, 26, 34, 43, 52, 60, 69, 77, 86, 95, BSMAX };
             rsVals = new int[] { RSMIN, 9, 17, 26, 34, 43, 52, 60, 69, 77, 86, 95, RSMAX };
-            // clVals lists 5 twice, so two neighbouring entries give the same value.
-            clVals = new int[] { CLMIN, 2, 3, 4, 5, 5, 7, 8, 9, CLMAX };
+            clVals = new int[] { CLMIN, 2, 3, 4, 5, 6, 7, 8, 9, CLMAX };
             nwVals = new int[] { NWMIN, 8, 16, 24, 32, 40, 48, 54, 62, 70, 78, 86, 94, NWMAX };
             pcVals = new int[] { PCMIN, 5, 10, 15, 20, 25, 30, 35, 40, 45, 50, 55, 60 };
             taVals = new int[] { TAMIN, 8, 16, 24, 32, 40, 48, 56, 64, 72, 80, 88, TAMAX };

@@ -427,7 +427,7 @@ namespace SelnoMex
 		/// </summary>
 		private int[] bsVals = {BSMIN, 9, 17, 26, 34, 43, 52, 60, 69, 77, 86, 95, BSMAX};
 		private int[] rsVals = { RSMIN, 9, 17, 26, 34, 43, 52, 60, 69, 77, 86, 95, RSMAX};
-		private int[] clVals = {CLMIN, 2, 3, 4, 5, 5, 7, 8, 9, CLMAX};
+		private int[] clVals = {CLMIN, 2, 3, 4, 5, 6, 7, 8, 9, CLMAX};
 		private int[] nwVals = {NWMIN, 8, 16, 24, 32, 40, 48, 54, 62, 70, 78, 86, 94, NWMAX};
 		private int[] pcVals = {PCMIN, 5, 10, 15, 20, 25, 30, 35, 40, 45, 50, 55, 60};
 		private int[] taVals = {TAMIN, 8, 16, 24, 32, 40, 48, 56, 64, 72, 80, 88, TAMAX};

@@ -589,7 +589,7 @@ namespace SelnoMex {
 			rsVals = tempRS;
 			
 			// clVals has 10 entries, so its maximum goes into index 9 rather than 12.
-			int[] tempCL =  {0, 2, 3, 4, 5, 5, 7, 8, 9, 0};
+			int[] tempCL =  {0, 2, 3, 4, 5, 6, 7, 8, 9, 0};
 			
 			tempCL[0] = CLMIN;
 			tempCL[9] = CLMAX;
@@ -955,8 +955,8 @@ namespace SelnoMex {
 		{
 			string startpath = Application.StartupPath;
             string path;
-			// Stays 0 for every branch except the final fallback, which sets 2; no branch here
-			// passes 1.
+			// Stays 0 for every branch except the RS branch, which sets 1, and the final fallback,
+			// which sets 2.
 			int mode = 0;
              try
 			    {
@@ -966,6 +966,7 @@ namespace SelnoMex {
 				{
 					//load up the RS (R1) GUI
 					ShowRSSettingsHideR1AndRX8Settings();
+					mode = 1;
 					DecorateDash(startpath, mode);
 					path = startpath + "\\skf\\rs.skf";
 					this.Text = "RS/RS Pro";

@@ -191,8 +191,8 @@ namespace SelnoMex
 
 				// Profile TPROMAX - 1 reads custom_1 here, and profile TPROMAX reads custom_2 in
 				// the next branch. The same three cases apply to each: 1 means sensored only, 0
-				// means dual drive, and any other byte is shown as dual drive and zeroes both
-				// lblSO and lblSO2.
+				// means dual drive, and any other byte is shown as dual drive and zeroes that
+				// profile's lbl value, and the other profile's too if its byte is neither 0 nor 1.
 				if (b[timing_profile] == TPROMAX - 1)
 				{
 					showSensoredDialog = false;
@@ -217,7 +217,10 @@ namespace SelnoMex
 					else
 					{
 						lblSO = 0;
-						lblSO2 = 0;
+						if (b[sensor_run_only_custom_2] > 1)
+						{
+							lblSO2 = 0;
+						}
 						suppressCheckboxEvent = true;
 						checkBoxSensoredOnly.Checked = false;
 						checkBoxRX8sensored.Checked = false;
@@ -246,7 +249,10 @@ namespace SelnoMex
 					}
 					else
 					{
-						lblSO = 0;
+						if (b[sensor_run_only_custom_1] > 1)
+						{
+							lblSO = 0;
+						}
 						lblSO2 = 0;
 						suppressCheckboxEvent = true;
 						checkBoxSensoredOnly.Checked = false;
@@ -652,9 +658,9 @@ namespace SelnoMex
 
 				float ranged = (float)range;
 				// The end point is the start minus 2 to the power of the range byte; with start
-				// 1000 and range 8 it is 1000 - 256 = 744. A range of 31 or more exceeds Int32 in
-				// Convert.ToInt32 and throws OverflowException, which is caught below.
-				Int32 ranged2 = System.Convert.ToInt32(System.Math.Pow(2, ranged));
+				// 1000 and range 8 it is 1000 - 256 = 744. A range of 31 or more, past Int32, is
+				// held at Int32.MaxValue, which gives a negative end too.
+				Int32 ranged2 = System.Convert.ToInt32(System.Math.Min(System.Math.Pow(2, ranged), Int32.MaxValue));
 				Int32 newresult2 = result - ranged2;
 
 				// A negative end, such as start 100 with range 8, is replaced by
@@ -683,7 +689,7 @@ namespace SelnoMex
 				lblRPM_RANGE2 = range2;
 
 				float ranged2f = (float)range2;
-				Int32 ranged22 = System.Convert.ToInt32(System.Math.Pow(2, ranged2f));
+				Int32 ranged22 = System.Convert.ToInt32(System.Math.Min(System.Math.Pow(2, ranged2f), Int32.MaxValue));
 				Int32 newresult22 = result2 - ranged22;
 
 				if (newresult22 < 0)
