@@ -150,7 +150,9 @@ namespace SelnoMex
             }
             catch
             {
-                trd0.Abort();
+                // Mono can't abort a thread inside a modal box (it breaks the X11 windows); the
+                // "Reading Settings" box closes itself after its three seconds.
+                trd0.Join();
                 int boxStyle = 9;
                 string msg = CustomMessageBox.MyMessageBox.ShowBox(boxStyle, "A problem occured while reading values from the speed control. Try performing a factory reset and/or updating the speed control software.", FormR1.ESC_DEFAULT_CL, 0, 0);
 
