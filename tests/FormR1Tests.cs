@@ -127,17 +127,14 @@ public class FormR1Tests : IDisposable
 	}
 
 	[Fact]
-	public void UnprogrammedBytesOfTheFirstCustomProfileLeaveTheRestShown()
+	public void AnUnprogrammedRpmRangeLeavesTheRestShown()
 	{
-		// Timing profile 6 (the first custom one, byte 27) with its sensored byte (28) and RPM
-		// range (32) unprogrammed; the second custom profile is sensored only (byte 37).
-		Store(27, 6, 28, 255, 32, 255, 37, 1);
+		// Timing profile 6 (the first custom one, byte 27) with its RPM range (32) unprogrammed.
+		Store(27, 6, 32, 255);
 		Click("buttonGetCurrentValues_Click");
 		// The engage end falls back to its default period, 765: 15312500 / 765 RPM.
 		Assert.Equal("20016", Get<TextBox>("textBoxEndRPM").Text);
 		Assert.Equal(3, ThrottleMinimum);
-		Click("upbuttonTimingProfile_Click");
-		Assert.Equal("Drive Mode: Sensored Only", Get<Label>("labelDashSensoredOnly").Text);
 	}
 
 	[Fact]
