@@ -1534,9 +1534,9 @@ namespace SelnoMex
 					
 					if(sessionIndex >= 0)
 					{
-						StreamWriter myFile = new StreamWriter(path);
-						SelnoMex.Data.Session.ExportSingleSessionFile(myFile, sessions, sessionIndex, escTempMetric);
-						myFile.Close();
+						// The export passes its failure on, so the file is closed by the using
+						using (StreamWriter myFile = new StreamWriter(path))
+							SelnoMex.Data.Session.ExportSingleSessionFile(myFile, sessions, sessionIndex, escTempMetric);
 					}
 					
 				}
