@@ -201,11 +201,6 @@ namespace SelnoMex
 				this.Invoke(new MethodInvoker(UpdateGUI));
 
 				this.Invoke(new MethodInvoker(ParseDownloadedData));
-
-				_currentTaskString = "Ready...";
-				_maxSteps = 100;
-				_currentStep = 0;
-				this.Invoke(new MethodInvoker(UpdateGUI));
 			}
 			catch(Exception ex)
 			{
@@ -217,13 +212,14 @@ namespace SelnoMex
 					Console.Out.Flush();
 				}
 
-				// Back to ready, and the null data shows the "Unable to retrieve data" box
-				_currentTaskString = "Ready...";
-				_maxSteps = 100;
-				_currentStep = 0;
-				this.Invoke(new MethodInvoker(UpdateGUI));
+				// The null data shows the "Unable to retrieve data" box
 				this.Invoke(new MethodInvoker(ParseDownloadedData));
 			}
+
+			_currentTaskString = "Ready...";
+			_maxSteps = 100;
+			_currentStep = 0;
+			this.Invoke(new MethodInvoker(UpdateGUI));
 
 			#endregion //Download Current Data
 		}

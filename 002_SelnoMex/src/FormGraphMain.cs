@@ -839,10 +839,7 @@ namespace SelnoMex
 				int dataLength = _commDev.GetLoggedDataLength();
 				this.Invoke(new MethodInvoker(UpdateDownloadProgressBar));
 				_loggedData = _commDev.GetLoggedData(dataLength, new MethodInvoker(UpdateGUI), ref _currentStep);
-				this.Invoke(new MethodInvoker(ParseDownloadedData));
-				this.Invoke(new MethodInvoker(UpdateGUI));
-				this.Invoke(new MethodInvoker(CreateSessionListAndDisplayMostRecent));
-				this.Invoke(new MethodInvoker(progressBarDownload.Hide));
+				ShowDownloadedData();
 			}
 			catch(Exception ex)
 			{
@@ -850,16 +847,22 @@ namespace SelnoMex
 				System.Diagnostics.Debug.WriteLine("Error Downloading Logged Data:\n" + ex.ToString());
 				try
 				{
-					this.Invoke(new MethodInvoker(ParseDownloadedData));
-					this.Invoke(new MethodInvoker(UpdateGUI));
-					this.Invoke(new MethodInvoker(CreateSessionListAndDisplayMostRecent));
-					this.Invoke(new MethodInvoker(progressBarDownload.Hide));
+					ShowDownloadedData();
 				}
 				catch(Exception)
 				{
 					// The window has closed meanwhile, or the step that failed fails again.
 				}
 			}
+		}
+
+		// On the UI thread, in order: parse, menu update, run list, bar hidden.
+		private void ShowDownloadedData()
+		{
+			this.Invoke(new MethodInvoker(ParseDownloadedData));
+			this.Invoke(new MethodInvoker(UpdateGUI));
+			this.Invoke(new MethodInvoker(CreateSessionListAndDisplayMostRecent));
+			this.Invoke(new MethodInvoker(progressBarDownload.Hide));
 		}
 
         private void ParseDownloadedData()
