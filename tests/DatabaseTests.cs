@@ -1,6 +1,6 @@
 /*
  * A rule of the settings window's defaults query against the shipped database (lanravan3.esc,
- * built from 002_SelnoMex/lanravan3.sql beside the tests as beside the program). The windows'
+ * built from SelnoMex/lanravan3.sql beside the tests as beside the program). The windows'
  * tests cover the other queries through their jobs.
  */
 using SelnoMex;
