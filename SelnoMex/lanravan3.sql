@@ -72,7 +72,7 @@ INSERT INTO Firmware VALUES (2, '260', 'V260', 2, 'M2TM', 'M2TM V260', ':0800000
 :00000001FF');
 
 -- Default settings image per default_key: byte_N is settings slot N (columns 2 to 65 in order).
--- The values follow the 253-and-up layout (FormR1.6.cs) within the ranges the converters accept;
+-- The values follow the 253-and-up layout (FormR1.SettingIndexes.cs) within the ranges the converters accept;
 -- the image for 260 differs only in slot 59 (variable_brake, enabled).
 CREATE TABLE Defaults (
 	default_key INTEGER PRIMARY KEY,

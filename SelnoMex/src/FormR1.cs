@@ -4,7 +4,7 @@
  * configuration value, firmware version records with an OleDb data set, worker threads, and an
  * import of the Windows MCI string command. Because the class is partial, every FormR1 method
  * reads and writes these same fields. The settings offsets, limits, defaults and preset byte tables
- * are declared with their values in FormR1.3.cs.
+ * are declared with their values in FormR1.FieldValues.cs.
  */
 using System;
 using System.ComponentModel;
