@@ -1097,7 +1097,7 @@ namespace SelnoMex.Data
             System.Collections.ArrayList points = new System.Collections.ArrayList();
             System.Collections.ArrayList idleTimes = new System.Collections.ArrayList();
 
-            int change;
+            int headerMask;
             int resetNum = 255;
             double sampleTime = 0;
             double cutoffVoltage = 0;
@@ -1194,18 +1194,18 @@ namespace SelnoMex.Data
                     if (pos < data.Length - 6)
                     {
                         sampleTime = data[pos] / 50.0;
-                        change = data[++pos] << 8;
-                        change = data[++pos] | change;
-                        becEnab = ((change & 1 << 14) == 1 << 14);
-                        tempEnab = ((change & 1 << 13) == 1 << 13);
-                        motorTempEnab = ((change & 1 << 12) == 1 << 12);
+                        headerMask = data[++pos] << 8;
+                        headerMask = data[++pos] | headerMask;
+                        becEnab = ((headerMask & 1 << 14) == 1 << 14);
+                        tempEnab = ((headerMask & 1 << 13) == 1 << 13);
+                        motorTempEnab = ((headerMask & 1 << 12) == 1 << 12);
                         // Speed counts as enabled only when both bit 11 and bit 10 are set,
                         // matching the separate high and low speed bytes in each record.
-                        timingEnab = ((change & 3 << 10) == 3 << 10);
-                        ripEnab = ((change & 1 << 9) == 1 << 9);
-                        pwmEnab = ((change & 1 << 8) == 1 << 8);
-                        thrEnab = ((change & 1 << 7) == 1 << 7);
-                        voltageEnab = ((change & 1 << 6) == 1 << 6);
+                        timingEnab = ((headerMask & 3 << 10) == 3 << 10);
+                        ripEnab = ((headerMask & 1 << 9) == 1 << 9);
+                        pwmEnab = ((headerMask & 1 << 8) == 1 << 8);
+                        thrEnab = ((headerMask & 1 << 7) == 1 << 7);
+                        voltageEnab = ((headerMask & 1 << 6) == 1 << 6);
                         resetNum = data[++pos];
                         // pos now sits on the cutoff byte, and the pos++ at the bottom of the loop
                         // moves past it to the first record.
@@ -1254,43 +1254,43 @@ namespace SelnoMex.Data
                         }
                         bool thrc = false, pwmc = false, voltc = false, ripc = false, becc = false, tempc = false,
                             motorTempc = false, erpmc = false, erpmlowc = false;
-                        int temp;
+                        int firstMaskByte;
                         // A first byte with bit 7 set means a two-byte mask. Otherwise the byte is
                         // shifted up alone, as in 0x40 giving 0x4000, which means BEC only.
                         // Voltage and throttle (bits 6 and 7) can therefore appear only in the
                         // two-byte form, such as 0x83 0xC0 giving 0x83C0.
                         if (blockNum == 3)
                         {
-                            temp = data[pos++];
-                            int v = 0;
-                            if ((temp & 128) == 128)
+                            firstMaskByte = data[pos++];
+                            int recordMask = 0;
+                            if ((firstMaskByte & 128) == 128)
                             {
-                                v = ((temp << 8) | data[pos++]);
+                                recordMask = ((firstMaskByte << 8) | data[pos++]);
                             }
                             else
                             {
-                                v = temp << 8;
+                                recordMask = firstMaskByte << 8;
                             }
-                            becc = ((v & 1 << 14) == 1 << 14);
-                            tempc = ((v & 1 << 13) == 1 << 13);
-                            motorTempc = ((v & 1 << 12) == 1 << 12);
-                            erpmc = ((v & 1 << 11) == 1 << 11);
-                            erpmlowc = ((v & 1 << 10) == 1 << 10);
-                            ripc = ((v & 1 << 9) == 1 << 9);
-                            pwmc = ((v & 1 << 8) == 1 << 8);
-                            thrc = ((v & 1 << 7) == 1 << 7);
-                            voltc = ((v & 1 << 6) == 1 << 6);
+                            becc = ((recordMask & 1 << 14) == 1 << 14);
+                            tempc = ((recordMask & 1 << 13) == 1 << 13);
+                            motorTempc = ((recordMask & 1 << 12) == 1 << 12);
+                            erpmc = ((recordMask & 1 << 11) == 1 << 11);
+                            erpmlowc = ((recordMask & 1 << 10) == 1 << 10);
+                            ripc = ((recordMask & 1 << 9) == 1 << 9);
+                            pwmc = ((recordMask & 1 << 8) == 1 << 8);
+                            thrc = ((recordMask & 1 << 7) == 1 << 7);
+                            voltc = ((recordMask & 1 << 6) == 1 << 6);
                         }
                         // Values from before this record, used only by the debug report below.
-                        double lberes = curBec;
-                        double ltres = curThr;
-                        double lpwmres = curPWM;
-                        double lvotres = curVolt;
-                        double lrires = curRipple;
-                        int lhres = curErpm;
-                        int llres = curErpmLow;
-                        double el = curTemp;
-                        double erm = curMotorTemp;
+                        double prevBec = curBec;
+                        double prevThr = curThr;
+                        double prevPwm = curPWM;
+                        double prevVolt = curVolt;
+                        double prevRipple = curRipple;
+                        int prevErpm = curErpm;
+                        int prevErpmLow = curErpmLow;
+                        double prevTemp = curTemp;
+                        double prevMotorTemp = curMotorTemp;
                         // Value bytes must be read in this fixed order: BEC, controller
                         // temperature, motor temperature, speed high, speed low, ripple,
                         // power-out, throttle, voltage. Each is read only if its mask bit is set,
@@ -1364,22 +1364,22 @@ namespace SelnoMex.Data
                         // newly read byte left the value unchanged.
                         if (DataLogParser._debugMode)
                         {
-                            if (voltc && curVolt == lvotres)
-                                System.Console.Out.WriteLine("Same volt: " + lvotres);
-                            if (ripc && curRipple == lrires)
-                                System.Console.Out.WriteLine("Same rip: " + lrires);
-                            if (becc && curBec == lberes)
-                                System.Console.Out.WriteLine("Same BEC: " + lberes);
-                            if (tempc && curTemp == el)
-                                System.Console.Out.WriteLine("Same temp: " + el);
-                            if (thrc && curThr == ltres)
-                                System.Console.Out.WriteLine("Same throt: " + ltres);
-                            if (pwmc && curPWM == lpwmres)
-                                System.Console.Out.WriteLine("Same pwm: " + lpwmres);
-                            if (erpmc && curErpm == lhres)
-                                System.Console.Out.WriteLine("Same erpmhigh: " + lhres);
-                            if (erpmlowc && curErpmLow == llres)
-                                System.Console.Out.WriteLine("Same erpmlow: " + llres);
+                            if (voltc && curVolt == prevVolt)
+                                System.Console.Out.WriteLine("Same volt: " + prevVolt);
+                            if (ripc && curRipple == prevRipple)
+                                System.Console.Out.WriteLine("Same rip: " + prevRipple);
+                            if (becc && curBec == prevBec)
+                                System.Console.Out.WriteLine("Same BEC: " + prevBec);
+                            if (tempc && curTemp == prevTemp)
+                                System.Console.Out.WriteLine("Same temp: " + prevTemp);
+                            if (thrc && curThr == prevThr)
+                                System.Console.Out.WriteLine("Same throt: " + prevThr);
+                            if (pwmc && curPWM == prevPwm)
+                                System.Console.Out.WriteLine("Same pwm: " + prevPwm);
+                            if (erpmc && curErpm == prevErpm)
+                                System.Console.Out.WriteLine("Same erpmhigh: " + prevErpm);
+                            if (erpmlowc && curErpmLow == prevErpmLow)
+                                System.Console.Out.WriteLine("Same erpmlow: " + prevErpmLow);
                         }
                         // Steps back one byte because the pos++ at the bottom of the loop advances
                         // again, which leaves pos on the next record's first byte.
