@@ -577,13 +577,13 @@ namespace SelnoMex.Data
             bool isRevGraph = true;
 
             string lineOne = "Start Of Run Sample Time: {0}";
-            string tempFive = "";
+            string formatted = "";
 
-            tempFive = SampleTime.ToString("0.000");
+            formatted = SampleTime.ToString("0.000");
 
             // The line is formatted first and then encrypted as a whole, so the parser can check
             // the prefix only after decrypting.
-            lineOne = String.Format(lineOne, tempFive);
+            lineOne = String.Format(lineOne, formatted);
             string encLineOne = EncrypterDecrypter.Encrypt(lineOne, isRevGraph);
             w.WriteLine(encLineOne);
             // Reused for each idle pair so a single format call fills both placeholders.
@@ -592,41 +592,41 @@ namespace SelnoMex.Data
 			if( voltageCutoff != 0 || currentCutoff != 0 || tempCutoff != 0 )
 			{
                 string lineTwo = "Voltage Cutoff: {0}";
-                tempFive = "";
-                tempFive = voltageCutoff.ToString("0.00");
+                formatted = "";
+                formatted = voltageCutoff.ToString("0.00");
 
-                lineTwo = String.Format(lineTwo, tempFive);
+                lineTwo = String.Format(lineTwo, formatted);
                 string encLineTwo = EncrypterDecrypter.Encrypt(lineTwo, isRevGraph);
                 w.WriteLine(encLineTwo);
                 string lineThree = "Current Cutoff: {0}";
-                tempFive = "";
-                tempFive = currentCutoff.ToString("0.0");
-                lineThree = String.Format(lineThree, tempFive);
+                formatted = "";
+                formatted = currentCutoff.ToString("0.0");
+                lineThree = String.Format(lineThree, formatted);
                 string encLineThree = EncrypterDecrypter.Encrypt(lineThree, isRevGraph);
                 w.WriteLine(encLineThree);
                 string lineFour = "Temperature Cutoff: {0}";
 
-                tempFive = "";
-                tempFive = tempCutoff.ToString("0.0");
-                lineFour = String.Format(lineFour, tempFive);
+                formatted = "";
+                formatted = tempCutoff.ToString("0.0");
+                lineFour = String.Format(lineFour, formatted);
                 string encLineFour = EncrypterDecrypter.Encrypt(lineFour, isRevGraph);
                 w.WriteLine(encLineFour);
 			}			
 
 			// The prefix and every pair, separated as in the plain store, are encrypted together as
 			// one line, which the parser decrypts whole and splits on the commas.
-			string idleLineFive = "Idle Times: ";
+			string idleLine = "Idle Times: ";
 			for ( int i=0; i<IdleTimes.Length; i++ )
 			{
-				string lineSix = "{0}, {1}";
+				string pairText = "{0}, {1}";
                 parameters[0] = IdleTimes[i].Start.ToString("0.000");
                 parameters[1] = IdleTimes[i].Span.ToString("0.000");
-                lineSix = String.Format(lineSix, parameters);
-                idleLineFive += lineSix;
-                if (i < IdleTimes.Length - 1) idleLineFive += ", ";
+                pairText = String.Format(pairText, parameters);
+                idleLine += pairText;
+                if (i < IdleTimes.Length - 1) idleLine += ", ";
 			}
-            string encIdleLineFive = EncrypterDecrypter.Encrypt(idleLineFive, isRevGraph);
-            w.Write(encIdleLineFive);
+            string encIdleLine = EncrypterDecrypter.Encrypt(idleLine, isRevGraph);
+            w.Write(encIdleLine);
 			// Ends the idle line. The parser skips the following row, the column names, without
 			// reading it.
 			w.WriteLine();
