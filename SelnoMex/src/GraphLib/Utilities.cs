@@ -20,7 +20,7 @@ namespace GraphLib
         {
             float divisor = 1;
             float unsignedValue = Math.Abs(Value);
-            float msd = 1 * Math.Sign(Value);
+            float sign = 1 * Math.Sign(Value);
             if (unsignedValue > 1)
             {
                 while (divisor <= unsignedValue)
@@ -29,7 +29,7 @@ namespace GraphLib
                 }
                 // The divisor overshoots to the next power of ten, so 350 stops at 1000, and
                 // dividing by ten before the cast gives 100.
-                return (int)(msd * divisor / 10);
+                return (int)(sign * divisor / 10);
             }
 
            // Values at or below 1 shrink the divisor instead, and 1 itself returns 1.
@@ -37,7 +37,7 @@ namespace GraphLib
             {
                 divisor /= 10;                
             }
-            return msd * divisor; 
+            return sign * divisor; 
         }
     }
 }
