@@ -560,21 +560,16 @@ namespace SelnoMex
 			// positions 4 to 6: "M2TM254" gives "M2TM", and a shorter string throws
 			// ArgumentOutOfRangeException.
 			strEscAndVersion = _commDev.GetBootloaderVersion();
-            string data = strEscAndVersion.ToString();
-            string data1 = data.Remove(4, 3);
-            return data1;
+            return strEscAndVersion.Remove(4, 3);
         }
 
 		// get the device firmware version from the cypress buffer and return it
         private string ExtractCurrentVersion()
         {
-			string data;
 			string bootloaderVersion = _commDev.GetBootloaderVersion();
-			data = bootloaderVersion.ToString();
 			// Drops the four-character type prefix: "M2TM254" gives "254". A string shorter than
 			// four characters throws.
-			string data2 = data.Remove(0,4);
-            return data2;
+            return bootloaderVersion.Remove(0,4);
         }
 
         /// <summary>
