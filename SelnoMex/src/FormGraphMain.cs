@@ -1295,29 +1295,29 @@ namespace SelnoMex
 		/// </summary>
 		public void SaveDataFile( SelnoMex.Data.Session[] sessions)
 		{
-			SaveFileDialog	saveFileDialog1	= new SaveFileDialog();
+			SaveFileDialog	saveFileDialog	= new SaveFileDialog();
 			String notes = "Notes: All User Setup notes go here.";
 
 			try
 			{
 				// The dialog starts in a DataLogs folder under the program's startup path, not in
 				// Documents.
-				string MyDocuments = System.Windows.Forms.Application.StartupPath;
-				string path	= MyDocuments+"\\DataLogs";
-				saveFileDialog1.InitialDirectory = path;
+				string startupPath = System.Windows.Forms.Application.StartupPath;
+				string path	= startupPath+"\\DataLogs";
+				saveFileDialog.InitialDirectory = path;
 			}
 			catch(Exception LoadSaveException)
 			{
 				MessageBox.Show("Error: " + LoadSaveException.Message);
 			}
 
-			saveFileDialog1.Filter = "Data Files (*.tek)|*.tek|All files (*.*)|*.*";
-			saveFileDialog1.FilterIndex = 1;
-			saveFileDialog1.RestoreDirectory = true;
+			saveFileDialog.Filter = "Data Files (*.tek)|*.tek|All files (*.*)|*.*";
+			saveFileDialog.FilterIndex = 1;
+			saveFileDialog.RestoreDirectory = true;
 
-			if(saveFileDialog1.ShowDialog() == DialogResult.OK)
+			if(saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				String path	= saveFileDialog1.FileName;
+				String path	= saveFileDialog.FileName;
 				try
 				{
 					Boolean testVer = true;
@@ -1411,18 +1411,18 @@ namespace SelnoMex
 		/// </summary>
 		public void GetDataFromFile()
 		{
-			string MyDocuments = System.Windows.Forms.Application.StartupPath;
-			string path	= MyDocuments+"\\DataLogs";
-			OpenFileDialog	saveFileDialog1	= new OpenFileDialog();
+			string startupPath = System.Windows.Forms.Application.StartupPath;
+			string path	= startupPath+"\\DataLogs";
+			OpenFileDialog	openFileDialog	= new OpenFileDialog();
 
-			saveFileDialog1.InitialDirectory = path;
-			saveFileDialog1.Filter = "Data Logs (*.tek)|*.tek";
-			saveFileDialog1.FilterIndex = 1;
-			saveFileDialog1.RestoreDirectory = true;
+			openFileDialog.InitialDirectory = path;
+			openFileDialog.Filter = "Data Logs (*.tek)|*.tek";
+			openFileDialog.FilterIndex = 1;
+			openFileDialog.RestoreDirectory = true;
 
-			if(saveFileDialog1.ShowDialog() == DialogResult.OK)
+			if(openFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				String filePath	= saveFileDialog1.FileName;
+				String filePath	= openFileDialog.FileName;
 				try
 				{
 					string fileName = Path.GetFileNameWithoutExtension(filePath);
@@ -1508,24 +1508,24 @@ namespace SelnoMex
 		/// </summary>
 		public void ExportDataFile( SelnoMex.Data.Session[] sessions)
 		{
-			SaveFileDialog	saveFileDialog1	= new SaveFileDialog();
+			SaveFileDialog	saveFileDialog	= new SaveFileDialog();
 
 			try
 			{
 				string myDocuments = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-				saveFileDialog1.InitialDirectory = myDocuments;
+				saveFileDialog.InitialDirectory = myDocuments;
 			}
 			catch(Exception LoadSaveException)
 			{
 				MessageBox.Show("Error: " + LoadSaveException.Message);
 			}
-			saveFileDialog1.Filter = "Data Files (*.csv)|*.csv|All files (*.*)|*.*";
-			saveFileDialog1.FilterIndex = 1;
-			saveFileDialog1.RestoreDirectory = true;
+			saveFileDialog.Filter = "Data Files (*.csv)|*.csv|All files (*.*)|*.*";
+			saveFileDialog.FilterIndex = 1;
+			saveFileDialog.RestoreDirectory = true;
 
-			if(saveFileDialog1.ShowDialog() == DialogResult.OK)
+			if(saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				String path	= saveFileDialog1.FileName;
+				String path	= saveFileDialog.FileName;
 				try
 				{
 					// store non-encrypted data to CSV file
@@ -1551,15 +1551,15 @@ namespace SelnoMex
             // A null or empty array does nothing and opens no dialog.
             if (loggedData != null && loggedData.Length > 0)
             {
-                SaveFileDialog	saveFileDialog1	= new SaveFileDialog();
+                SaveFileDialog	saveFileDialog	= new SaveFileDialog();
 
-                saveFileDialog1.Filter = "Raw Data Files (*.data)|*.data";
-                saveFileDialog1.FilterIndex = 1;
-                saveFileDialog1.RestoreDirectory = true;
+                saveFileDialog.Filter = "Raw Data Files (*.data)|*.data";
+                saveFileDialog.FilterIndex = 1;
+                saveFileDialog.RestoreDirectory = true;
 
-                if(saveFileDialog1.ShowDialog() == DialogResult.OK)
+                if(saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    StoreRawDataFile(saveFileDialog1.FileName, loggedData, esc);
+                    StoreRawDataFile(saveFileDialog.FileName, loggedData, esc);
                 }
             }
         }
