@@ -1320,8 +1320,8 @@ namespace SelnoMex
 				String path	= saveFileDialog.FileName;
 				try
 				{
-					Boolean testVer = true;
-					if(testVer==true)
+					Boolean encrypted = true;
+					if(encrypted==true)
 					{
 						string fileName = Path.GetFileNameWithoutExtension(path);
 						
@@ -1471,8 +1471,8 @@ namespace SelnoMex
 					}
 					else
 					{
-						Boolean testVer = true;
-						if(testVer==true)
+						Boolean encrypted = true;
+						if(encrypted==true)
 						{
 							using (StreamReader myfile = new StreamReader(filePath))
 							{
