@@ -90,7 +90,7 @@ namespace SelnoMex
 		/// Set once when the timer starts, so OnTimerTick measures the animation phase as the time
 		/// elapsed since then.
 		/// </summary>
-		private DateTime lastTimerTick = DateTime.Now; // tick time of the precisiontimer
+		private DateTime timerStart = DateTime.Now; // start time of the precisiontimer
 		
 		// Graph Enable buttons
 		private bool throttleEnabled = false;
@@ -373,7 +373,7 @@ namespace SelnoMex
 			mTimer = new PrecisionTimer.Timer();
 			mTimer.Period = 40;
 			mTimer.Tick += new EventHandler(OnTimerTick);
-			lastTimerTick = DateTime.Now;
+			timerStart = DateTime.Now;
 			mTimer.Start();
 		}
 
@@ -2228,7 +2228,7 @@ namespace SelnoMex
 			{
 				try
 				{
-					TimeSpan diff = DateTime.Now - lastTimerTick;
+					TimeSpan diff = DateTime.Now - timerStart;
 					
 					for( int i = 0; i < NumGraphs; i++)
 					{
