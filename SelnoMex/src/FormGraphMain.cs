@@ -2333,60 +2333,60 @@ namespace SelnoMex
                 if (SAMPLE_TIME_THIS_RUN == 0.1)
                 {
                     result = "";
-                    int test = (int)(s.Samples[idx].x / 600);
-                    if (test == 0)
+                    int minutes = (int)(s.Samples[idx].x / 600);
+                    if (minutes == 0)
                     {
                         result = "";
                     }
                     else
                     {
-                        result = test + " Min";
+                        result = minutes + " Min";
                     }
                 }
                 else if (SAMPLE_TIME_THIS_RUN == 0.5)
                 {
                     result = "";
-                    int test = (int)(s.Samples[idx].x / 120);
-                    if (test == 0)
+                    int minutes = (int)(s.Samples[idx].x / 120);
+                    if (minutes == 0)
                     {
                         result = "";
                     }
                     else
                     {
-                        result = test + " Min";
+                        result = minutes + " Min";
                     }
                 }
                 else if (SAMPLE_TIME_THIS_RUN == 1)
                 {
                     result = "";
-                    int test = (int)(s.Samples[idx].x / 60);
-                    if (test == 0)
+                    int minutes = (int)(s.Samples[idx].x / 60);
+                    if (minutes == 0)
                     {
                         result = "";
                     }
                     else
                     {
-                        result = test + " Min";
+                        result = minutes + " Min";
                     }
                 }
                 else if (SAMPLE_TIME_THIS_RUN == 2)
                 {
                     result = "";
-                    int test = (int)(s.Samples[idx].x / 30);
-                    if (test == 0)
+                    int minutes = (int)(s.Samples[idx].x / 30);
+                    if (minutes == 0)
                     {
                         result = "";
                     }
                     else
                     {
-                        result = test + " Min";
+                        result = minutes + " Min";
                     }
                 }
                 else
                 {
                     result = "";
-                    int test = (int)(s.Samples[idx].x / 300);
-                    if (test == 0)
+                    int minutes = (int)(s.Samples[idx].x / 300);
+                    if (minutes == 0)
                     {
                         // Labels before the first full minute stay empty, so the start of the axis
                         // has no number.
@@ -2394,7 +2394,7 @@ namespace SelnoMex
                     }
                     else
                     {
-                        result = test + " Min";
+                        result = minutes + " Min";
                     }
                 }
 				return result;
