@@ -3379,8 +3379,8 @@ namespace SelnoMex
 					break;
 			
 				case 10: // each tick  0.2 seconds
-                    minuteGridMark = 300;   // 300 ticks each min
-					xWidth = 300;           // show 300 ticks/1 min of data
+                    minuteGridMark = medLoRes; // 300 ticks each min
+					xWidth = medLoRes;      // show 300 ticks/1 min of data
 					break;
 
 				case 25: // each tick 0.5 seconds
