@@ -301,8 +301,8 @@ namespace SelnoMex
 		private System.Windows.Forms.ToolStripMenuItem openFileToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem imperialToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem metricCToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem poleMotorToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem poleMotorToolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem twoPoleMotorToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem fourPoleMotorToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem englishFToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem metricFToolStripMenuItem;
 		private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
@@ -3568,8 +3568,8 @@ namespace SelnoMex
 			this.imperialToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.metricCToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemSpeed = new System.Windows.Forms.ToolStripMenuItem();
-			this.poleMotorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.poleMotorToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.twoPoleMotorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.fourPoleMotorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemMotorTemp = new System.Windows.Forms.ToolStripMenuItem();
 			this.englishFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.metricFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -3829,19 +3829,19 @@ namespace SelnoMex
 			this.toolStripMenuItemSpeed.Text = "RPM";
 			this.toolStripMenuItemSpeed.Click += new System.EventHandler(this.toolStripMenuItemSpeed_Click);
 			// 
-			// poleMotorToolStripMenuItem
+			// twoPoleMotorToolStripMenuItem
 			// 
-			this.poleMotorToolStripMenuItem.Name = "poleMotorToolStripMenuItem";
-			this.poleMotorToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
-			this.poleMotorToolStripMenuItem.Text = "2 Pole Motor";
-			this.poleMotorToolStripMenuItem.Visible = false;
+			this.twoPoleMotorToolStripMenuItem.Name = "twoPoleMotorToolStripMenuItem";
+			this.twoPoleMotorToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+			this.twoPoleMotorToolStripMenuItem.Text = "2 Pole Motor";
+			this.twoPoleMotorToolStripMenuItem.Visible = false;
 			// 
-			// poleMotorToolStripMenuItem1
+			// fourPoleMotorToolStripMenuItem
 			// 
-			this.poleMotorToolStripMenuItem1.Name = "poleMotorToolStripMenuItem1";
-			this.poleMotorToolStripMenuItem1.Size = new System.Drawing.Size(142, 22);
-			this.poleMotorToolStripMenuItem1.Text = "4 Pole Motor";
-			this.poleMotorToolStripMenuItem1.Visible = false;
+			this.fourPoleMotorToolStripMenuItem.Name = "fourPoleMotorToolStripMenuItem";
+			this.fourPoleMotorToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+			this.fourPoleMotorToolStripMenuItem.Text = "4 Pole Motor";
+			this.fourPoleMotorToolStripMenuItem.Visible = false;
 			// 
 			// toolStripMenuItemMotorTemp
 			// 
