@@ -1609,10 +1609,10 @@ namespace SelnoMex
 			try
 			{
 				int	count=0;
-				foreach (double state in list)
+				foreach (double value in list)
 				{
 					src.Samples[count].x = count;
-					src.Samples[count].y = (float)state;
+					src.Samples[count].y = (float)value;
 					count++;
 				}
 			}
