@@ -117,7 +117,7 @@ namespace SelnoMex
             _updateProgress.Value = _currentStep;
         }
 
-		private void Form1_Closed(object sender, System.EventArgs e)
+		private void DataLogParser_Closed(object sender, System.EventArgs e)
 		{
 			Environment.Exit(0);
 		}
