@@ -87,7 +87,7 @@ namespace SelnoMex
 				while(myResultsSingle.Read())
 				{
 					// Each row overwrites major, so only the final row counts.
-					major = (int)myResultsSingle.GetInt32(0);
+					major = myResultsSingle.GetInt32(0);
 				}
 				myResultsSingle.Close();
 				myConnection.Close();
@@ -152,13 +152,13 @@ namespace SelnoMex
                 // count records returned
                 while(myResultsSingle.Read())
                 {
-					id[i] = (int)myResultsSingle.GetInt32(0);
+					id[i] = myResultsSingle.GetInt32(0);
 					
                     firmwareVersions[i] = myResultsSingle.GetString(1);
 
-                    releaseVersions[i] = (string)myResultsSingle.GetString(2);
+                    releaseVersions[i] = myResultsSingle.GetString(2);
 				
-					firmwareVersiondefaultkeys[i] = (int)myResultsSingle.GetInt32(3);
+					firmwareVersiondefaultkeys[i] = myResultsSingle.GetInt32(3);
 					// This is plain string equality, so "232" and "0232" would not match.
 					if (firmwareVersions[i].Equals(strdeviceVersion)) 
 					{
@@ -167,8 +167,7 @@ namespace SelnoMex
 					// i is both the next free index and the final row count.
 					i += 1;
                 }
-				int z = i;
-				Debug.WriteLine(" Records Found", z.ToString());
+				Debug.WriteLine(" Records Found", i.ToString());
 
 				myResultsSingle.Close();
                 myConnection.Close();
@@ -313,10 +312,9 @@ namespace SelnoMex
 
 					for (int i = 2; i <= stop_value; i++)
 					{
-						int temp_val = (int)myResultsSingle.GetInt32(i);
 						// The cast keeps only the low byte of each column value, so 300 would be
 						// stored as 44.
-						valueRow[i-2] = (byte)temp_val;
+						valueRow[i-2] = (byte)myResultsSingle.GetInt32(i);
 						Debug.Write(valueRow[i-2]);
 						Debug.Write(",");
 					}
@@ -365,13 +363,11 @@ namespace SelnoMex
 		/// </summary>
 		private bool CompareDBToCurrentVersion()
 		{
-			string device_version = strdeviceVersion;
-			int cvers = System.Convert.ToInt32(device_version);
+			int cvers = System.Convert.ToInt32(strdeviceVersion);
 			newerVersionExists = false;
 			for (int i = 0; i < newerrecordquantity; i++)
 			{
-				string db_version = firmwareVersions[i];
-				int dbvers = System.Convert.ToInt32(db_version);
+				int dbvers = System.Convert.ToInt32(firmwareVersions[i]);
 
 				if (cvers < dbvers)
 				{
