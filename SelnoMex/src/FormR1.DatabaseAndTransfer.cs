@@ -458,12 +458,12 @@ namespace SelnoMex
 			// defaults. Earlier firmware reads all 56 blocks starting at location 0.
 			int count = 0;
 			int count2 = 0;
-			int tries = 8;
-			int throttletableentrycounter = 7;
-			int whichthrottleprofiletable = 8;
+			int blocksPerTable = 8;
+			int tableCount = 7;
+			int blockSize = 8;
 			int locationvalue = 0;
-			byte[] tempvalue = new byte[whichthrottleprofiletable];
-			byte[] myvalueRow = new byte[tries * throttletableentrycounter * whichthrottleprofiletable];
+			byte[] tempvalue = new byte[blockSize];
+			byte[] myvalueRow = new byte[blocksPerTable * tableCount * blockSize];
 
 			checkConnection = false;
 			try
@@ -479,16 +479,16 @@ namespace SelnoMex
 					// unchanged.
 					if (tpval > TPMAX || tpval < TPMIN)
 					{
-						throttletableentrycounter = 0;
+						tableCount = 0;
 					}
 					else
 					{
 						// This is the offset of the selected profile. For profile 3 it is (3-1) ×
 						// 8 × 8 = 128, so bytes 128 to 191 are filled from device locations 0 to
 						// 7.
-						count = ((tpval-1) * tries * whichthrottleprofiletable);
-						throttletableentrycounter = 1;
-						for (int i = 0; i < tries * throttletableentrycounter; i++)
+						count = ((tpval-1) * blocksPerTable * blockSize);
+						tableCount = 1;
+						for (int i = 0; i < blocksPerTable * tableCount; i++)
 						{
 							tempvalue = _commDev.GetThrottleValues(locationvalue);
 							foreach (byte tv in tempvalue)
@@ -508,7 +508,7 @@ namespace SelnoMex
 				}
 				else
 				{
-					for (int i = 0; i < tries * throttletableentrycounter; i++)
+					for (int i = 0; i < blocksPerTable * tableCount; i++)
 					{
 						count2++;
 
@@ -520,7 +520,7 @@ namespace SelnoMex
 						}
 						// count2 only groups the debug output, breaking the line every 8 blocks;
 						// it does not affect the data.
-						if (count2 == throttletableentrycounter+1)
+						if (count2 == tableCount+1)
 						{
 							Debug.WriteLine("");
 							count2 = 0;
@@ -656,12 +656,12 @@ namespace SelnoMex
 		/// </summary>
 		public void SendThrottleProfileToESC(byte[] vals)
 		{
-			int throttletableentrycounter = 7;
-			int whichthrottleprofiletable = 8;
-			int totaltableentrycounter = 8;
+			int tableCount = 7;
+			int blockSize = 8;
+			int blocksPerTable = 8;
 			int count = 0;
 
-			byte[] tempvalue = new byte[whichthrottleprofiletable];
+			byte[] tempvalue = new byte[blockSize];
 			int locationvalue = 0;
 
 			checkConnection = false;
@@ -671,7 +671,7 @@ namespace SelnoMex
 				int version = System.Convert.ToInt16(strdeviceVersion);
 				if (version >= 254)
 				{
-					throttletableentrycounter = 1;
+					tableCount = 1;
 					byte tpval = (byte)selectedThrottleProfile;
 					if (tpval > TPMAX || tpval < TPMIN)
 					{
@@ -681,12 +681,12 @@ namespace SelnoMex
 					// Profile 3, or any invalid choice, gives offset (3-1) × 8 × 8 = 128.
 					// vals[128..191] then go to locations 0 to 7, the same slot
 					// GetThrottleProfiles reads back.
-					count = (tpval-1) * whichthrottleprofiletable * totaltableentrycounter;
-					for (int j = 0; j < throttletableentrycounter; j++)
+					count = (tpval-1) * blockSize * blocksPerTable;
+					for (int j = 0; j < tableCount; j++)
 					{
-						for (int i = 0; i < totaltableentrycounter; i++)
+						for (int i = 0; i < blocksPerTable; i++)
 						{
-							for (int k = 0; k < whichthrottleprofiletable; k++)
+							for (int k = 0; k < blockSize; k++)
 							{
 								tempvalue[k] = vals[count];
 								count++;
@@ -698,11 +698,11 @@ namespace SelnoMex
 				}
 				else
 				{
-					for (int j = 0; j < throttletableentrycounter; j++)
+					for (int j = 0; j < tableCount; j++)
 					{
-						for (int i = 0; i < totaltableentrycounter; i++)
+						for (int i = 0; i < blocksPerTable; i++)
 						{
-							for (int k = 0; k < whichthrottleprofiletable; k++)
+							for (int k = 0; k < blockSize; k++)
 							{
 								tempvalue[k] = vals[count];
 								count++;
