@@ -832,19 +832,19 @@ namespace SelnoMex
 			returnval = vals;
 			try
 			{
-				long x = System.Convert.ToInt16(221-(lblTA * 7.3333));
+				long x = System.Convert.ToInt16(MIN_TA-(lblTA * 7.3333));
 				byte xbyte = (byte)x;
-				if (xbyte > 221 || xbyte < 1)
+				if (xbyte > MIN_TA || xbyte < 1)
 				{
-					xbyte = 221;
+					xbyte = MIN_TA;
 				}
 				returnval[shift_advance_custom_1] = xbyte;
 
-				long y = System.Convert.ToInt16(221-(lblTA2 * 7.3333));
+				long y = System.Convert.ToInt16(MIN_TA-(lblTA2 * 7.3333));
 				byte ybyte = (byte)y;
-				if (ybyte > 221 || ybyte < 1)
+				if (ybyte > MIN_TA || ybyte < 1)
 				{
-					ybyte = 221;
+					ybyte = MIN_TA;
 				}
 				returnval[shift_advance_custom_2] = ybyte;
 			}
