@@ -64,25 +64,25 @@ namespace SelnoMex
 							// the same as 0. The custom_v_cutoff copies made in the preset cases
 							// are overwritten right after the switch.
 							case 0:
-									cutOffPossibility = 1;
+									cutOffPossibility = VC_NONE;
 									tempValues[v_cutoff] = cutOffPossibility;
 									tempValues[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
 									break;
 
 							case 1:
-									cutOffPossibility = 44;
+									cutOffPossibility = VC_1SLIPO;
 									tempValues[v_cutoff] = cutOffPossibility;
 									tempValues[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
 									break;
 
 							case 2:
-									cutOffPossibility = 85;
+									cutOffPossibility = VC_2SLIPO;
 									tempValues[v_cutoff] = cutOffPossibility;
 									tempValues[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
 									break;
 
 							case 3:
-									cutOffPossibility = 126;
+									cutOffPossibility = VC_3SLIPO;
 									tempValues[v_cutoff] = cutOffPossibility;
 									tempValues[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
 									break;
@@ -108,12 +108,12 @@ namespace SelnoMex
 																		
 									// 254 in v_cutoff marks that the custom level is selected, and
 									// the level itself goes into custom_v_cutoff.
-									tempValues[v_cutoff] = 254;
+									tempValues[v_cutoff] = VC_CUSTOM;
 									tempValues[custom_v_cutoff] = cutOffPossibility;
 									break;
 
 							default:
-									cutOffPossibility = 1;
+									cutOffPossibility = VC_NONE;
 									tempValues[v_cutoff] = cutOffPossibility;
 									tempValues[custom_v_cutoff] = userUnformattedCurrentValues[custom_v_cutoff];
 									break;
@@ -147,32 +147,32 @@ namespace SelnoMex
 							// (custom), and anything else gives 1. Only v_cutoff is touched inside
 							// the switch.
 							case 0:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 1:
-								cutOffPossibility = 46;
+								cutOffPossibility = VC_1SLIPO_RS;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 2:
-								cutOffPossibility = 92;
+								cutOffPossibility = VC_2SLIPO_RS;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 3:
-								cutOffPossibility = 139;
+								cutOffPossibility = VC_3SLIPO_RS;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 4:
-								cutOffPossibility = 254;
+								cutOffPossibility = VC_CUSTOM;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							default:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 						}
@@ -205,32 +205,32 @@ namespace SelnoMex
 							// fixed bytes, 4 gives the custom marker 254, and anything else gives
 							// 1.
 							case 0:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 1:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 2:
-								cutOffPossibility = 99;
+								cutOffPossibility = VC_2SLIPO_RSG2;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 3:
-								cutOffPossibility = 148;
+								cutOffPossibility = VC_3SLIPO_RSG2;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 4:
-								cutOffPossibility = 254;
+								cutOffPossibility = VC_CUSTOM;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							default:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 						}
@@ -266,47 +266,47 @@ namespace SelnoMex
 							// MSTM has eight presets: 0 and 1 give 1, 2 to 6 rise through fixed
 							// bytes, 7 is custom (254), and anything else gives 1.
 							case 0:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 1:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 2:
-								cutOffPossibility = 52;
+								cutOffPossibility = VC_2SLIPO_RX8;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 3:
-								cutOffPossibility = 78;
+								cutOffPossibility = VC_3SLIPO_RX8;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 4:
-								cutOffPossibility = 104;
+								cutOffPossibility = VC_4SLIPO_RX8;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 5:
-								cutOffPossibility = 131;
+								cutOffPossibility = VC_5SLIPO_RX8;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 6:
-								cutOffPossibility = 157;
+								cutOffPossibility = VC_6SLIPO_RX8;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 7:
-								cutOffPossibility = 254;
+								cutOffPossibility = VC_CUSTOM;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							default:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 						}
@@ -338,47 +338,47 @@ namespace SelnoMex
 							// For M2TM, M3TM, M4TM and QSTM there are eight presets: 7 is custom
 							// (254) and any unlisted value gives 1.
 							case 0:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 1:
-								cutOffPossibility = 37;
+								cutOffPossibility = VC_1SLIPO_RX8G2;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 2:
-								cutOffPossibility = 59;
+								cutOffPossibility = VC_2SLIPO_RX8G2;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 3:
-								cutOffPossibility = 88;
+								cutOffPossibility = VC_3SLIPO_RX8G2;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 4:
-								cutOffPossibility = 117;
+								cutOffPossibility = VC_4SLIPO_RX8G2;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 5:
-								cutOffPossibility = 147;
+								cutOffPossibility = VC_5SLIPO_RX8G2;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 6:
-								cutOffPossibility = 176;
+								cutOffPossibility = VC_6SLIPO_RX8G2;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 7:
-								cutOffPossibility = 254;
+								cutOffPossibility = VC_CUSTOM;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							default:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 						}
@@ -410,7 +410,7 @@ namespace SelnoMex
 							// RPTM and SPTM have cases 0, 1, 2 and 4 only. A cutOffVal of 3 takes
 							// the default of 1, and 4 gives custom (254).
 							case 0:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
@@ -425,12 +425,12 @@ namespace SelnoMex
 								break;
 
 							case 4:
-								cutOffPossibility = 254;
+								cutOffPossibility = VC_CUSTOM;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							default:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 						}
@@ -462,32 +462,32 @@ namespace SelnoMex
 							// For every other type, 0 to 3 give fixed bytes and 4 gives custom
 							// (254). The default here is 29, the same as case 1, rather than 1.
 							case 0:
-								cutOffPossibility = 1;
+								cutOffPossibility = VC_NONE;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 1:
-								cutOffPossibility = 29;
+								cutOffPossibility = VC_1SLIPO_RSX;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 2:
-								cutOffPossibility = 59;
+								cutOffPossibility = VC_2SLIPO_RSX;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 3:
-								cutOffPossibility = 88;
+								cutOffPossibility = VC_3SLIPO_RSX;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							case 4:
-								cutOffPossibility = 254;
+								cutOffPossibility = VC_CUSTOM;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 
 							default:
-								cutOffPossibility = 29;
+								cutOffPossibility = VC_1SLIPO_RSX;
 								tempValues[v_cutoff] = cutOffPossibility;
 								break;
 						}
@@ -509,7 +509,7 @@ namespace SelnoMex
 					}
 
 					// cap it off to keep a user from completely killing power i.e. violating noob best practices priniciples  
-					if ((cutOffPossibility > VC_MAXIMUM) && (cutOffPossibility != 254))
+					if ((cutOffPossibility > VC_MAXIMUM) && (cutOffPossibility != VC_CUSTOM))
 					{
 						// By now every branch has put the custom byte in cutOffPossibility, so
 						// this compares that byte with VC_MAXIMUM. When it is above the maximum
