@@ -1041,27 +1041,27 @@ namespace SelnoMex
 				if ((deviceVersionNumber == 203) && (strdeviceType == "8STM"))
 				{
 					// We need to convert it back before sending to the esc..
-					long sliderVal = Convert.ToInt16(178.5);
+					long timingMixVal = Convert.ToInt16(178.5);
 
 					// convert the long value back to single byte value the esc can accept
-					byte userSliderByteVal = (byte)sliderVal;
+					byte timingMixByte = (byte)timingMixVal;
 
 					// Only firmware 203 on an 8STM writes a computed byte, and it comes from the
 					// constant rather than a form control. 178.5 rounds half to even to 178, which
 					// is then held inside MIN_TIMING_MIX..MAX_TIMING_MIX.
-					if (userSliderByteVal <= MIN_TIMING_MIX)
+					if (timingMixByte <= MIN_TIMING_MIX)
 					{
 						tempValues[timing_mix] = (byte)MIN_TIMING_MIX;
 					}
 					else
 					{
-						if (userSliderByteVal >= MAX_TIMING_MIX)
+						if (timingMixByte >= MAX_TIMING_MIX)
 						{
 							tempValues[timing_mix] = (byte)MAX_TIMING_MIX;
 						}
 						else
 						{
-							tempValues[timing_mix] = userSliderByteVal;
+							tempValues[timing_mix] = timingMixByte;
 						}
 					}
 				}
