@@ -1327,9 +1327,7 @@ namespace SelnoMex
 					// Other types, and firmware below 191, leave the table untouched.
 					if ((strdeviceType == "8STM") || (strdeviceType == "RPTM") || (strdeviceType == "R2TM") || (strdeviceType == "8XTM") || (strdeviceType == "8YTM") || (strdeviceType == "SPTM") || (strdeviceType == "B2TM"))
 					{
-						int onecellval = Convert.ToInt32(lblONES);
-						
-						tempValues[one_cell_mode] = (byte)onecellval;
+						tempValues[one_cell_mode] = (byte)lblONES;
 					}
 				}
 			}
