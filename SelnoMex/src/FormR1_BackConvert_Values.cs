@@ -896,20 +896,20 @@ namespace SelnoMex
                             }
                         }
                     }
-                    // Despite their names, lowByteMax holds the upper byte and highByteMax the
-                    // lower one, and each goes to the matching hi or lo slot. For example, 1000
+                    // hiByte holds the upper byte and loByte the lower one, and each goes to the
+                    // matching hi or lo slot. For example, 1000
                     // gives hi 3 and lo 232. The modulo drops any bits above 16.
-                    Byte lowByteMax = (byte)((mpi / 256) % 256);
-                    Byte highByteMax = (byte)(mpi % 256);
-                    if (lowByteMax < 0 || lowByteMax > 0xFF || highByteMax < 0 || highByteMax > 0xFF)
+                    Byte hiByte = (byte)((mpi / 256) % 256);
+                    Byte loByte = (byte)(mpi % 256);
+                    if (hiByte < 0 || hiByte > 0xFF || loByte < 0 || loByte > 0xFF)
                     {
                         newVal[max_power_increment_hi_byte] = (byte)this.MPI_HI_DEFAULT;
                         newVal[max_power_increment_lo_byte] = (byte)this.MPI_LO_DEFAULT;
                     }
                     else
                     {
-                        newVal[max_power_increment_hi_byte] = (byte)lowByteMax;
-                        newVal[max_power_increment_lo_byte] = (byte)highByteMax;
+                        newVal[max_power_increment_hi_byte] = hiByte;
+                        newVal[max_power_increment_lo_byte] = loByte;
                     }
                 }
             }
