@@ -228,8 +228,7 @@ namespace SelnoMex
                 // slot restored from defaultvalues instead.
                 if (devV > 210)
                 {
-                    Int32 devVer = System.Convert.ToInt16(strdeviceVersion);
-                    if (devVer >= 223)
+                    if (devV >= 223)
                     {
                         // iCE devices and all future models will likely use values between 0 and 90
                         // because the scale for this value is 0 = 0%  to 30? = 100% since 30% is 30 raw... 
@@ -576,7 +575,7 @@ namespace SelnoMex
                         Double slideDbl = (Double)lblBF / 1000;
                         Double convert = 24500 / slideDbl;  // create a period
                         Double convertfinal = convert + 80;
-                        Double s = (Double)0.00390625;
+                        Double s = 0.00390625;
                         Double val = convertfinal * s;
                         // Convert.ToInt16 rounds to nearest and throws above Int16 range; the
                         // catch then writes BRAKE_FREQ_DEF. A very large lblBF makes the value
@@ -626,7 +625,7 @@ namespace SelnoMex
                     {
                         Double dl = 24500 / ((Double)lblTF / 1000);
                         Double dl1 = dl + 80;
-                        Double s = (Double)0.00390625;
+                        Double s = 0.00390625;
                         Double val = dl1 * s;
                         Int64 ns = System.Convert.ToInt16(val);
                         Byte nsb = (byte)ns;
@@ -885,8 +884,7 @@ namespace SelnoMex
                             {
                                 // if we set it higher or lower, use that value instead...
                                 System.Diagnostics.Debug.WriteLine("Overriding Comm MPI");
-                                Int32 thisMpi =System.Convert.ToInt32(textBoxSetupDriver.Text);
-                                mpi = thisMpi;
+                                mpi = System.Convert.ToInt32(textBoxSetupDriver.Text);
                             }
                             catch
                             {
@@ -936,10 +934,9 @@ namespace SelnoMex
                         newVal[log_samp_freq] = (byte)formattedForTrackbarCurrentUserValues[log_samp_freq];
                         newVal[log_samp_enable_hi] = (byte)formattedForTrackbarCurrentUserValues[log_samp_enable_hi];
                         newVal[log_samp_enable_lo] = (byte)formattedForTrackbarCurrentUserValues[log_samp_enable_lo];
-                        Int32 devMaj = System.Convert.ToInt16(strdeviceVersion);
                         // The brake-triggered data reset exists only from firmware 254, so older
                         // listed firmware leaves that slot as the buffer had it.
-                        if (devMaj >= 254)
+                        if (devV >= 254)
                         {
                             newVal[data_reset_by_brake] = (byte)formattedForTrackbarCurrentUserValues[data_reset_by_brake];
                         }
