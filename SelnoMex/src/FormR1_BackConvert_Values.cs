@@ -668,25 +668,25 @@ namespace SelnoMex
                     // in bit 7. For example, enable 1, step 2, lookup 3 and sign 1 give 1 | 4 | 24
                     // | 128 = 157. Each input must fit its span, because a wider value overlaps
                     // the next field once the parts are ORed.
-                    Byte t1 = (byte)lblVBF_EN;
-                    Byte t2 = (byte)lblVBFS;
-                    Byte t3 = (byte)lblVBF_SIGN;
-                    Byte t4 = (byte)lblVBFC;
+                    Byte enableBit = (byte)lblVBF_EN;
+                    Byte slopeBits = (byte)lblVBFS;
+                    Byte signBit = (byte)lblVBF_SIGN;
+                    Byte curveBits = (byte)lblVBFC;
                     Byte q = (Byte)lblVBFC;
                     // The curve field sent is the table value that
                     // lookupVariableBrakeFrequencyCurve returns for lblVBFC, not lblVBFC itself.
                     Int32 value = lookupVariableBrakeFrequencyCurve(q);
-                    t4 = (Byte)value;
-                    t2 = (byte)(t2 << 1);
-                    t4 = (byte)(t4 << 3);
-                    t3 = (byte)(t3 << 7);
-                    Byte r = (byte)(t1 | t2 | t4 | t3);
-                    newVal[variable_brake] = r;
-                    Debug.WriteLine("Saving Variable Brake Frequency Value of: " + r); 
-                    if (r > 0xFF || r < 0)
+                    curveBits = (Byte)value;
+                    slopeBits = (byte)(slopeBits << 1);
+                    curveBits = (byte)(curveBits << 3);
+                    signBit = (byte)(signBit << 7);
+                    Byte packed = (byte)(enableBit | slopeBits | curveBits | signBit);
+                    newVal[variable_brake] = packed;
+                    Debug.WriteLine("Saving Variable Brake Frequency Value of: " + packed); 
+                    if (packed > 0xFF || packed < 0)
                     {
-                        r = (byte)VAR_BRAKE_FREQ_DEF;
-                        newVal[variable_brake] = r;
+                        packed = (byte)VAR_BRAKE_FREQ_DEF;
+                        newVal[variable_brake] = packed;
                     }
                 }
                 else
