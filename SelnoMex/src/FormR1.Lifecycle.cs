@@ -766,8 +766,8 @@ namespace SelnoMex {
 
 							// ShowBox returns a string; "1" means OK and "2" means skip, and any
 							// other result leaves the form open without updating.
-							string temp_s = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains older software and needs to be updated!  Select 'OK' to save your current setup and proceed with the update.", "*Lanravan HotWire", 0, 0);
-							if (temp_s.Equals("1"))
+							string choice = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains older software and needs to be updated!  Select 'OK' to save your current setup and proceed with the update.", "*Lanravan HotWire", 0, 0);
+							if (choice.Equals("1"))
 							{							
 								System.Diagnostics.Debug.WriteLine("Performing mandatory update");
 								int whichtip = 10;
@@ -791,7 +791,7 @@ namespace SelnoMex {
 							}
 							// On skip, escDisconnected is forced false so FormR1_Closing takes its
 							// shut-down branch and closes the state manager's form too.
-							if (temp_s.Equals("2"))
+							if (choice.Equals("2"))
 							{
 								int whichmessage = 3;
 								string temp_s3 = CustomMessageBox.MyMessageBox.ShowBox(whichmessage, "Update skipped,\nshutting down the HotWire.", "*Lanravan HotWire", 0, 0);
