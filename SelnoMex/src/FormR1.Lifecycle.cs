@@ -1193,11 +1193,11 @@ namespace SelnoMex {
 			// reset at the end is skipped.
 			checkConnection = false;
 			this._deviceVersion = this._commDev.GetBootloaderVersion();
-			string strDeviceType = this._deviceVersion.ToString();
+			string strDeviceInfo = this._deviceVersion.ToString();
 			// Remove(4,3) drops the three characters at indexes 4 to 6. A seven-character string
 			// keeps only its first four, so "ABCDxyz" gives "ABCD". Strings shorter than seven
 			// characters throw ArgumentOutOfRangeException.
-			string escFirmwarePrefix = strDeviceType.Remove(4,3);
+			string escFirmwarePrefix = strDeviceInfo.Remove(4,3);
 			Debug.WriteLine("Device Type");
 			Debug.WriteLine(escFirmwarePrefix);
 			// Set back only after a successful read.
