@@ -87,7 +87,7 @@ namespace SelnoMex
 				while(myResultsSingle.Read())
 				{
 					// Each row overwrites major, so only the final row counts.
-					major = (int)myResultsSingle.GetInt32(0);
+					major = myResultsSingle.GetInt32(0);
 				}
 				myResultsSingle.Close();
 				myConnection.Close();
@@ -152,13 +152,13 @@ namespace SelnoMex
                 // count records returned
                 while(myResultsSingle.Read())
                 {
-					id[i] = (int)myResultsSingle.GetInt32(0);
+					id[i] = myResultsSingle.GetInt32(0);
 					
                     firmwareVersions[i] = myResultsSingle.GetString(1);
 
-                    releaseVersions[i] = (string)myResultsSingle.GetString(2);
+                    releaseVersions[i] = myResultsSingle.GetString(2);
 				
-					firmwareVersiondefaultkeys[i] = (int)myResultsSingle.GetInt32(3);
+					firmwareVersiondefaultkeys[i] = myResultsSingle.GetInt32(3);
 					// This is plain string equality, so "232" and "0232" would not match.
 					if (firmwareVersions[i].Equals(strdeviceVersion)) 
 					{
@@ -167,8 +167,7 @@ namespace SelnoMex
 					// i is both the next free index and the final row count.
 					i += 1;
                 }
-				int z = i;
-				Debug.WriteLine(" Records Found", z.ToString());
+				Debug.WriteLine(" Records Found", i.ToString());
 
 				myResultsSingle.Close();
                 myConnection.Close();
@@ -313,10 +312,9 @@ namespace SelnoMex
 
 					for (int i = 2; i <= stop_value; i++)
 					{
-						int temp_val = (int)myResultsSingle.GetInt32(i);
 						// The cast keeps only the low byte of each column value, so 300 would be
 						// stored as 44.
-						valueRow[i-2] = (byte)temp_val;
+						valueRow[i-2] = (byte)myResultsSingle.GetInt32(i);
 						Debug.Write(valueRow[i-2]);
 						Debug.Write(",");
 					}
@@ -365,13 +363,11 @@ namespace SelnoMex
 		/// </summary>
 		private bool CompareDBToCurrentVersion()
 		{
-			string device_version = strdeviceVersion;
-			int cvers = System.Convert.ToInt32(device_version);
+			int cvers = System.Convert.ToInt32(strdeviceVersion);
 			newerVersionExists = false;
 			for (int i = 0; i < newerrecordquantity; i++)
 			{
-				string db_version = firmwareVersions[i];
-				int dbvers = System.Convert.ToInt32(db_version);
+				int dbvers = System.Convert.ToInt32(firmwareVersions[i]);
 
 				if (cvers < dbvers)
 				{
@@ -462,12 +458,12 @@ namespace SelnoMex
 			// defaults. Earlier firmware reads all 56 blocks starting at location 0.
 			int count = 0;
 			int count2 = 0;
-			int tries = 8;
-			int throttletableentrycounter = 7;
-			int whichthrottleprofiletable = 8;
+			int blocksPerTable = 8;
+			int tableCount = 7;
+			int blockSize = 8;
 			int locationvalue = 0;
-			byte[] tempvalue = new byte[whichthrottleprofiletable];
-			byte[] myvalueRow = new byte[tries * throttletableentrycounter * whichthrottleprofiletable];
+			byte[] tempvalue = new byte[blockSize];
+			byte[] myvalueRow = new byte[blocksPerTable * tableCount * blockSize];
 
 			checkConnection = false;
 			try
@@ -483,16 +479,16 @@ namespace SelnoMex
 					// unchanged.
 					if (tpval > TPMAX || tpval < TPMIN)
 					{
-						throttletableentrycounter = 0;
+						tableCount = 0;
 					}
 					else
 					{
 						// This is the offset of the selected profile. For profile 3 it is (3-1) ×
 						// 8 × 8 = 128, so bytes 128 to 191 are filled from device locations 0 to
 						// 7.
-						count = ((tpval-1) * tries * whichthrottleprofiletable);
-						throttletableentrycounter = 1;
-						for (int i = 0; i < tries * throttletableentrycounter; i++)
+						count = ((tpval-1) * blocksPerTable * blockSize);
+						tableCount = 1;
+						for (int i = 0; i < blocksPerTable * tableCount; i++)
 						{
 							tempvalue = _commDev.GetThrottleValues(locationvalue);
 							foreach (byte tv in tempvalue)
@@ -512,7 +508,7 @@ namespace SelnoMex
 				}
 				else
 				{
-					for (int i = 0; i < tries * throttletableentrycounter; i++)
+					for (int i = 0; i < blocksPerTable * tableCount; i++)
 					{
 						count2++;
 
@@ -524,7 +520,7 @@ namespace SelnoMex
 						}
 						// count2 only groups the debug output, breaking the line every 8 blocks;
 						// it does not affect the data.
-						if (count2 == throttletableentrycounter+1)
+						if (count2 == tableCount+1)
 						{
 							Debug.WriteLine("");
 							count2 = 0;
@@ -660,12 +656,12 @@ namespace SelnoMex
 		/// </summary>
 		public void SendThrottleProfileToESC(byte[] vals)
 		{
-			int throttletableentrycounter = 7;
-			int whichthrottleprofiletable = 8;
-			int totaltableentrycounter = 8;
+			int tableCount = 7;
+			int blockSize = 8;
+			int blocksPerTable = 8;
 			int count = 0;
 
-			byte[] tempvalue = new byte[whichthrottleprofiletable];
+			byte[] tempvalue = new byte[blockSize];
 			int locationvalue = 0;
 
 			checkConnection = false;
@@ -675,7 +671,7 @@ namespace SelnoMex
 				int version = System.Convert.ToInt16(strdeviceVersion);
 				if (version >= 254)
 				{
-					throttletableentrycounter = 1;
+					tableCount = 1;
 					byte tpval = (byte)selectedThrottleProfile;
 					if (tpval > TPMAX || tpval < TPMIN)
 					{
@@ -685,12 +681,12 @@ namespace SelnoMex
 					// Profile 3, or any invalid choice, gives offset (3-1) × 8 × 8 = 128.
 					// vals[128..191] then go to locations 0 to 7, the same slot
 					// GetThrottleProfiles reads back.
-					count = (tpval-1) * whichthrottleprofiletable * totaltableentrycounter;
-					for (int j = 0; j < throttletableentrycounter; j++)
+					count = (tpval-1) * blockSize * blocksPerTable;
+					for (int j = 0; j < tableCount; j++)
 					{
-						for (int i = 0; i < totaltableentrycounter; i++)
+						for (int i = 0; i < blocksPerTable; i++)
 						{
-							for (int k = 0; k < whichthrottleprofiletable; k++)
+							for (int k = 0; k < blockSize; k++)
 							{
 								tempvalue[k] = vals[count];
 								count++;
@@ -702,11 +698,11 @@ namespace SelnoMex
 				}
 				else
 				{
-					for (int j = 0; j < throttletableentrycounter; j++)
+					for (int j = 0; j < tableCount; j++)
 					{
-						for (int i = 0; i < totaltableentrycounter; i++)
+						for (int i = 0; i < blocksPerTable; i++)
 						{
-							for (int k = 0; k < whichthrottleprofiletable; k++)
+							for (int k = 0; k < blockSize; k++)
 							{
 								tempvalue[k] = vals[count];
 								count++;
@@ -836,19 +832,19 @@ namespace SelnoMex
 			returnval = vals;
 			try
 			{
-				long x = System.Convert.ToInt16(221-(lblTA * 7.3333));
+				long x = System.Convert.ToInt16(MIN_TA-(lblTA * 7.3333));
 				byte xbyte = (byte)x;
-				if (xbyte > 221 || xbyte < 1)
+				if (xbyte > MIN_TA || xbyte < 1)
 				{
-					xbyte = 221;
+					xbyte = MIN_TA;
 				}
 				returnval[shift_advance_custom_1] = xbyte;
 
-				long y = System.Convert.ToInt16(221-(lblTA2 * 7.3333));
+				long y = System.Convert.ToInt16(MIN_TA-(lblTA2 * 7.3333));
 				byte ybyte = (byte)y;
-				if (ybyte > 221 || ybyte < 1)
+				if (ybyte > MIN_TA || ybyte < 1)
 				{
-					ybyte = 221;
+					ybyte = MIN_TA;
 				}
 				returnval[shift_advance_custom_2] = ybyte;
 			}

@@ -228,8 +228,7 @@ namespace SelnoMex
                 // slot restored from defaultvalues instead.
                 if (devV > 210)
                 {
-                    Int32 devVer = System.Convert.ToInt16(strdeviceVersion);
-                    if (devVer >= 223)
+                    if (devV >= 223)
                     {
                         // iCE devices and all future models will likely use values between 0 and 90
                         // because the scale for this value is 0 = 0%  to 30? = 100% since 30% is 30 raw... 
@@ -576,7 +575,7 @@ namespace SelnoMex
                         Double slideDbl = (Double)lblBF / 1000;
                         Double convert = 24500 / slideDbl;  // create a period
                         Double convertfinal = convert + 80;
-                        Double s = (Double)0.00390625;
+                        Double s = 0.00390625;
                         Double val = convertfinal * s;
                         // Convert.ToInt16 rounds to nearest and throws above Int16 range; the
                         // catch then writes BRAKE_FREQ_DEF. A very large lblBF makes the value
@@ -626,7 +625,7 @@ namespace SelnoMex
                     {
                         Double dl = 24500 / ((Double)lblTF / 1000);
                         Double dl1 = dl + 80;
-                        Double s = (Double)0.00390625;
+                        Double s = 0.00390625;
                         Double val = dl1 * s;
                         Int64 ns = System.Convert.ToInt16(val);
                         Byte nsb = (byte)ns;
@@ -669,25 +668,25 @@ namespace SelnoMex
                     // in bit 7. For example, enable 1, step 2, lookup 3 and sign 1 give 1 | 4 | 24
                     // | 128 = 157. Each input must fit its span, because a wider value overlaps
                     // the next field once the parts are ORed.
-                    Byte t1 = (byte)lblVBF_EN;
-                    Byte t2 = (byte)lblVBFS;
-                    Byte t3 = (byte)lblVBF_SIGN;
-                    Byte t4 = (byte)lblVBFC;
+                    Byte enableBit = (byte)lblVBF_EN;
+                    Byte slopeBits = (byte)lblVBFS;
+                    Byte signBit = (byte)lblVBF_SIGN;
+                    Byte curveBits = (byte)lblVBFC;
                     Byte q = (Byte)lblVBFC;
                     // The curve field sent is the table value that
                     // lookupVariableBrakeFrequencyCurve returns for lblVBFC, not lblVBFC itself.
                     Int32 value = lookupVariableBrakeFrequencyCurve(q);
-                    t4 = (Byte)value;
-                    t2 = (byte)(t2 << 1);
-                    t4 = (byte)(t4 << 3);
-                    t3 = (byte)(t3 << 7);
-                    Byte r = (byte)(t1 | t2 | t4 | t3);
-                    newVal[variable_brake] = r;
-                    Debug.WriteLine("Saving Variable Brake Frequency Value of: " + r); 
-                    if (r > 0xFF || r < 0)
+                    curveBits = (Byte)value;
+                    slopeBits = (byte)(slopeBits << 1);
+                    curveBits = (byte)(curveBits << 3);
+                    signBit = (byte)(signBit << 7);
+                    Byte packed = (byte)(enableBit | slopeBits | curveBits | signBit);
+                    newVal[variable_brake] = packed;
+                    Debug.WriteLine("Saving Variable Brake Frequency Value of: " + packed); 
+                    if (packed > 0xFF || packed < 0)
                     {
-                        r = (byte)VAR_BRAKE_FREQ_DEF;
-                        newVal[variable_brake] = r;
+                        packed = (byte)VAR_BRAKE_FREQ_DEF;
+                        newVal[variable_brake] = packed;
                     }
                 }
                 else
@@ -885,8 +884,7 @@ namespace SelnoMex
                             {
                                 // if we set it higher or lower, use that value instead...
                                 System.Diagnostics.Debug.WriteLine("Overriding Comm MPI");
-                                Int32 thisMpi =System.Convert.ToInt32(textBoxSetupDriver.Text);
-                                mpi = thisMpi;
+                                mpi = System.Convert.ToInt32(textBoxSetupDriver.Text);
                             }
                             catch
                             {
@@ -896,20 +894,20 @@ namespace SelnoMex
                             }
                         }
                     }
-                    // Despite their names, lowByteMax holds the upper byte and highByteMax the
-                    // lower one, and each goes to the matching hi or lo slot. For example, 1000
+                    // hiByte holds the upper byte and loByte the lower one, and each goes to the
+                    // matching hi or lo slot. For example, 1000
                     // gives hi 3 and lo 232. The modulo drops any bits above 16.
-                    Byte lowByteMax = (byte)((mpi / 256) % 256);
-                    Byte highByteMax = (byte)(mpi % 256);
-                    if (lowByteMax < 0 || lowByteMax > 0xFF || highByteMax < 0 || highByteMax > 0xFF)
+                    Byte hiByte = (byte)((mpi / 256) % 256);
+                    Byte loByte = (byte)(mpi % 256);
+                    if (hiByte < 0 || hiByte > 0xFF || loByte < 0 || loByte > 0xFF)
                     {
                         newVal[max_power_increment_hi_byte] = (byte)this.MPI_HI_DEFAULT;
                         newVal[max_power_increment_lo_byte] = (byte)this.MPI_LO_DEFAULT;
                     }
                     else
                     {
-                        newVal[max_power_increment_hi_byte] = (byte)lowByteMax;
-                        newVal[max_power_increment_lo_byte] = (byte)highByteMax;
+                        newVal[max_power_increment_hi_byte] = hiByte;
+                        newVal[max_power_increment_lo_byte] = loByte;
                     }
                 }
             }
@@ -936,10 +934,9 @@ namespace SelnoMex
                         newVal[log_samp_freq] = (byte)formattedForTrackbarCurrentUserValues[log_samp_freq];
                         newVal[log_samp_enable_hi] = (byte)formattedForTrackbarCurrentUserValues[log_samp_enable_hi];
                         newVal[log_samp_enable_lo] = (byte)formattedForTrackbarCurrentUserValues[log_samp_enable_lo];
-                        Int32 devMaj = System.Convert.ToInt16(strdeviceVersion);
                         // The brake-triggered data reset exists only from firmware 254, so older
                         // listed firmware leaves that slot as the buffer had it.
-                        if (devMaj >= 254)
+                        if (devV >= 254)
                         {
                             newVal[data_reset_by_brake] = (byte)formattedForTrackbarCurrentUserValues[data_reset_by_brake];
                         }
