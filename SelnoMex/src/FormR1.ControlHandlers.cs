@@ -224,10 +224,10 @@ namespace SelnoMex
                 #region Single LiPo Warning
                 if (!suppressLipoCheckboxEvent)
                 {
-                    int iLen = 5;
+                    int seconds = 5;
                     string sInstructions = "Caution! \n Voltage Cutoff has not been set-- set the Voltage Cutoff to the desired setting before driving!";
                     string strAns;
-                    strAns = CustomMessageBox.MyMessageBox.ShowBox(iLen, sInstructions, ESC_DEFAULT_CL,ESC_DEFAULT_CL,0);
+                    strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, sInstructions, ESC_DEFAULT_CL,ESC_DEFAULT_CL,0);
                     if (strAns.Equals("1"))
                     {
                     }
@@ -257,10 +257,10 @@ namespace SelnoMex
                 #region Single LiPo Warning
                 if (!suppressLipoCheckboxEvent)
                 {
-                    int iLen = 5;
+                    int seconds = 5;
                     string sInstructions = "Caution! \n Voltage Cutoff has not been set-- set the Voltage Cutoff to the desired setting before driving!";
                     string strAns;
-                    strAns = CustomMessageBox.MyMessageBox.ShowBox(iLen, sInstructions, ESC_DEFAULT_CL, ESC_DEFAULT_CL, 0);
+                    strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, sInstructions, ESC_DEFAULT_CL, ESC_DEFAULT_CL, 0);
                     if (strAns.Equals("1"))
                     {
                     }
@@ -283,7 +283,7 @@ namespace SelnoMex
         private void buttonExportSetupShowHiddenMenus()
         {
             #region Iterate through setup menu commands
-            const int ICONOFF = 5;
+            const int INFO_BOX_SECONDS = 5;
             #endregion
             #region Check if ShowSettings Hidden Menu Item was Activated
             if (textBoxSetupVersion.Text == "help")
@@ -441,35 +441,35 @@ namespace SelnoMex
             }
             else if (textBoxSetupVersion.Text == "morgan")
             {
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(ICONOFF, "Nice try dick, lol!", ESC_DEFAULT_CL, 0, 0);
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Nice try dick, lol!", ESC_DEFAULT_CL, 0, 0);
 
             }
             else if (textBoxSetupVersion.Text == "prez")
             {
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(ICONOFF, "Give Jordan a raise", ESC_DEFAULT_CL, 0, 0);
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Give Jordan a raise", ESC_DEFAULT_CL, 0, 0);
 
             }
             else if(textBoxSetupVersion.Text == "serial")
             {
                 string strSerial = _commDev.GetSerialNumber();
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(ICONOFF, "Serial Number: " + strSerial, ESC_DEFAULT_CL, 0, 0);
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Serial Number: " + strSerial, ESC_DEFAULT_CL, 0, 0);
             }
             else if (textBoxSetupVersion.Text == "time")
             {
                 string strTotalTime = _commDev.GetOnTime();
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(ICONOFF,
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS,
                                                                          "Total on Time: " + strTotalTime, ESC_DEFAULT_CL, 0, 0);
             }
             else if (textBoxSetupVersion.Text == "date")
             {
                 string strBirthdate = _commDev.GetDateStamp();
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(ICONOFF,
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS,
                                                                          "Born on: " + strBirthdate, ESC_DEFAULT_CL, 0, 0);
             }
             else if (textBoxSetupVersion.Text == "type")
             {
                 string strType = _commDev.GetBootloaderVersion();
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(ICONOFF, 
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, 
                                                                          strType, ESC_DEFAULT_CL, 0, 0);
             }
             else if (textBoxSetupVersion.Text == "settings")
@@ -524,8 +524,8 @@ namespace SelnoMex
             else
             {
                 // Otherwise push through to normal save dialog
-                const int ICONONLY = 3;
-                string strAns = CustomMessageBox.MyMessageBox.ShowBox(ICONONLY,
+                const int EXPORT_BOX_SECONDS = 3;
+                string strAns = CustomMessageBox.MyMessageBox.ShowBox(EXPORT_BOX_SECONDS,
                                                                "Current setup will be exported to your \n 'My Documents' folder", ESC_DEFAULT_CL, ESC_DEFAULT_CL, 0);
                 if (strAns.Equals("1"))
                 {
@@ -777,8 +777,8 @@ namespace SelnoMex
             }
             else
             {
-                int iconoff = 6;
-                string strAns = CustomMessageBox.MyMessageBox.ShowBox(iconoff, "Wrong ESC Type Connected, Closing...", ESC_DEFAULT_CL, 0, 0);
+                int seconds = 6;
+                string strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Wrong ESC Type Connected, Closing...", ESC_DEFAULT_CL, 0, 0);
                 System.Diagnostics.Debug.WriteLine("ESC was switch in graph GUI");
                 escDisconnected = true;
                 this.Close();

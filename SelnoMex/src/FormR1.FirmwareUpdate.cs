@@ -155,8 +155,8 @@ namespace SelnoMex
                 // returns false after the message box.
                 if (!_commDev.IsConnected(5))
                 {
-                    int msgType = 5;
-                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(msgType, "Update FAILED.  Try again!", ESC_DEFAULT_CL, 0, 0);
+                    int seconds = 5;
+                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update FAILED.  Try again!", ESC_DEFAULT_CL, 0, 0);
                     returnStatus = false;
                     if (returnValue.Equals("1"))
                     {
@@ -182,8 +182,8 @@ namespace SelnoMex
                     this.Visible = true;
                     checkConnection = true;
 
-                    int msgType = 2;
-                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(msgType, "Software Update Complete! \nRestoring Default Settings", 20, 160, 20);
+                    int seconds = 2;
+                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Software Update Complete! \nRestoring Default Settings", 20, 160, 20);
                     if (returnValue.Equals("1"))
                     {
 
@@ -203,8 +203,8 @@ namespace SelnoMex
                 // Only CommException is handled here; any other exception from the device calls
                 // propagates to the caller, and stage threads already started are not joined.
                 returnStatus = false;
-                int msgType = 4;
-                string returnValue = CustomMessageBox.MyMessageBox.ShowBox(msgType, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", ESC_DEFAULT_CL, 0, 0);
+                int seconds = 4;
+                string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", ESC_DEFAULT_CL, 0, 0);
                 // checkConnection is restored here so connection checking resumes even though the
                 // update may be incomplete.
                 checkConnection = true;

@@ -970,11 +970,11 @@ namespace SelnoMex
             }
             else
             {
-                // Message type 3 is passed as the first argument of this MyMessageBox.ShowBox
+                // The box closes by itself after 3 seconds, the first argument of this ShowBox
                 // overload; the form closes whichever answer is given.
-                int MessageType = 3;
+                int seconds = 3;
 
-                string Message = MyMessageBox.ShowBox(MessageType, "ESC Disconnected! \n \n Closing...", 192, 192, 192);
+                string Message = MyMessageBox.ShowBox(seconds, "ESC Disconnected! \n \n Closing...", 192, 192, 192);
 
                 if (Message.Equals("1")) //ok
                 {

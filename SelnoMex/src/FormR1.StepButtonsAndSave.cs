@@ -122,11 +122,11 @@ namespace SelnoMex
                     trd.Join();
 
                     //All done!
-                    int buttonCount = 2;
+                    int seconds = 2;
                     // Join above blocks until ThreadTask returns, so this box appears only once
                     // the saving thread has ended. The returned string is compared with "1", but
                     // no action follows either way.
-                    string done = MyMessageBox.ShowBox(buttonCount, "Settings Saved!", 192, 192, 192);  //one means ok.
+                    string done = MyMessageBox.ShowBox(seconds, "Settings Saved!", 192, 192, 192);  //one means ok.
                     if (done.Equals("1")) 
                     {
                         //1 is the equivalent of an OK

@@ -175,8 +175,8 @@ namespace SelnoMex
         /// </summary>
         private void ThreadTask()
         {
-            int PromptWidth = 5;
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "Saving Settings, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192);
+            int seconds = 5;
+            string Answer = MyMessageBox.ShowBox(seconds, "Saving Settings, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -193,8 +193,8 @@ namespace SelnoMex
         /// </summary>
         private void ThreadTask0()
         {
-            int PromptWidth = 3;
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "Reading Settings.....", 192, 192, 192);
+            int seconds = 3;
+            string Answer = MyMessageBox.ShowBox(seconds, "Reading Settings.....", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -209,8 +209,8 @@ namespace SelnoMex
         /// </summary>
         private void ThreadTask1()
         {
-            int PromptWidth = 5;
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192);
+            int seconds = 5;
+            string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -222,8 +222,8 @@ namespace SelnoMex
 
         private void ThreadTask2()
         {
-            int PromptWidth = 5;
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
+            int seconds = 5;
+            string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -232,8 +232,8 @@ namespace SelnoMex
 
         private void ThreadTask3()
         {
-            int PromptWidth = 3;
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
+            int seconds = 3;
+            string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -242,8 +242,8 @@ namespace SelnoMex
 
         private void ThreadTask4()
         {
-            int PromptWidth = 5;
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
+            int seconds = 5;
+            string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -259,34 +259,34 @@ namespace SelnoMex
         /// </summary>
         private void ThreadTask5()
         {
-            int PromptWidth = 65;
+            int seconds = 65;
             if (strdeviceType == "M2TM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "M3TM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "M4TM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "8XTM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "8YTM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "RPTM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "SPTM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "R2TM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "B2TM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "B1TM")
-                PromptWidth = 50;
+                seconds = 50;
             else if (strdeviceType == "QSTM")
-                PromptWidth = 50;
+                seconds = 50;
             else
-                PromptWidth = 65;
-            // PromptWidth is joined into the text as a number, so a change to the device list
+                seconds = 65;
+            // seconds is joined into the text as a number, so a change to the device list
             // changes the stated seconds as well.
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately " + PromptWidth + " seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
+            string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, FINAL STAGE  Installing Software, this will \ntake approximately " + seconds + " seconds to complete--DO NOT DISCONNECT ESC OR HOTWIRE!", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -295,8 +295,8 @@ namespace SelnoMex
 
         private void ThreadTask6()
         {
-            int PromptWidth = 3;
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "ESC Disconnected! \n \n Closing...", 192, 192, 192);
+            int seconds = 3;
+            string Answer = MyMessageBox.ShowBox(seconds, "ESC Disconnected! \n \n Closing...", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -310,7 +310,6 @@ namespace SelnoMex
         /// </summary>
         private void ThreadTask7()
         {
-            int PromptWidth = 5;
             string Answer = MyMessageBox.ShowBox("Apply the selected settings \nto the Speed Control?", 192, 192, 192);
         }
         /// <summary>
@@ -318,8 +317,8 @@ namespace SelnoMex
         /// </summary>
         private void ThreadTask8()
         {
-            int PromptWidth = 2;
-            string Answer = MyMessageBox.ShowBox(PromptWidth, "Settings Saved!", 192, 192, 192);
+            int seconds = 2;
+            string Answer = MyMessageBox.ShowBox(seconds, "Settings Saved!", 192, 192, 192);
             if (Answer.Equals("1"))
             {
             }
@@ -339,8 +338,8 @@ namespace SelnoMex
             // The warning only informs: both answers fall through to the update.
             if (warnBeforeUpdating)
             {
-                int PromptWidth = 7;
-                string Answer = CustomMessageBox.MyMessageBox.ShowBox(PromptWidth, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
+                int seconds = 7;
+                string Answer = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update will restore factory defaults, \n so you will need to recalibrate the \n ESC to your radio. The ESC \n may no longer be compatible with \n older HotWire software installations.", 128, 0, 0);
 
                 if (Answer.Equals("1"))
                 {
@@ -466,8 +465,8 @@ namespace SelnoMex
                         // Disconnect" message never appears on top of it.
                         trd.Join();
 
-                        int PromptWidth = 3;
-                        string Answer = MyMessageBox.ShowBox(PromptWidth, "Settings Saved, OK To Disconnect", 192, 192, 192);
+                        int seconds = 3;
+                        string Answer = MyMessageBox.ShowBox(seconds, "Settings Saved, OK To Disconnect", 192, 192, 192);
 
                     } // end isconnected() block at beginning of all this                  
 
@@ -494,8 +493,8 @@ namespace SelnoMex
                     {
                         trd.Join();
                     }
-                    int PromptWidth = 10;
-                    string Answer = MyMessageBox.ShowBox(PromptWidth, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
+                    int seconds = 10;
+                    string Answer = MyMessageBox.ShowBox(seconds, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);
                     if (Answer.Equals("1"))
                     {
                         // Both answers close the form.
