@@ -534,8 +534,8 @@ namespace SelnoMex
                 {
                 }
 
-                bool bLoadProfileUsed = true;
-                DoAllTheStuffThatTheSaveProfileButtonDoes(bLoadProfileUsed);
+                bool export = true;
+                DoAllTheStuffThatTheSaveProfileButtonDoes(export);
             }
             #endregion
 

@@ -415,10 +415,10 @@ namespace SelnoMex
                 }
                 // The raw default bytes are converted into the form's fields first; only then are
                 // the sliders refreshed to show them. Passing false to
-                // UpdateTrackbarsToShowNewValues means this is not an export.
+                // UpdateTrackbarsToShowNewValues puts the converted values on the sliders.
                 ConvertValuesTakenFromESC(defaultvalues);
-                bool export = false;
-                UpdateTrackbarsToShowNewValues(export);
+                bool updateEntireRow = false;
+                UpdateTrackbarsToShowNewValues(updateEntireRow);
                 this.trd0.Join();
             }
             catch
@@ -486,8 +486,8 @@ namespace SelnoMex
                         UpdateCustomSetupToCurrentVersion();
                         ConvertValuesTakenFromESC(userUnformattedCurrentValues);
 
-                        bool export = false;
-                        UpdateTrackbarsToShowNewValues(export);
+                        bool updateEntireRow = false;
+                        UpdateTrackbarsToShowNewValues(updateEntireRow);
                     }
                     // On cancel, the profile values are dropped and the sliders show the values
                     // read back from the device.
@@ -496,8 +496,8 @@ namespace SelnoMex
                         byte[] currentvalues = GetCurrentSettings();
                         ConvertValuesTakenFromESC(currentvalues);
 
-                        bool export = false;
-                        UpdateTrackbarsToShowNewValues(export);
+                        bool updateEntireRow = false;
+                        UpdateTrackbarsToShowNewValues(updateEntireRow);
                     }
 
                 }
@@ -511,8 +511,8 @@ namespace SelnoMex
 
                     ConvertValuesTakenFromESC(userUnformattedCurrentValues);
 
-                    bool export = false;
-                    UpdateTrackbarsToShowNewValues(export);
+                    bool updateEntireRow = false;
+                    UpdateTrackbarsToShowNewValues(updateEntireRow);
                 }
             }
             catch
@@ -672,11 +672,11 @@ namespace SelnoMex
         public void DoAllTheStuffThatTheSaveProfileButtonDoes(bool export)
         {
             string CustomSetup = this.formatSetupText();
-            bool export2 = true;
+            bool mergeWithUserVals = true;
             byte[] currentvalues = new byte[100];
             // ConvertValuesToGiveToESC returns its own array, which replaces the 100-byte one
             // allocated above; it is called with true whatever the caller passed as export.
-            currentvalues = ConvertValuesToGiveToESC(export2);
+            currentvalues = ConvertValuesToGiveToESC(mergeWithUserVals);
             int ver = Convert.ToInt16(strdeviceVersion);
             // The firmware version is stamped into the saved bytes, so a later load can detect
             // profiles from other versions. Versions above 255 wrap on the byte cast.
@@ -1027,8 +1027,8 @@ namespace SelnoMex
 
                 this.CreateThrottleProfilePage(this.selectedThrottleProfile);
             }
-            bool export = false;
-            UpdateTrackbarsToShowNewValues(export);
+            bool updateEntireRow = false;
+            UpdateTrackbarsToShowNewValues(updateEntireRow);
             this.trd0.Join();
         }
         /// <summary>

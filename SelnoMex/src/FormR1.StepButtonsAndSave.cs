@@ -53,7 +53,7 @@ namespace SelnoMex
                 {
                     // Always true in this handler, so every packet built here is requested with
                     // that option on.
-                    bool includePacketBranding = true;
+                    bool mergeWithUserVals = true;
                     // Convert.ToInt16 turns a null string into 0, which takes the older-version
                     // branch below. A non-numeric string, or one outside the Int16 range, throws
                     // and lands in the catch before anything is erased. For example, "214" parses
@@ -89,7 +89,7 @@ namespace SelnoMex
 
                     // The packet is built before the erase calls on purpose. An exception thrown
                     // while building it reaches the catch before any erase or send is made.
-                    outputdata = ConvertValuesToGiveToESC(includePacketBranding);
+                    outputdata = ConvertValuesToGiveToESC(mergeWithUserVals);
 
                     // Both erase calls return before the saving thread starts and before any
                     // write, so nothing new is sent until both erases have completed.

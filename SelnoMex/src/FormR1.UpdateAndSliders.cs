@@ -402,10 +402,10 @@ namespace SelnoMex
                         // trackbar update.
                         UpdateTrackbarsToShowNewValues(updatingTrackBars);
 
-                        bool saveForPush = false;
+                        bool mergeWithUserVals = false;
                         // Replaces the initial 100-byte buffer with the array built from the
-                        // current values, with false given for saveForPush.
-                        UserSettingsFormattedForESC = ConvertValuesToGiveToESC(saveForPush);
+                        // current values, with false given for mergeWithUserVals.
+                        UserSettingsFormattedForESC = ConvertValuesToGiveToESC(mergeWithUserVals);
 
 
                         // The saving prompt starts on its own thread before the send, so it is
