@@ -238,11 +238,11 @@ namespace SelnoMex
                     // The frequency is 2.45E+7 / (256 × byte − 80). For example, byte 12 gives
                     // 3072 − 80 = 2992 and 2.45E+7 / 2992 ≈ 8188.50. The product stays inside int,
                     // since 255 × 256 = 65280.
-                    double milli = 256 * tempvals[throttle_frequency];
+                    double scaledByte = 256 * tempvals[throttle_frequency];
                     // A zero byte makes the divisor −80, which gives a quotient of −306250 before
                     // the clamp. No byte value makes the divisor zero.
-                    double numerator = milli - 80;
-                    double drivefreqconv = 2.45E+7 / numerator;
+                    double divisor = scaledByte - 80;
+                    double drivefreqconv = 2.45E+7 / divisor;
                     // Convert.ToInt32 rounds to the nearest integer, with exact halves going to
                     // the even neighbour, so 8188.50267 becomes 8189.
                     int drivefreq = Convert.ToInt32(drivefreqconv);
@@ -364,9 +364,9 @@ namespace SelnoMex
                 {
                     // Uses the same formula: byte 12 gives about 8188.50, which rounds to 8189
                     // before the clamp.
-                    double milli = 256 * tempvals[brake_frequency];
-                    double numerator = milli - 80;
-                    double brakefreqconv = 2.45E+7 / numerator;
+                    double scaledByte = 256 * tempvals[brake_frequency];
+                    double divisor = scaledByte - 80;
+                    double brakefreqconv = 2.45E+7 / divisor;
                     int brakefreq = Convert.ToInt32(brakefreqconv);
 
                     if (brakefreq > BFMAX)
