@@ -293,8 +293,8 @@ namespace SelnoMex
 				// A non-numeric version string makes this conversion throw, and the catch turns
 				// that into the plain Exception. Devices below version 193 skip boost entirely,
 				// leaving earlier values in place.
-				int tempr = Convert.ToInt16(strdeviceVersion);
-				if (!(tempr < 193))
+				int deviceVersion = Convert.ToInt16(strdeviceVersion);
+				if (!(deviceVersion < 193))
 				{
 					// A byte of 160 or more is shown as boost 0. Unlike the scaled case, it does
 					// not clear showSensoredDialog.
@@ -466,8 +466,7 @@ namespace SelnoMex
 					{
 						formattedForTrackbarCurrentUserValues[turbo_delay_custom_1] = 1;
 						double x = (double)b[turbo_delay_custom_1];
-						decimal xx = (decimal)(x / 50);
-						lblTD = xx;
+						lblTD = (decimal)(x / 50);
 					}
 				}
 
@@ -487,8 +486,7 @@ namespace SelnoMex
 					{
 						formattedForTrackbarCurrentUserValues[turbo_delay_custom_2] = 1;
 						double xx = (double)b[turbo_delay_custom_2];
-						decimal zz = (decimal)(xx / 50);
-						lblTD2 = zz;
+						lblTD2 = (decimal)(xx / 50);
 					}
 				}
 
@@ -645,10 +643,10 @@ namespace SelnoMex
 				// and lo 232 give 3 * 256 + 232 = 1000.
 				int hi1 = b[sensor_boost_engage_hi_custom_1];
 				int lo1 = b[sensor_boost_engage_lo_custom_1];
-				int result = (hi1 * 256) + lo1; //Combining two bytes to get a 4 digit value represeting engagement start point
-				lblRPM_START = result;
+				int engageStart = (hi1 * 256) + lo1; //Combining two bytes to get a 4 digit value represeting engagement start point
+				lblRPM_START = engageStart;
 
-				if (result < 0)
+				if (engageStart < 0)
 				{
 					lblRPM_START = STARTRPMDEFAULT_ENGAGE;
 				}
@@ -660,27 +658,27 @@ namespace SelnoMex
 				// The end point is the start minus 2 to the power of the range byte; with start
 				// 1000 and range 8 it is 1000 - 256 = 744. A range of 31 or more, past Int32, is
 				// held at Int32.MaxValue, which gives a negative end too.
-				Int32 ranged2 = System.Convert.ToInt32(System.Math.Min(System.Math.Pow(2, ranged), Int32.MaxValue));
-				Int32 newresult2 = result - ranged2;
+				Int32 rangeSpan = System.Convert.ToInt32(System.Math.Min(System.Math.Pow(2, ranged), Int32.MaxValue));
+				Int32 engageEnd = engageStart - rangeSpan;
 
 				// A negative end, such as start 100 with range 8, is replaced by
 				// ENDRPMDEFAULT_ENGAGE.
-				if (newresult2 < 0)
+				if (engageEnd < 0)
 				{
-					newresult2 = ENDRPMDEFAULT_ENGAGE;
+					engageEnd = ENDRPMDEFAULT_ENGAGE;
 				}
 
-				lblRPM_END = newresult2;
+				lblRPM_END = engageEnd;
 
 				//TURBO 2
 
 				int hi2 = b[sensor_boost_engage_hi_custom_2];
 				// The second custom set uses the same byte layout and rules as the first.
 				int lo2 = b[sensor_boost_engage_lo_custom_2];
-				int result2 = (hi2 * 256) + lo2;
-				lblRPM_START2 = result2;
+				int engageStart2 = (hi2 * 256) + lo2;
+				lblRPM_START2 = engageStart2;
 
-				if (result2 < 0)
+				if (engageStart2 < 0)
 				{
 					lblRPM_START2 = STARTRPMDEFAULT_ENGAGE;
 				}
@@ -689,28 +687,26 @@ namespace SelnoMex
 				lblRPM_RANGE2 = range2;
 
 				float ranged2f = (float)range2;
-				Int32 ranged22 = System.Convert.ToInt32(System.Math.Min(System.Math.Pow(2, ranged2f), Int32.MaxValue));
-				Int32 newresult22 = result2 - ranged22;
+				Int32 rangeSpan2 = System.Convert.ToInt32(System.Math.Min(System.Math.Pow(2, ranged2f), Int32.MaxValue));
+				Int32 engageEnd2 = engageStart2 - rangeSpan2;
 
-				if (newresult22 < 0)
+				if (engageEnd2 < 0)
 				{
-					newresult22 = ENDRPMDEFAULT_ENGAGE;
+					engageEnd2 = ENDRPMDEFAULT_ENGAGE;
 				}
 
-				lblRPM_END2 = newresult22;
+				lblRPM_END2 = engageEnd2;
 
 				// current profile = next profile -1
 				if (b[timing_profile] == TPROMAX - 1)
 				{
 					// Only the two custom profiles push the computed values to the RPM controls,
 					// passing the profile number itself.
-					int ender = b[timing_profile];
-					PopulateRPMControlsWithUserValues(ender);
+					PopulateRPMControlsWithUserValues(b[timing_profile]);
 				}
 				else if (b[timing_profile] == TPROMAX)
 				{
-					int ender = b[timing_profile];
-					PopulateRPMControlsWithUserValues(ender);
+					PopulateRPMControlsWithUserValues(b[timing_profile]);
 				}
 			}
 			catch
@@ -729,9 +725,9 @@ namespace SelnoMex
 			{
 				// Only version 208 and above processes the timing profile; on older devices every
 				// field and control stays unchanged.
-				int tempr = Convert.ToInt16(strdeviceVersion);
+				int deviceVersion = Convert.ToInt16(strdeviceVersion);
 
-				if (!(tempr < 208))
+				if (!(deviceVersion < 208))
 				{
 					System.Diagnostics.Debug.WriteLine("In Custom Profiles");
 					// Profile 0, or anything above TPROMAX, is treated as no custom profile: the
@@ -747,8 +743,8 @@ namespace SelnoMex
 						}
 						else
 						{
-							int tempest = Convert.ToInt16(strdeviceVersion);
-							if (!(tempest < 221))
+							int deviceVersionNumber = Convert.ToInt16(strdeviceVersion);
+							if (!(deviceVersionNumber < 221))
 							{
 								checkBoxSpecMode.Checked = true;
 								DoAllTheStuffThatTheSpecModeCheckBoxDoes();
@@ -824,29 +820,29 @@ namespace SelnoMex
 
 			try
 			{
-				int tempr = Convert.ToInt16(strdeviceVersion);
+				int deviceVersion = Convert.ToInt16(strdeviceVersion);
 
 				// From version 223 the divisor depends on device type: both listed groups divide
 				// the byte by 3, and other types take it unscaled. Older versions always divide by
 				// 3.
-				if (!(tempr < 223))
+				if (!(deviceVersion < 223))
 				{
 					if (strdeviceType == "8STM" || strdeviceType == "8XTM" || strdeviceType == "8YTM" || strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "B2TM" || strdeviceType == "B1TM" || strdeviceType == "SPTM")
 					{
 						// The division is on integers, so raw 31 gives 10. A result above TMINMAX
 						// is replaced by THMINDEFAULT rather than by the maximum, and one below
 						// TMMIN is raised to TMMIN.
-						int tmp0 = Convert.ToInt16(b[throttle_minimum] / 3);
-						if (tmp0 > TMINMAX)
+						int throttleMinimum = Convert.ToInt16(b[throttle_minimum] / 3);
+						if (throttleMinimum > TMINMAX)
 						{
-							tmp0 = THMINDEFAULT;
+							throttleMinimum = THMINDEFAULT;
 						}
-						if (tmp0 < TMMIN)
+						if (throttleMinimum < TMMIN)
 						{
-							tmp0 = TMMIN;
+							throttleMinimum = TMMIN;
 						}
-						formattedForTrackbarCurrentUserValues[throttle_minimum] = tmp0;
-						lblTH_M = tmp0;
+						formattedForTrackbarCurrentUserValues[throttle_minimum] = throttleMinimum;
+						lblTH_M = throttleMinimum;
 					}
 					// RX8G2 THROTTLE MINIMUM + PLUTO THROTTLE MINIMUM
 					else if (strdeviceType == "M2TM" || strdeviceType == "M3TM" || strdeviceType == "M4TM" || strdeviceType == "QSTM")
@@ -857,53 +853,53 @@ namespace SelnoMex
 
 						// RX8G2 THROTTLE MINIMUM RANGE
 						//set a second max range for ONLY RX8G2, as it CAN display 20, but only for this device type
-						int tmp0 = Convert.ToInt16(b[throttle_minimum] / 3);
+						int throttleMinimum = Convert.ToInt16(b[throttle_minimum] / 3);
 
-						if (tmp0 > TMINMAX_RX8G2)
+						if (throttleMinimum > TMINMAX_RX8G2)
 						{
-							tmp0 = THMINDEFAULT;
+							throttleMinimum = THMINDEFAULT;
 						}
-						if (tmp0 < TMMIN)
+						if (throttleMinimum < TMMIN)
 						{
-							tmp0 = TMMIN;
+							throttleMinimum = TMMIN;
 						}
 
-						formattedForTrackbarCurrentUserValues[throttle_minimum] = tmp0;
-						lblTH_M = tmp0;
+						formattedForTrackbarCurrentUserValues[throttle_minimum] = throttleMinimum;
+						lblTH_M = throttleMinimum;
 					}
 					else
 					{
-						int tmp0 = Convert.ToInt16(b[throttle_minimum]);
+						int throttleMinimum = Convert.ToInt16(b[throttle_minimum]);
 
-						if (tmp0 > TMINMAX)
+						if (throttleMinimum > TMINMAX)
 						{
-							tmp0 = THMINDEFAULT;
+							throttleMinimum = THMINDEFAULT;
 						}
-						if (tmp0 < TMMIN)
+						if (throttleMinimum < TMMIN)
 						{
-							tmp0 = TMMIN;
+							throttleMinimum = TMMIN;
 						}
 
-						formattedForTrackbarCurrentUserValues[throttle_minimum] = tmp0;
-						lblTH_M = tmp0;
+						formattedForTrackbarCurrentUserValues[throttle_minimum] = throttleMinimum;
+						lblTH_M = throttleMinimum;
 					}
 
 				}
 				else
 				{
 
-					int tmp0 = Convert.ToInt16(b[throttle_minimum] / 3);
+					int throttleMinimum = Convert.ToInt16(b[throttle_minimum] / 3);
 
-					if (tmp0 > TMINMAX)
+					if (throttleMinimum > TMINMAX)
 					{
-						tmp0 = THMINDEFAULT;
+						throttleMinimum = THMINDEFAULT;
 					}
-					if (tmp0 < TMMIN)
+					if (throttleMinimum < TMMIN)
 					{
-						tmp0 = TMMIN;
+						throttleMinimum = TMMIN;
 					}
-					formattedForTrackbarCurrentUserValues[throttle_minimum] = tmp0;
-					lblTH_M = tmp0;
+					formattedForTrackbarCurrentUserValues[throttle_minimum] = throttleMinimum;
+					lblTH_M = throttleMinimum;
 				}
 			}
 			catch
@@ -949,12 +945,12 @@ namespace SelnoMex
 
 			try
 			{
-				int tempr = Convert.ToInt16(strdeviceVersion);
+				int deviceVersion = Convert.ToInt16(strdeviceVersion);
 
 				// Both tests must hold, so only version 217 and above reads the stock brakes byte.
 				// The box is ticked only when that byte is exactly 1, while the array keeps the
 				// raw byte.
-				if (tempr >= 211 && tempr >= 217)
+				if (deviceVersion >= 211 && deviceVersion >= 217)
 				{
 					formattedForTrackbarCurrentUserValues[stock_brakes_enabled] = b[stock_brakes_enabled];
 					if (formattedForTrackbarCurrentUserValues[stock_brakes_enabled] == 1)
