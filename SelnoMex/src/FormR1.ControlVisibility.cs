@@ -592,14 +592,13 @@ namespace SelnoMex
         /// </summary>
         private void UpdateDashControlsToShowTimingProfileValues(int timingprofile)
         {
-			int iTimingProfileToolStripMenuItem = timingprofile;
 			string strAppPath = Application.StartupPath;
-			int iSensoredOnlyToolStripMenuItem = 1;
+			int dashMode = 1;
 			labelDashSensoredOnly.Text = "Drive Mode: Sensored Only";
 
 			if (this.strdeviceType == "80TM")
 			{
-				iSensoredOnlyToolStripMenuItem = 2;
+				dashMode = 2;
 				labelDashSensoredOnly.Text = "Drive Mode: Sensorless";
 			}
 
@@ -607,14 +606,14 @@ namespace SelnoMex
 				this.strdeviceType == "M3TM" || this.strdeviceType == "M4TM" ||
 				this.strdeviceType == "QSTM")
 			{
-				iSensoredOnlyToolStripMenuItem = 0;
+				dashMode = 0;
 				labelDashSensoredOnly.Text = "Drive Mode: Dual Drive";
 			}
 
 			// For user profiles this is not the last decoration call.
 			// UpdateTrackbarsToShowUserProfileValues calls DecorateDash again, so the stored
 			// drive-mode flag decides the final look.
-			DecorateDash(strAppPath, iSensoredOnlyToolStripMenuItem);
+			DecorateDash(strAppPath, dashMode);
 
 			//New code to deal with 2S reducing RPMs
 			try
@@ -648,9 +647,6 @@ namespace SelnoMex
 					labelDashTurboDelay.Text = "0.5";
 					labelDashTurboRamp.Text = "1";
 
-					int iUserProfileToolStripMenuItem;
-					int iCustomToolStripMenuItem;
-					int iDefaultProfileControl;
 			
 					// Both branches of lblONES write the same dash values. The only difference is
 					// the debug message in cases 6 and 7 of the first branch.
@@ -660,7 +656,7 @@ namespace SelnoMex
 						// Example: case 4 on "R2TM" gives boost 35 and timing 20, while on "MSTM"
 						// it gives boost 15 and timing 20. The timing text depends only on the
 						// case.
-						switch (iTimingProfileToolStripMenuItem)
+						switch (timingprofile)
 						{
 							case 1: //no timing advance 
 								labelDashBoost.Text = "0";
@@ -745,15 +741,13 @@ namespace SelnoMex
 							case 6: //user
 								System.Diagnostics.Debug.WriteLine(
 									"Should never be in this part of UpdateControls for Timing Profile Values");
-								iUserProfileToolStripMenuItem = 6;
-								this.UpdateTrackbarsToShowUserProfileValues(iUserProfileToolStripMenuItem);
+								this.UpdateTrackbarsToShowUserProfileValues(6);
 								break;
 					
 							case 7: //custom
 								System.Diagnostics.Debug.WriteLine(
 									"Should never be in this part of UpdateControls for Timing Profile Values");
-								iCustomToolStripMenuItem = 7;
-								this.UpdateTrackbarsToShowUserProfileValues(iCustomToolStripMenuItem);
+								this.UpdateTrackbarsToShowUserProfileValues(7);
 								break;
 					
 							// An unknown profile first writes the no-advance values and then asks
@@ -762,8 +756,7 @@ namespace SelnoMex
 							default:
 								labelDashBoost.Text = "0";
 								labelDashTimingAdvance.Text = "5";
-								iDefaultProfileControl = 7;
-								this.UpdateTrackbarsToShowUserProfileValues(iDefaultProfileControl);
+								this.UpdateTrackbarsToShowUserProfileValues(7);
 								break;
 						}
 					}
@@ -771,7 +764,7 @@ namespace SelnoMex
 					{
 						labelDashSpecMode.Text = "Spec Stock Mode: Off";
 						// Mirrors the branch above case for case.
-						switch (iTimingProfileToolStripMenuItem)
+						switch (timingprofile)
 						{
 							case 1: //no timing advance 
 								labelDashBoost.Text = "0";
@@ -848,20 +841,17 @@ namespace SelnoMex
 					
 							// Identical to case 6 above, without the debug message.
 							case 6: //user
-								iUserProfileToolStripMenuItem = 6;
-								this.UpdateTrackbarsToShowUserProfileValues(iUserProfileToolStripMenuItem);
+								this.UpdateTrackbarsToShowUserProfileValues(6);
 								break;
 					
 							case 7: //custom
-								iCustomToolStripMenuItem = 7;
-								this.UpdateTrackbarsToShowUserProfileValues(iCustomToolStripMenuItem);
+								this.UpdateTrackbarsToShowUserProfileValues(7);
 								break;
 					
 							default:
 								labelDashBoost.Text = "0";
 								labelDashTimingAdvance.Text = "5";
-								iDefaultProfileControl = 7;
-								this.UpdateTrackbarsToShowUserProfileValues(iDefaultProfileControl);
+								this.UpdateTrackbarsToShowUserProfileValues(7);
 								break;
 						}
 					}
@@ -1342,12 +1332,9 @@ namespace SelnoMex
             this.labelRunTime.Visible = true;
             this.labelSerialNumber.Visible = true;
 
-            string sDevSerial = _commDev.GetSerialNumber();
-            this.textBoxSerialNumber.Text = sDevSerial;
-            string sOnTime = _commDev.GetOnTime();
-            this.textBoxRunTime.Text = sOnTime;
-            string sDateStamp = _commDev.GetDateStamp();
-            this.textBoxBornOn.Text = sDateStamp;
+            this.textBoxSerialNumber.Text = _commDev.GetSerialNumber();
+            this.textBoxRunTime.Text = _commDev.GetOnTime();
+            this.textBoxBornOn.Text = _commDev.GetDateStamp();
         }
 
 		#endregion
