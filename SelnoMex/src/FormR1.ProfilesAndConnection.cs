@@ -456,17 +456,17 @@ namespace SelnoMex
                 myProfile.GetUserProfileData();
                 LoadGUISkins();
                 this.Visible = true;
-                int isvalid = this.userUnformattedCurrentValues[version_location];
-                int validversion = Convert.ToInt16(strdeviceVersion);
+                int profileVersion = this.userUnformattedCurrentValues[version_location];
+                int deviceVersion = Convert.ToInt16(strdeviceVersion);
                 // Saving stores the version as a single byte (see
                 // DoAllTheStuffThatTheSaveProfileButtonDoes), which wraps at 256. Example: on a
                 // device at 258 the saved byte is 2; if 2 is below minVersionForThisHotWire, it
                 // becomes 258 here and matches.
-                if (isvalid < minVersionForThisHotWire)
+                if (profileVersion < minVersionForThisHotWire)
                 {
-                    isvalid += 256;
+                    profileVersion += 256;
                 }
-                if (isvalid != validversion)
+                if (profileVersion != deviceVersion)
                 {
                     string Message = MyMessageBox.ShowBox("Warning! \n This profile was created using version \n" + userUnformattedCurrentValues[version_location] + ", attempt to convert profile?", ESC_DEFAULT_CL, ESC_DEFAULT_CL, 0);
                     if (Message.Equals("1")) //accept
@@ -750,9 +750,9 @@ namespace SelnoMex
             // The StateManager wraps the comm device and holds a reference back to this form; the
             // component is built from it and from userThrottleProfileValues, which must be set
             // before this call.
-            StateManager stataMan = new StateManager(this._commDev);
-            stataMan.AddFormReference(this);
-            this.guiComp = SettingComponent.GetComponent(stataMan, this.userThrottleProfileValues, currentThrottleProfile);
+            StateManager stateManager = new StateManager(this._commDev);
+            stateManager.AddFormReference(this);
+            this.guiComp = SettingComponent.GetComponent(stateManager, this.userThrottleProfileValues, currentThrottleProfile);
             this._currentComponents.Add(guiComp);
             // Adding the component to tabPageTP makes it visible; callers dispose the previous
             // guiComp first so old and new never sit on the tab together.
@@ -791,17 +791,17 @@ namespace SelnoMex
                         lblRPM_RANGE2 = 11;
                         lblRPM_START2 = 2813;
                     }
-                    int lblRPM_END_Tmp = Convert.ToInt32(textBoxEndRPM.Text);
+                    int endRpm = Convert.ToInt32(textBoxEndRPM.Text);
                     // The parsed number is written back, so entries such as " 0900" show as "900".
-                    this.textBoxEndRPM.Text = lblRPM_END_Tmp.ToString();
+                    this.textBoxEndRPM.Text = endRpm.ToString();
 
                     Debug.WriteLine("Valid End RPM Selected");
                    
-                    if (!(lblRPM_END_Tmp < 800)) //if not less than the min range, compare with FW version
+                    if (!(endRpm < 800)) //if not less than the min range, compare with FW version
                     {
 
 
-                        float calcEndRPM = (float)lblRPM_END_Tmp;
+                        float calcEndRPM = (float)endRpm;
                         // The RPM is turned into a period by dividing 15312500 by it. Example:
                         // 5000 RPM gives 3062.5, and Convert.ToInt32 rounds halves to even, giving
                         // 3062.
@@ -841,7 +841,7 @@ namespace SelnoMex
                         int length = 9; //set RPM range based on end range
 
                         Int32[] mholder = new int[length];
-                        string[] mystring2 = new string[length];
+                        string[] startRpmTexts = new string[length];
                         int power = 6;
                         for (int i = 0; i < length; i++)
                         {
@@ -853,16 +853,16 @@ namespace SelnoMex
                             long lholder = mholder[i];
                             float ftempholder = 15312500f;
                             Int32 itemp = Convert.ToInt32(ftempholder / lholder);
-                            mystring2[i] = itemp.ToString();
+                            startRpmTexts[i] = itemp.ToString();
                         }
 
                         // The list is cleared first, so repeated calculations replace the old
                         // candidates rather than adding to them.
                         listBoxStartRPM.Items.Clear();
-                        this.listBoxStartRPM.Items.AddRange(mystring2);
+                        this.listBoxStartRPM.Items.AddRange(startRpmTexts);
                         // OK moves focus to the start-RPM list so the user can pick a value there;
                         // cancel returns focus to the end-RPM box.
-                        string Message = MyMessageBox.ShowBox("Your Timing Boost End RPM is " + lblRPM_END_Tmp.ToString() + ". \nNow choose a Start RPM.", 192, 192, 192);
+                        string Message = MyMessageBox.ShowBox("Your Timing Boost End RPM is " + endRpm.ToString() + ". \nNow choose a Start RPM.", 192, 192, 192);
                         if (Message.Equals("1")) //ok
                         {
                             this.listBoxStartRPM.Focus();
