@@ -58,12 +58,12 @@ namespace SelnoMex
                     // branch below. A non-numeric string, or one outside the Int16 range, throws
                     // and lands in the catch before anything is erased. For example, "214" parses
                     // to 214 and takes the first branch.
-                    int dvInt = Convert.ToInt16(strdeviceVersion);
+                    int deviceVersion = Convert.ToInt16(strdeviceVersion);
 
                     // Versions 214 and above take both the profile number and the curve from
                     // guiComp. Lower versions skip guiComp entirely and use the constructed array
                     // instead.
-                    if (dvInt >= 214) 
+                    if (deviceVersion >= 214) 
                     {
                         //Makes sure the ESC is not sent a throttle profile outside the range of 1-7.
                         selectedThrottleProfile = guiComp.GetCurrentTP();
@@ -380,8 +380,7 @@ namespace SelnoMex
 
                 // The new position goes to UpdateTrackbarsToShowUserProfileValues before the
                 // general refresh, so the refresh runs after whatever that call has set.
-                int currentSituation = this.trackBarTimingProfile.Value;
-                UpdateTrackbarsToShowUserProfileValues(currentSituation);
+                UpdateTrackbarsToShowUserProfileValues(this.trackBarTimingProfile.Value);
 
 				bool updateEntireRow = true;
 				UpdateTrackbarsToShowNewValues(updateEntireRow);
@@ -691,8 +690,7 @@ namespace SelnoMex
 			{
 				this.trackBarTimingProfile.Value += 1;
 
-                int currentSituation = this.trackBarTimingProfile.Value;
-                UpdateTrackbarsToShowUserProfileValues(currentSituation);
+                UpdateTrackbarsToShowUserProfileValues(this.trackBarTimingProfile.Value);
 
 				bool updateEntireRow = true;
 				UpdateTrackbarsToShowNewValues(updateEntireRow);
@@ -812,11 +810,9 @@ namespace SelnoMex
 			// condition.
 			trackBarDragBrake.Value = DBMAX;  
 
-			int i = trackBarDragBrake.Value;		
-			string t = i.ToString();
 			// The LED text is the trackbar's value as a decimal string, read back after the
 			// assignment.
-			labelDragBrakeLED.Text  = t;
+			labelDragBrakeLED.Text  = trackBarDragBrake.Value.ToString();
 			// Red marks the drag brake LED as the row just changed, while the five LEDs above were
 			// set Black.
 			labelDragBrakeLED.BackColor = System.Drawing.Color.Red;
@@ -836,7 +832,6 @@ namespace SelnoMex
 
 			trackBarDragBrake.Value = DBMIN;
 
-			int i = trackBarDragBrake.Value;
 			// Unlike the maximum handler, the LED text here is the fixed word "Off" instead of the
 			// numeric value.
 			labelDragBrakeLED.Text = "Off";
@@ -1341,8 +1336,8 @@ namespace SelnoMex
 				// LEDValueChooser maps the displayed text to a trackbar position using dbVals in
 				// "oneortwo" mode. Its result is assigned unchecked, so it must lie within the
 				// trackbar's range.
-				LEDValueChooser a = new LEDValueChooser("oneortwo", dbVals, result);
-				trackBarDragBrake.Value = a.GetArrayValueCorrespondingToSelection();
+				LEDValueChooser chooser = new LEDValueChooser("oneortwo", dbVals, result);
+				trackBarDragBrake.Value = chooser.GetArrayValueCorrespondingToSelection();
 
 				bool doActiveCalculations = true;
 
@@ -1359,8 +1354,8 @@ namespace SelnoMex
 
 				// The reverse combo uses the same chooser and mode but the rsVals array, so each
 				// combo maps text through its own value list.
-				LEDValueChooser a = new LEDValueChooser("oneortwo", rsVals, result);
-				trackBarReverseStrength.Value = a.GetArrayValueCorrespondingToSelection();
+				LEDValueChooser chooser = new LEDValueChooser("oneortwo", rsVals, result);
+				trackBarReverseStrength.Value = chooser.GetArrayValueCorrespondingToSelection();
 
 				bool doActiveCalculations = true;
 
