@@ -485,7 +485,7 @@ namespace SelnoMex
 
                 int thisESCVersionNumber = Convert.ToInt16(strdeviceVersion);
 
-                if (thisESCVersionNumber >= 254)
+                if (thisESCVersionNumber >= FW_2_54)
                 {
                     device_location_count = VER254_LOCATION_COUNT;
                 }

@@ -236,7 +236,7 @@ namespace SelnoMex
                 // conversion; a non-numeric version throws and ends in the catch below.
                 int ver = System.Convert.ToInt16(strdeviceVersion);
 
-                if (ver >= 254)
+                if (ver >= FW_2_54)
                 {
                     #region 8XTM and 8YTM have unique settings
                     if (strdeviceType == "8XTM" || strdeviceType == "8YTM")
@@ -484,7 +484,7 @@ namespace SelnoMex
 
                 int ver = System.Convert.ToInt16(strdeviceVersion);
 
-                if (ver >= 254)
+                if (ver >= FW_2_54)
                 {
                     //start with the first value, which is the high byte scaled by 256
                     int raw_load = ((256 * ESCValues[max_power_increment_hi_byte]) +

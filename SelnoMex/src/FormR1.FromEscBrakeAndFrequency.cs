@@ -202,7 +202,7 @@ namespace SelnoMex
                     // parse failure here still leaves those three copied before the catch
                     // rethrows.
                     int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                    if (deviceVersion >= 254)
+                    if (deviceVersion >= FW_2_54)
                     {
                         formattedForTrackbarCurrentUserValues[data_reset_by_brake] = tempvals[data_reset_by_brake];
                     }
@@ -233,7 +233,7 @@ namespace SelnoMex
             try
             {
                 int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                if (deviceVersion >= 253)
+                if (deviceVersion >= FW_2_53)
                 {
                     // The frequency is 2.45E+7 / (256 × byte − 80). For example, byte 12 gives
                     // 3072 − 80 = 2992 and 2.45E+7 / 2992 ≈ 8188.50. The product stays inside int,
@@ -360,7 +360,7 @@ namespace SelnoMex
             try
             {
                 int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                if (deviceVersion >= 253)
+                if (deviceVersion >= FW_2_53)
                 {
                     // Uses the same formula: byte 12 gives about 8188.50, which rounds to 8189
                     // before the clamp.
@@ -979,7 +979,7 @@ namespace SelnoMex
             try
             {
                 int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                if (deviceVersion >= 253)
+                if (deviceVersion >= FW_2_53)
                 {
                     if (strdeviceType.Equals("M2TM") || strdeviceType.Equals("M3TM") || strdeviceType.Equals("M4TM") || strdeviceType.Equals("QSTM"))
                     {
@@ -1015,7 +1015,7 @@ namespace SelnoMex
             try
             {
                 int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                if (deviceVersion >= 254)
+                if (deviceVersion >= FW_2_54)
                 {
                     // The raw byte is first checked against RD_MIN..RD_MAX. Only bytes inside that
                     // range are scaled at all.

@@ -65,7 +65,7 @@ namespace SelnoMex
 			lblTA2 = ClampValue(Convert.ToInt32((221 - b[shift_advance_custom_2]) / 7.3333), TAMIN, TAMAX);
 
 			// The cutoff bytes exist up to 253; later firmware uses cell count and voltage per cell.
-			if (ver <= 253)
+			if (ver <= FW_2_53)
 			{
 				ConvertVoltageCutoffTakenFromESC(b);
 
@@ -250,7 +250,7 @@ namespace SelnoMex
 				SetTrackBarToValue(trackBarActiveBrake, activeBrakeSliderValGeneratedInFormatValuesTakenFromESC);
 				SetTrackBarToValue(trackBarThrottleMinimum, lblTH_M);
 				SetTrackBarToValue(trackBarBrakeMinimum, lblBR_M);
-				if (ver <= 253)
+				if (ver <= FW_2_53)
 				{
 					SetTrackBarToValue(rx8Cutoff ? trackBarVoltageCutoffRX8 : trackBarVoltageCutoff, formattedForTrackbarCurrentUserValues[v_cutoff]);
 					SetTrackBarToValue(trackBarCurrentLimit, formattedForTrackbarCurrentUserValues[punch_control]);
@@ -353,7 +353,7 @@ namespace SelnoMex
 			int version = Convert.ToInt16(strdeviceVersion);
 			bool loggingType = (strdeviceType == "R2TM" || strdeviceType == "RPTM" || strdeviceType == "M2TM" || strdeviceType == "8XTM" || strdeviceType == "8YTM"
 				|| strdeviceType == "M3TM" || strdeviceType == "M4TM" || strdeviceType == "QSTM" || strdeviceType == "SPTM");
-			if (version >= 254 && (loggingType || strdeviceType == "B2TM" || strdeviceType == "B1TM"))
+			if (version >= FW_2_54 && (loggingType || strdeviceType == "B2TM" || strdeviceType == "B1TM"))
 			{
 				return 8;
 			}
@@ -372,7 +372,7 @@ namespace SelnoMex
 		{
 			int version = Convert.ToInt16(strdeviceVersion);
 			int blocks = NumberOfSettingsBlocks();
-			if (version >= 254 && blocks == 8)
+			if (version >= FW_2_54 && blocks == 8)
 			{
 				return data_reset_by_brake / 8;
 			}

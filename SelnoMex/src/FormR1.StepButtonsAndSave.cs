@@ -63,7 +63,7 @@ namespace SelnoMex
                     // Versions 214 and above take both the profile number and the curve from
                     // guiComp. Lower versions skip guiComp entirely and use the constructed array
                     // instead.
-                    if (deviceVersion >= 214) 
+                    if (deviceVersion >= FW_2_14) 
                     {
                         //Makes sure the ESC is not sent a throttle profile outside the range of 1-7.
                         selectedThrottleProfile = guiComp.GetCurrentTP();

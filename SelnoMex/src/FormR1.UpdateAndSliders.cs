@@ -422,7 +422,7 @@ namespace SelnoMex
                         int firmwareversionnumber = System.Convert.ToInt16(strdeviceVersion);
                         // strdeviceVersion holds the version as digits without a point, so "214"
                         // parses to 214 and takes this branch, while "213" takes the else branch.
-                        if (firmwareversionnumber >= 214)
+                        if (firmwareversionnumber >= FW_2_14)
                         {
                             // The same array is used as both the default and the current user
                             // throttle profile before it is sent.
