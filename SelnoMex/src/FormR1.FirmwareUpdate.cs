@@ -166,8 +166,7 @@ namespace SelnoMex
                 {
                     // The bootloader version read after reconnecting becomes _deviceVersion, and
                     // the flash is erased again before the main image upload.
-                    string version = _commDev.GetBootloaderVersion();
-                    _deviceVersion = version;
+                    _deviceVersion = _commDev.GetBootloaderVersion();
                     _commDev.EraseFlash();
                     // The form stays hidden for the whole main upload and is shown again only
                     // after stage 5's thread has been joined.
@@ -258,7 +257,7 @@ namespace SelnoMex
 
                             if ((temp_trk_val < VPC_COUNTER_MIN_RSX) || (temp_trk_val > VPC_COUNTER_MAX_RSX))
                             {
-                                numericUpDownVoltagePerCell.Value = (decimal)(double)VPC_COUNTER_DEFAULT;
+                                numericUpDownVoltagePerCell.Value = (decimal)VPC_COUNTER_DEFAULT;
                             }
                             else
                             {
