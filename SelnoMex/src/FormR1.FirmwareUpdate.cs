@@ -155,8 +155,8 @@ namespace SelnoMex
                 // returns false after the message box.
                 if (!_commDev.IsConnected(5))
                 {
-                    int msgType = 5;
-                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(msgType, "Update FAILED.  Try again!", ESC_DEFAULT_CL, 0, 0);
+                    int seconds = 5;
+                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update FAILED.  Try again!", ESC_DEFAULT_CL, 0, 0);
                     returnStatus = false;
                     if (returnValue.Equals("1"))
                     {
@@ -166,8 +166,7 @@ namespace SelnoMex
                 {
                     // The bootloader version read after reconnecting becomes _deviceVersion, and
                     // the flash is erased again before the main image upload.
-                    string version = _commDev.GetBootloaderVersion();
-                    _deviceVersion = version;
+                    _deviceVersion = _commDev.GetBootloaderVersion();
                     _commDev.EraseFlash();
                     // The form stays hidden for the whole main upload and is shown again only
                     // after stage 5's thread has been joined.
@@ -182,8 +181,8 @@ namespace SelnoMex
                     this.Visible = true;
                     checkConnection = true;
 
-                    int msgType = 2;
-                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(msgType, "Software Update Complete! \nRestoring Default Settings", 20, 160, 20);
+                    int seconds = 2;
+                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Software Update Complete! \nRestoring Default Settings", 20, 160, 20);
                     if (returnValue.Equals("1"))
                     {
 
@@ -203,8 +202,8 @@ namespace SelnoMex
                 // Only CommException is handled here; any other exception from the device calls
                 // propagates to the caller, and stage threads already started are not joined.
                 returnStatus = false;
-                int msgType = 4;
-                string returnValue = CustomMessageBox.MyMessageBox.ShowBox(msgType, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", ESC_DEFAULT_CL, 0, 0);
+                int seconds = 4;
+                string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", ESC_DEFAULT_CL, 0, 0);
                 // checkConnection is restored here so connection checking resumes even though the
                 // update may be incomplete.
                 checkConnection = true;
@@ -236,7 +235,7 @@ namespace SelnoMex
                 // conversion; a non-numeric version throws and ends in the catch below.
                 int ver = System.Convert.ToInt16(strdeviceVersion);
 
-                if (ver >= 254)
+                if (ver >= FW_2_54)
                 {
                     #region 8XTM and 8YTM have unique settings
                     if (strdeviceType == "8XTM" || strdeviceType == "8YTM")
@@ -258,7 +257,7 @@ namespace SelnoMex
 
                             if ((temp_trk_val < VPC_COUNTER_MIN_RSX) || (temp_trk_val > VPC_COUNTER_MAX_RSX))
                             {
-                                numericUpDownVoltagePerCell.Value = (decimal)(double)VPC_COUNTER_DEFAULT;
+                                numericUpDownVoltagePerCell.Value = (decimal)VPC_COUNTER_DEFAULT;
                             }
                             else
                             {
@@ -484,7 +483,7 @@ namespace SelnoMex
 
                 int ver = System.Convert.ToInt16(strdeviceVersion);
 
-                if (ver >= 254)
+                if (ver >= FW_2_54)
                 {
                     //start with the first value, which is the high byte scaled by 256
                     int raw_load = ((256 * ESCValues[max_power_increment_hi_byte]) +

@@ -202,7 +202,7 @@ namespace SelnoMex
                     // parse failure here still leaves those three copied before the catch
                     // rethrows.
                     int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                    if (deviceVersion >= 254)
+                    if (deviceVersion >= FW_2_54)
                     {
                         formattedForTrackbarCurrentUserValues[data_reset_by_brake] = tempvals[data_reset_by_brake];
                     }
@@ -233,16 +233,16 @@ namespace SelnoMex
             try
             {
                 int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                if (deviceVersion >= 253)
+                if (deviceVersion >= FW_2_53)
                 {
                     // The frequency is 2.45E+7 / (256 × byte − 80). For example, byte 12 gives
                     // 3072 − 80 = 2992 and 2.45E+7 / 2992 ≈ 8188.50. The product stays inside int,
                     // since 255 × 256 = 65280.
-                    double milli = 256 * tempvals[throttle_frequency];
+                    double scaledByte = 256 * tempvals[throttle_frequency];
                     // A zero byte makes the divisor −80, which gives a quotient of −306250 before
                     // the clamp. No byte value makes the divisor zero.
-                    double numerator = milli - 80;
-                    double drivefreqconv = 2.45E+7 / numerator;
+                    double divisor = scaledByte - 80;
+                    double drivefreqconv = 2.45E+7 / divisor;
                     // Convert.ToInt32 rounds to the nearest integer, with exact halves going to
                     // the even neighbour, so 8188.50267 becomes 8189.
                     int drivefreq = Convert.ToInt32(drivefreqconv);
@@ -360,13 +360,13 @@ namespace SelnoMex
             try
             {
                 int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                if (deviceVersion >= 253)
+                if (deviceVersion >= FW_2_53)
                 {
                     // Uses the same formula: byte 12 gives about 8188.50, which rounds to 8189
                     // before the clamp.
-                    double milli = 256 * tempvals[brake_frequency];
-                    double numerator = milli - 80;
-                    double brakefreqconv = 2.45E+7 / numerator;
+                    double scaledByte = 256 * tempvals[brake_frequency];
+                    double divisor = scaledByte - 80;
+                    double brakefreqconv = 2.45E+7 / divisor;
                     int brakefreq = Convert.ToInt32(brakefreqconv);
 
                     if (brakefreq > BFMAX)
@@ -979,7 +979,7 @@ namespace SelnoMex
             try
             {
                 int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                if (deviceVersion >= 253)
+                if (deviceVersion >= FW_2_53)
                 {
                     if (strdeviceType.Equals("M2TM") || strdeviceType.Equals("M3TM") || strdeviceType.Equals("M4TM") || strdeviceType.Equals("QSTM"))
                     {
@@ -1015,7 +1015,7 @@ namespace SelnoMex
             try
             {
                 int deviceVersion = Convert.ToInt16(strdeviceVersion);
-                if (deviceVersion >= 254)
+                if (deviceVersion >= FW_2_54)
                 {
                     // The raw byte is first checked against RD_MIN..RD_MAX. Only bytes inside that
                     // range are scaled at all.
