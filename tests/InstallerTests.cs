@@ -48,7 +48,7 @@ public class InstallerTests : IDisposable
 	[Fact]
 	public void FullVersionReplacesEveryModelFileWithHwSkf()
 	{
-		Install("radioButtonExpressVersion");
+		Install("radioButtonFullVersion");
 		foreach (string m in Models)
 			Assert.Equal("shared", File.ReadAllText(Path.Combine(dir, "skf", m + ".skf")));
 	}
@@ -56,7 +56,7 @@ public class InstallerTests : IDisposable
 	[Fact]
 	public void ClassicVersionKeepsTheModelFiles()
 	{
-		Install("radioButtonFullVersion");
+		Install("radioButtonClassicVersion");
 		foreach (string m in Models)
 			Assert.Equal("own " + m, File.ReadAllText(Path.Combine(dir, "skf", m + ".skf")));
 	}

@@ -149,7 +149,7 @@ namespace InstallerExpressOrFullVersion
         }
 
         /// <summary>
-        /// Starts as false, which matches the express radio button being checked by default in the
+        /// Starts as false, which matches the full version radio button being checked by default in the
         /// designer.
         /// </summary>
         bool classicChecked = false;

@@ -29,8 +29,8 @@ namespace InstallerExpressOrFullVersion
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RadioButtonTwoButtonForm));
+            this.radioButtonClassicVersion = new System.Windows.Forms.RadioButton();
             this.radioButtonFullVersion = new System.Windows.Forms.RadioButton();
-            this.radioButtonExpressVersion = new System.Windows.Forms.RadioButton();
             this.buttonNext = new System.Windows.Forms.Button();
             this.linkLabelViewOnlineHelp = new System.Windows.Forms.LinkLabel();
             this.labelVersionText = new System.Windows.Forms.Label();
@@ -38,29 +38,29 @@ namespace InstallerExpressOrFullVersion
             this.checkBoxServoInstall = new System.Windows.Forms.CheckBox();
             this.SuspendLayout();
             // 
+            // radioButtonClassicVersion
+            // 
+            this.radioButtonClassicVersion.AutoSize = true;
+            this.radioButtonClassicVersion.Location = new System.Drawing.Point(70, 129);
+            this.radioButtonClassicVersion.Name = "radioButtonClassicVersion";
+            this.radioButtonClassicVersion.Size = new System.Drawing.Size(96, 17);
+            this.radioButtonClassicVersion.TabIndex = 0;
+            this.radioButtonClassicVersion.Text = "Classic Version";
+            this.radioButtonClassicVersion.UseVisualStyleBackColor = true;
+            this.radioButtonClassicVersion.CheckedChanged += new System.EventHandler(this.radioButtonClassicVersion_CheckedChanged);
+            // 
             // radioButtonFullVersion
             // 
             this.radioButtonFullVersion.AutoSize = true;
-            this.radioButtonFullVersion.Location = new System.Drawing.Point(70, 129);
+            this.radioButtonFullVersion.Checked = true;
+            this.radioButtonFullVersion.Location = new System.Drawing.Point(70, 151);
             this.radioButtonFullVersion.Name = "radioButtonFullVersion";
-            this.radioButtonFullVersion.Size = new System.Drawing.Size(96, 17);
-            this.radioButtonFullVersion.TabIndex = 0;
-            this.radioButtonFullVersion.Text = "Classic Version";
+            this.radioButtonFullVersion.Size = new System.Drawing.Size(160, 17);
+            this.radioButtonFullVersion.TabIndex = 1;
+            this.radioButtonFullVersion.TabStop = true;
+            this.radioButtonFullVersion.Text = "Full Version (Recommended)";
             this.radioButtonFullVersion.UseVisualStyleBackColor = true;
-            this.radioButtonFullVersion.CheckedChanged += new System.EventHandler(this.radioButtonClassicVersion_CheckedChanged);
-            // 
-            // radioButtonExpressVersion
-            // 
-            this.radioButtonExpressVersion.AutoSize = true;
-            this.radioButtonExpressVersion.Checked = true;
-            this.radioButtonExpressVersion.Location = new System.Drawing.Point(70, 151);
-            this.radioButtonExpressVersion.Name = "radioButtonExpressVersion";
-            this.radioButtonExpressVersion.Size = new System.Drawing.Size(160, 17);
-            this.radioButtonExpressVersion.TabIndex = 1;
-            this.radioButtonExpressVersion.TabStop = true;
-            this.radioButtonExpressVersion.Text = "Full Version (Recommended)";
-            this.radioButtonExpressVersion.UseVisualStyleBackColor = true;
-            this.radioButtonExpressVersion.CheckedChanged += new System.EventHandler(this.radioButtonFullVersion_CheckedChanged);
+            this.radioButtonFullVersion.CheckedChanged += new System.EventHandler(this.radioButtonFullVersion_CheckedChanged);
             // 
             // buttonNext
             // 
@@ -125,8 +125,8 @@ namespace InstallerExpressOrFullVersion
             this.Controls.Add(this.labelVersionText);
             this.Controls.Add(this.linkLabelViewOnlineHelp);
             this.Controls.Add(this.buttonNext);
-            this.Controls.Add(this.radioButtonExpressVersion);
             this.Controls.Add(this.radioButtonFullVersion);
+            this.Controls.Add(this.radioButtonClassicVersion);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Location = new System.Drawing.Point(300, 300);
             this.Name = "RadioButtonTwoButtonForm";
@@ -151,8 +151,8 @@ namespace InstallerExpressOrFullVersion
 
 
 
+        private System.Windows.Forms.RadioButton radioButtonClassicVersion;
         private System.Windows.Forms.RadioButton radioButtonFullVersion;
-        private System.Windows.Forms.RadioButton radioButtonExpressVersion;
         private System.Windows.Forms.Button buttonNext;
         private System.Windows.Forms.LinkLabel linkLabelViewOnlineHelp;
         private System.Windows.Forms.Label labelVersionText;
