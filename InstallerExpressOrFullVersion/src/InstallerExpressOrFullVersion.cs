@@ -35,11 +35,11 @@ namespace InstallerExpressOrFullVersion
             base.Install(savedState);
             // The "file" parameter is read but never passed on; only "link" and "TARGETDIR" reach
             // the form.
-            string link = this.Context.Parameters["file"];
-		   	string askLink = this.Context.Parameters["link"];
+            string file = this.Context.Parameters["file"];
+		   	string helpLink = this.Context.Parameters["link"];
 			string installDir = this.Context.Parameters["TARGETDIR"];
-			using (RadioButtonTwoButtonForm rbform1 = new RadioButtonTwoButtonForm(askLink, installDir))
-				rbform1.ShowDialog();
+			using (RadioButtonTwoButtonForm form = new RadioButtonTwoButtonForm(helpLink, installDir))
+				form.ShowDialog();
         }
 		/// <summary>
 		/// Returns everything before the last backslash, for example "C:\\a\\b.exe" gives "C:\\a".
@@ -91,35 +91,35 @@ namespace InstallerExpressOrFullVersion
                     // With overwrite set to true, Copy replaces a target that still exists. The
                     // first exception stops the remaining files, and those already replaced stay
                     // replaced.
-                    bool repl = true;
+                    bool overwrite = true;
                     // Each model file is deleted before its copy is made, so a missing shared file stops here.
                     if (!System.IO.File.Exists(InstallDirectory + "\\skf\\hw.skf")) throw new System.IO.FileNotFoundException("hw.skf is missing");
                     System.IO.File.Delete(InstallDirectory + "\\skf\\b1.skf");
-                    System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\b1.skf", repl);
+                    System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\b1.skf", overwrite);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\mr.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\mr.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\mr.skf", overwrite);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\fx.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\fx.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\fx.skf", overwrite);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\rs.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rs.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rs.skf", overwrite);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\r1.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\r1.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\r1.skf", overwrite);
 
                     System.IO.File.Delete(InstallDirectory + "\\skf\\rx8.skf");
-                    System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rx8.skf", repl);
+                    System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rx8.skf", overwrite);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\rx8g2.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rx8g2.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rx8g2.skf", overwrite);
 
 					System.IO.File.Delete(InstallDirectory + "\\skf\\rsx.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rsx.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rsx.skf", overwrite);
 					
 					System.IO.File.Delete(InstallDirectory + "\\skf\\rsg2.skf");
-					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rsg2.skf", repl);
+					System.IO.File.Copy(InstallDirectory + "\\skf\\hw.skf", InstallDirectory + "\\skf\\rsg2.skf", overwrite);
                 
 
                 }
