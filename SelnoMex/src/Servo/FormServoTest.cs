@@ -42,7 +42,7 @@ namespace SelnoMex.Servo
         /// for that before any call; a finished or failed update sets it back to null.
         /// </summary>
         public CommDevice _commDev;
-        private CommDevice[] d;
+        private CommDevice[] foundDevices;
         /// <summary>
         /// FormServoTest_Load registers the form with it, when there is one, before reading the
         /// device. The catch path of an update clears it.
@@ -79,8 +79,8 @@ namespace SelnoMex.Servo
         /// Threads that show progress message boxes while the UI thread is blocked, first in the
         /// upload and then in the enumeration wait. Each is joined before the update finishes.
         /// </summary>
-        private System.Threading.Thread trd4;
-        private System.Threading.Thread trd5;
+        private System.Threading.Thread updatingBoxThread;
+        private System.Threading.Thread updateCompleteBoxThread;
 
         // which method to use to update flash on hotwire
         private bool updateUSBxpressToHID = false;
@@ -349,21 +349,21 @@ namespace SelnoMex.Servo
                     bool isGen3 = false;
 
                     // A failed read throws into the catch at the end, which closes the app.
-                    int temp = this._commDev.USBGetVersion();
+                    int version = this._commDev.USBGetVersion();
                     System.Diagnostics.Debug.Write("HotWire Version is ");
-                    System.Diagnostics.Debug.WriteLine(temp);
-                    labelUpdateInfo.Text = "Current Firmware: " + temp.ToString();
+                    System.Diagnostics.Debug.WriteLine(version);
+                    labelUpdateInfo.Text = "Current Firmware: " + version.ToString();
 
                     // These four-digit strings fit Int16, so "3012" becomes 3012 for the numeric
                     // comparisons below.
-                    int newBLE = System.Convert.ToInt16(this.newestGen3ServoVersion);
-                    int newUSB = System.Convert.ToInt16(this.newestGen2ServoVersion);
+                    int newestGen3 = System.Convert.ToInt16(this.newestGen3ServoVersion);
+                    int newestGen2 = System.Convert.ToInt16(this.newestGen2ServoVersion);
 
-                    string t = temp.ToString();
+                    string versionText = version.ToString();
                     // The generation is read from the decimal text, so 3005 counts as gen 3. Any
                     // version not starting with 3, such as 2005 or 1005, goes to the second
                     // comparison.
-                    if (t.StartsWith("3"))
+                    if (versionText.StartsWith("3"))
                     {
                         isGen3 = true;
                     }
@@ -376,7 +376,7 @@ namespace SelnoMex.Servo
 
                     // For example, a device at 3005 is below 3012 and gets the prompt;
                     // doHotWireUpdate then reads the version again on its own.
-                    if (isGen3 == true && temp < newBLE && updateUSBxpressToHID == true)
+                    if (isGen3 == true && version < newestGen3 && updateUSBxpressToHID == true)
                     {
                         result = CustomMessageBox.MyMessageBox.ShowBox("Your HotWire needs to be updated, Update Now?", 255, 0, 0);
                         // Only the reply "1" starts the update. Any other reply closes the form,
@@ -392,7 +392,7 @@ namespace SelnoMex.Servo
                         }
                     }
 
-                    if (isGen3 == false && temp < newUSB && updateUSBxpressToHID == true)
+                    if (isGen3 == false && version < newestGen2 && updateUSBxpressToHID == true)
                     {
                         result = CustomMessageBox.MyMessageBox.ShowBox("Your HotWire needs to be updated, Update Now?", 255, 0, 0);
                         if (result.Equals("1"))
@@ -447,24 +447,24 @@ namespace SelnoMex.Servo
             {
                 try
                 {
-                    d = CommDevice.GetDevices();
-                    System.Diagnostics.Debug.WriteLine(d.Length);
-                    if (d.Length == 1)
+                    foundDevices = CommDevice.GetDevices();
+                    System.Diagnostics.Debug.WriteLine(foundDevices.Length);
+                    if (foundDevices.Length == 1)
                     {
                         hotWireConnected = true;
                         labelConnect.Text = "Connected!";
-                        this._commDev = d[0];
+                        this._commDev = foundDevices[0];
                         this._stateMgr = new StateManager(this._commDev);
                         // This Debug.WriteLine overload treats the second argument as a category,
                         // so the device name is printed as a prefix before the message.
                         System.Diagnostics.Debug.WriteLine(" is my device name", this._commDev.GetName());
 
-                        int temp = this._commDev.USBGetVersion();
+                        int version = this._commDev.USBGetVersion();
                         System.Diagnostics.Debug.Write("HotWire Version is ");
-                        System.Diagnostics.Debug.WriteLine(temp);
-                        labelUpdateInfo.Text = "Current Firmware: " + temp.ToString();
+                        System.Diagnostics.Debug.WriteLine(version);
+                        labelUpdateInfo.Text = "Current Firmware: " + version.ToString();
                     }
-                    else if (d.Length == 0)
+                    else if (foundDevices.Length == 0)
                     {
                         hotWireConnected = false;
                         System.Diagnostics.Debug.WriteLine("HotWire not found");
@@ -494,10 +494,10 @@ namespace SelnoMex.Servo
                 {
                     System.Diagnostics.Debug.WriteLine(" is my device name", this._commDev.GetName());
 
-                    int temp = this._commDev.USBGetVersion();
+                    int version = this._commDev.USBGetVersion();
                     System.Diagnostics.Debug.Write("HotWire Version is ");
-                    System.Diagnostics.Debug.WriteLine(temp);
-                    labelUpdateInfo.Text = "Current Firmware: " + temp.ToString();
+                    System.Diagnostics.Debug.WriteLine(version);
+                    labelUpdateInfo.Text = "Current Firmware: " + version.ToString();
                 }
                 catch (Exception e)
                 {
@@ -524,15 +524,15 @@ namespace SelnoMex.Servo
             {
                 // The Jet provider binds ? placeholders by position, so the name given to
                 // AddWithValue has no effect and only the order of the parameters matters.
-                string m_strSQLCmd = "SELECT usbfirmware FROM Hotwire where usbversion = ?";
-                System.Diagnostics.Debug.WriteLine(m_strSQLCmd);
+                string sql = "SELECT usbfirmware FROM Hotwire where usbversion = ?";
+                System.Diagnostics.Debug.WriteLine(sql);
 
                 myConnection.Open();
 
                 OleDbCommand myCommand = new OleDbCommand();
                 myCommand.CommandType = CommandType.Text;
                 myCommand.CommandTimeout = 30;
-                myCommand.CommandText = m_strSQLCmd;
+                myCommand.CommandText = sql;
                 myCommand.Parameters.AddWithValue("?", versionToGet);
                 myCommand.Connection = myConnection;
 
@@ -549,7 +549,7 @@ namespace SelnoMex.Servo
                 myDataReader = null;
                 myCommand = null;
                 myConnection = null;
-                m_strSQLCmd = null;
+                sql = null;
             }
             catch (System.Data.OleDb.OleDbException e)
             {
@@ -605,7 +605,7 @@ namespace SelnoMex.Servo
         }
 
         /// <summary>
-        /// Reflashes the device with the records from GetFlash while a progress box runs on trd4.
+        /// Reflashes the device with the records from GetFlash while a progress box runs on updatingBoxThread.
         /// It then polls for a device named as the link device or the generic USB device, and
         /// reports success. Every failure, including not finding the device, ends in the catch
         /// below, which also closes the form.
@@ -617,10 +617,10 @@ namespace SelnoMex.Servo
             {
                 // The box runs on its own thread because the UI thread stays blocked until the
                 // flash calls return.
-                trd4 = new Thread(new ThreadStart(ThreadTask4));
-                trd4.IsBackground = true;
-                trd4.Name = "USBUpdate";
-                trd4.Start();
+                updatingBoxThread = new Thread(new ThreadStart(ShowUpdatingBox));
+                updatingBoxThread.IsBackground = true;
+                updatingBoxThread.Name = "USBUpdate";
+                updatingBoxThread.Start();
                 HexRecord[] records = GetFlash();
 
                 string bleName = "HotWire";
@@ -632,18 +632,18 @@ namespace SelnoMex.Servo
                     this._commDev.USBInstallFlash();
 
                     
-                // Waits until the progress box on trd4 returns before the enumeration wait starts.
-                trd4.Join();
+                // Waits until the progress box on updatingBoxThread returns before the enumeration wait starts.
+                updatingBoxThread.Join();
                 
 
                 System.Diagnostics.Debug.WriteLine("Done with the update");
 
                 // wait for the device to update and enumerate
                 int attempts = 0;         
-                trd5 = new Thread(new ThreadStart(ThreadTask5));
-                trd5.IsBackground = true;
-                trd5.Name = "USBUpdate";
-                trd5.Start();
+                updateCompleteBoxThread = new Thread(new ThreadStart(ShowUpdateCompleteBox));
+                updateCompleteBoxThread.IsBackground = true;
+                updateCompleteBoxThread.Name = "USBUpdate";
+                updateCompleteBoxThread.Start();
 
                 
                                                
@@ -660,17 +660,17 @@ namespace SelnoMex.Servo
                         try
                         {
                             // make it take the new bluetooth device!!!  Take the *LAST* one found in the list
-                            foreach (CommDevice name in devices)
+                            foreach (CommDevice device in devices)
                             {
                                 // Only these two names count; every other device found is closed.
-                                if (name.GetName().Equals(bleName) || name.GetName().Equals(usbName))
+                                if (device.GetName().Equals(bleName) || device.GetName().Equals(usbName))
                                 {
                                     // found the new device
-                                    this._commDev = name;
+                                    this._commDev = device;
                                 }
                                 else
                                 {
-                                    name.Close();
+                                    device.Close();
                                     System.Diagnostics.Debug.WriteLine("Couldn't find the HotWire");
                                 }
                             }
@@ -690,7 +690,7 @@ namespace SelnoMex.Servo
                     }
                     attempts++;
                 }
-                trd5.Join();
+                updateCompleteBoxThread.Join();
 
                 if (this._commDev == null)
                 {
@@ -721,11 +721,11 @@ namespace SelnoMex.Servo
                 // Reached from any step above. It joins the box threads, clears both references
                 // and closes the form, which exits the program.
                 System.Diagnostics.Debug.WriteLine("Update may have failed!");
-                this.trd4.Join();
-                // trd5 can still be null when the failure came before the enumeration wait started
+                this.updatingBoxThread.Join();
+                // updateCompleteBoxThread can still be null when the failure came before the enumeration wait started
                 // it.
-                if (this.trd5 != null)
-                    this.trd5.Join();
+                if (this.updateCompleteBoxThread != null)
+                    this.updateCompleteBoxThread.Join();
                 this._commDev = null;
                 this._stateMgr = null;
 
@@ -740,9 +740,9 @@ namespace SelnoMex.Servo
         }
 
         /// <summary>
-        /// Shows the progress box on trd4 during the upload; the reply is not used.
+        /// Shows the progress box on updatingBoxThread during the upload; the reply is not used.
         /// </summary>
-        private void ThreadTask4()
+        private void ShowUpdatingBox()
         {
             // Show the message box
             int temp = 5;
@@ -754,9 +754,9 @@ namespace SelnoMex.Servo
         }
 
         /// <summary>
-        /// Shows the completion box on trd5 during the enumeration wait; the reply is not used.
+        /// Shows the completion box on updateCompleteBoxThread during the enumeration wait; the reply is not used.
         /// </summary>
-        private void ThreadTask5()
+        private void ShowUpdateCompleteBox()
         {
             // Show the message box
             int temp = 5;
@@ -781,14 +781,14 @@ namespace SelnoMex.Servo
             try
             {
                 // send something to servo here
-                string temp = this.textBoxDataToSend.Text;
-                if (temp != null)
+                string text = this.textBoxDataToSend.Text;
+                if (text != null)
                 {
                     // convert string to int
-                    int hope = System.Convert.ToInt16(temp);
-                    if (hope >= 0 && hope < 256)
+                    int value = System.Convert.ToInt16(text);
+                    if (value >= 0 && value < 256)
                     {
-                        data[0] = (byte)hope;
+                        data[0] = (byte)value;
                     }
                 }
                 System.Diagnostics.Debug.WriteLine("Data Sent is: " + data[0]);
@@ -824,9 +824,9 @@ namespace SelnoMex.Servo
                 }
                 else
                 {
-                    int out1 = data[0];
-                    System.Diagnostics.Debug.WriteLine("Value read was: " + out1);
-                    textBoxDataReceived.Text = "Value read was: " + out1;
+                    int valueRead = data[0];
+                    System.Diagnostics.Debug.WriteLine("Value read was: " + valueRead);
+                    textBoxDataReceived.Text = "Value read was: " + valueRead;
                 }
             }
             else
@@ -859,12 +859,12 @@ namespace SelnoMex.Servo
             if (_commDev != null)
             {
                 this.Enabled = false;
-                int temp = this._commDev.USBGetVersion();
+                int version = this._commDev.USBGetVersion();
                 System.Diagnostics.Debug.Write("HotWire Version is ");
-                System.Diagnostics.Debug.WriteLine(temp);
-                string t = temp.ToString();
+                System.Diagnostics.Debug.WriteLine(version);
+                string versionText = version.ToString();
                 string newVersion;
-                if (t.StartsWith("3"))
+                if (versionText.StartsWith("3"))
                 {
                     newVersion = this.newestGen3ServoVersion;
                     if (newVersion != null)
@@ -879,7 +879,7 @@ namespace SelnoMex.Servo
                         textBoxDataReceived.Text = "Unable to update HotWire!";
                     }
                 }
-                else if (t.StartsWith("2"))
+                else if (versionText.StartsWith("2"))
                 {
 
                     newVersion = this.newestGen2ServoVersion;
@@ -929,9 +929,9 @@ namespace SelnoMex.Servo
                     System.Diagnostics.Debug.WriteLine("Updating HotWire");
 
               int tempHotWireVersion = this._commDev.USBGetVersion();
-                    string t = tempHotWireVersion.ToString();
+                    string versionText = tempHotWireVersion.ToString();
                     string newVersion;
-                    if (t.StartsWith("3"))
+                    if (versionText.StartsWith("3"))
                     {
                         newVersion = this.newestGen3HotWireVersion;
                         if (newVersion != null)
@@ -946,7 +946,7 @@ namespace SelnoMex.Servo
                             textBoxDataReceived.Text = "Unable to update HotWire!";
                         }
                     }
-                    else if (t.StartsWith("2"))
+                    else if (versionText.StartsWith("2"))
                     {
                         newVersion = this.newestGen2HotWireVersion;
                         if (newVersion != null)
