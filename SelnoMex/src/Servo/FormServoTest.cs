@@ -517,8 +517,7 @@ namespace SelnoMex.Servo
         private void GetHotWireFirmwareFromDB(string versionToGet)
         {
             // Create connection to the database.
-            string DBConnectionString = GetDBConnectionString();
-            OleDbConnection myConnection = new OleDbConnection(DBConnectionString);
+            OleDbConnection myConnection = new OleDbConnection(GetDBConnectionString());
             
             try
             {
@@ -730,8 +729,7 @@ namespace SelnoMex.Servo
                 this._stateMgr = null;
 
 
-                int temp = 5;                
-                string result = CustomMessageBox.MyMessageBox.ShowBox(temp, "HotWire update failed, shutting down.", 255, 0, 0);
+                string result = CustomMessageBox.MyMessageBox.ShowBox(5, "HotWire update failed, shutting down.", 255, 0, 0);
                 if (result.Equals("1"))
                 {
                 }
@@ -745,8 +743,7 @@ namespace SelnoMex.Servo
         private void ShowUpdatingBox()
         {
             // Show the message box
-            int temp = 5;
-            string result = CustomMessageBox.MyMessageBox.ShowBox(temp, "Performing HotWire Update", 255, 0, 0);
+            string result = CustomMessageBox.MyMessageBox.ShowBox(5, "Performing HotWire Update", 255, 0, 0);
 
             if (result.Equals("1"))
             {
@@ -759,8 +756,7 @@ namespace SelnoMex.Servo
         private void ShowUpdateCompleteBox()
         {
             // Show the message box
-            int temp = 5;
-            string result = CustomMessageBox.MyMessageBox.ShowBox(temp, "HotWire Update Complete", 255, 0, 0);
+            string result = CustomMessageBox.MyMessageBox.ShowBox(5, "HotWire Update Complete", 255, 0, 0);
 
             if (result.Equals("1"))
             {
@@ -917,8 +913,7 @@ namespace SelnoMex.Servo
         private void buttonRollback_Click(object sender, System.EventArgs e)
         {
             this.Enabled = false;
-            int temp = 7;            
-            string result = CustomMessageBox.MyMessageBox.ShowBox(temp, "Preparing to update HotWire", 255, 0, 0);
+            string result = CustomMessageBox.MyMessageBox.ShowBox(7, "Preparing to update HotWire", 255, 0, 0);
             if (result.Equals("1"))
             {
             }
