@@ -73,15 +73,15 @@ namespace SelnoMex
             }
             set
             {
-                string[] arr = value.Split('*');
-                string[] arr2 = arr[1].Split('|');
+                string[] parts = value.Split('*');
+                string[] values = parts[1].Split('|');
                 // A profile with more values than the settings is refused before any is taken.
-                if (arr2.Length - 1 > _data.Length)
+                if (values.Length - 1 > _data.Length)
                     throw new FormatException("The profile holds more settings than this controller has.");
-                _parameters = arr[0];
-                for (int x = 1; x < arr2.Length; x++)
+                _parameters = parts[0];
+                for (int x = 1; x < values.Length; x++)
                 {
-                    _data[x - 1] = (byte)int.Parse(arr2[x]);
+                    _data[x - 1] = (byte)int.Parse(values[x]);
                 }
             }
         }
