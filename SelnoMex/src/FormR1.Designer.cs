@@ -964,17 +964,17 @@ namespace SelnoMex
             this.toolStripPushControlComboBox});
             this.contextMenuPushControl.Name = "contextMenuDragBrake";
             this.contextMenuPushControl.ShowImageMargin = false;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
-            this.InitializeComponentPart6();
+            this.InitializeBrakeSlidersAndMenus();
+            this.InitializeThrottleAndSetupPanels();
+            this.InitializeTimingPanel();
+            this.InitializeTabsAndDash();
+            this.InitializeFormButtonsAndFinishLayout();
         }
 
         /// <summary>
         /// Configures the brake panel's drag brake and brake strength sliders and fills the setting context menus.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializeBrakeSlidersAndMenus()
         {
             // 
             // upbutton0
@@ -1711,7 +1711,7 @@ namespace SelnoMex
         /// <summary>
         /// Lays out the throttle panel and the setup panel with its fan, BEC and custom setup groups.
         /// </summary>
-        private void InitializeComponentPart3()
+        private void InitializeThrottleAndSetupPanels()
         {
             // 
             // upbutton2
@@ -2524,7 +2524,7 @@ namespace SelnoMex
         /// <summary>
         /// Lays out the timing panel: timing advance, timing profile, boost/RPM and turbo groups.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeTimingPanel()
         {
             // 
             // labelTimingPanelDisabled
@@ -2915,7 +2915,7 @@ namespace SelnoMex
         /// <summary>
         /// Builds the tab control, its pages, the dash labels and the throttle profile page.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeTabsAndDash()
         {
             // 
             // tabControlPublicFeatures
@@ -3589,7 +3589,7 @@ namespace SelnoMex
         /// <summary>
         /// Places the form's own buttons, the version pane beside them and the pinger, then finishes the layout.
         /// </summary>
-        private void InitializeComponentPart6()
+        private void InitializeFormButtonsAndFinishLayout()
         {
             // 
             // buttonCurrentValues
