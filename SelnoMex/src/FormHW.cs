@@ -52,10 +52,10 @@ namespace SelnoMex
         
         //Threads  
         private System.Threading.Thread trd1;
-        private System.Threading.Thread trd2;
+        private System.Threading.Thread downloadNoticeThread;
         private System.Threading.Thread trd3;
-        private System.Threading.Thread trd4;
-        private System.Threading.Thread trd5;
+        private System.Threading.Thread updateNoticeThread;
+        private System.Threading.Thread updateCompleteThread;
         private System.Threading.Thread trd6;
         private System.Threading.Thread trd7;
 
@@ -806,10 +806,10 @@ namespace SelnoMex
             try
             {
                 //Each page has its own xor key in the .hex file.  No processing required on text file read.
-                trd4 = new System.Threading.Thread(new ThreadStart(ThreadTask4));
-                trd4.IsBackground = true;
-                trd4.Name = "USBUpdate";
-                trd4.Start();
+                updateNoticeThread = new System.Threading.Thread(new ThreadStart(ShowUpdatingNotice));
+                updateNoticeThread.IsBackground = true;
+                updateNoticeThread.Name = "USBUpdate";
+                updateNoticeThread.Start();
 
                 HexRecord[] rec = GetFlash();
 
@@ -818,7 +818,7 @@ namespace SelnoMex
                 _commDevice.USBUploadHexRecords(rec);
                 _commDevice.USBInstallFlash();
 
-                trd4.Join();
+                updateNoticeThread.Join();
                 Debug.WriteLine("Done with the update");
 
                 //Begin restart of HotWire app here and setup loop to look for hotwire
@@ -827,10 +827,10 @@ namespace SelnoMex
 
                 //Thread Task to insert pause.
                 //This cannot be done .Sleep() because the USB device is still connected, commdevice seems to see it.
-                trd5 = new System.Threading.Thread(new ThreadStart(ThreadTask5));
-                trd5.IsBackground = true;
-                trd5.Name = "USBUpdate";
-                trd5.Start();
+                updateCompleteThread = new System.Threading.Thread(new ThreadStart(ShowUpdateCompleteNotice));
+                updateCompleteThread.IsBackground = true;
+                updateCompleteThread.Name = "USBUpdate";
+                updateCompleteThread.Start();
 
                 //The HotWire restarts on its new firmware, so only one found again below counts
                 _commDevice = null;
@@ -870,7 +870,7 @@ namespace SelnoMex
                 }//End for
 
 
-                trd5.Join();
+                updateCompleteThread.Join();
 
 
                 if (_commDevice == null)
@@ -930,9 +930,9 @@ namespace SelnoMex
             catch (Exception ex1)
             {
                 System.Diagnostics.Debug.WriteLine("Update may have failed!");
-                trd4.Join();
-                if (trd5 != null) //Not started when the flashing failed
-                    trd5.Join();
+                updateNoticeThread.Join();
+                if (updateCompleteThread != null) //Not started when the flashing failed
+                    updateCompleteThread.Join();
 
                 _commDevice = null;
 
@@ -1317,7 +1317,7 @@ namespace SelnoMex
 
 
      //download app from url, uses IE user's default settings for download and saving files.          
-        private void ThreadTask0()
+        private void OpenMajorUpdateDownload()
         {
             //ESC Latest Version Firmware
 
@@ -1359,7 +1359,7 @@ namespace SelnoMex
         }
 
      
-        private void ThreadTask2()
+        private void ShowDownloadingNotice()
         {
            // Something that takes a long time on it's own thread (updating)
 
@@ -1380,7 +1380,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask3()
+        private void OfferMajorUpdateDownload()
         {
             //download the zip file
 
@@ -1401,7 +1401,7 @@ namespace SelnoMex
         }
 
 
-        private void ThreadTask4()
+        private void ShowUpdatingNotice()
         {
            // Something that takes a long time on it's own thread (Update)
 
@@ -1418,7 +1418,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask5()
+        private void ShowUpdateCompleteNotice()
         {
             int Seconds = 5;
             string Answer = MyMessageBox.ShowBox(Seconds, "HotWire Update Complete", 255, 0, 0);
@@ -1432,7 +1432,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask6()
+        private void ShowVersionInfo()
         {
           
 
@@ -1521,12 +1521,12 @@ namespace SelnoMex
                             {
                                 this.Visible = false;
 
-                                trd2 = new Thread(new ThreadStart(ThreadTask2));
-                                trd2.IsBackground = true;
-                                trd2.Name = "Download";
-                                trd2.Start();
+                                downloadNoticeThread = new Thread(new ThreadStart(ShowDownloadingNotice));
+                                downloadNoticeThread.IsBackground = true;
+                                downloadNoticeThread.Name = "Download";
+                                downloadNoticeThread.Start();
 
-                                trd2.Join();
+                                downloadNoticeThread.Join();
 			                   
                                 //Get the major version and use that logic here!
                                 string webmajorVersion = GetMajorVersionNumberFromWebsite(latestmajorversionumberURL);
@@ -1534,7 +1534,7 @@ namespace SelnoMex
 
                                 if (Convert.ToInt16(webmajorVersion) > hotwiremajorVersion)
                                 {
-									ThreadTask0();
+									OpenMajorUpdateDownload();
                                 }
 
                                 this.Visible = true;
