@@ -125,11 +125,11 @@ namespace SelnoMex
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Timer tmrLookForHotWire;
         private System.Windows.Forms.Button buttonHelp;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelCopyright;
         private System.Windows.Forms.Button buttonLookForUpdates;
         private System.Windows.Forms.Button buttonStartServoApp;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelCurrentFirmware;
+        private System.Windows.Forms.Label labelByteReceived;
         private System.Windows.Forms.Label labelUpdateInfo;
 
 
@@ -2640,11 +2640,11 @@ namespace SelnoMex
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.tmrLookForHotWire = new System.Windows.Forms.Timer(this.components);
             this.buttonHelp = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelCopyright = new System.Windows.Forms.Label();
             this.buttonLookForUpdates = new System.Windows.Forms.Button();
             this.buttonStartServoApp = new System.Windows.Forms.Button();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelCurrentFirmware = new System.Windows.Forms.Label();
+            this.labelByteReceived = new System.Windows.Forms.Label();
             this.labelUpdateInfo = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
@@ -2686,17 +2686,17 @@ namespace SelnoMex
             this.buttonHelp.UseVisualStyleBackColor = true;
             this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
             // 
-            // label1
+            // labelCopyright
             // 
-            this.label1.AutoSize = true;
-            this.label1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label1.Location = new System.Drawing.Point(6, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(40, 27);
-            this.label1.TabIndex = 3;
-            this.label1.Text = "Copyright\r\nLanravan, Inc.\r\n2009-17";
+            this.labelCopyright.AutoSize = true;
+            this.labelCopyright.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.labelCopyright.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelCopyright.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.labelCopyright.Location = new System.Drawing.Point(6, 9);
+            this.labelCopyright.Name = "labelCopyright";
+            this.labelCopyright.Size = new System.Drawing.Size(40, 27);
+            this.labelCopyright.TabIndex = 3;
+            this.labelCopyright.Text = "Copyright\r\nLanravan, Inc.\r\n2009-17";
             // 
             // buttonLookForUpdates
             // 
@@ -2723,31 +2723,31 @@ namespace SelnoMex
             this.buttonStartServoApp.UseVisualStyleBackColor = true;
             this.buttonStartServoApp.Click += new System.EventHandler(this.buttonStartServoPortal_Click);
             // 
-            // label2
+            // labelCurrentFirmware
             // 
-            this.label2.AutoSize = true;
-            this.label2.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label2.Location = new System.Drawing.Point(103, 154);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(67, 9);
-            this.label2.TabIndex = 5;
-            this.label2.Text = "Current Firmware";
-            this.label2.Visible = false;
+            this.labelCurrentFirmware.AutoSize = true;
+            this.labelCurrentFirmware.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.labelCurrentFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelCurrentFirmware.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.labelCurrentFirmware.Location = new System.Drawing.Point(103, 154);
+            this.labelCurrentFirmware.Name = "labelCurrentFirmware";
+            this.labelCurrentFirmware.Size = new System.Drawing.Size(67, 9);
+            this.labelCurrentFirmware.TabIndex = 5;
+            this.labelCurrentFirmware.Text = "Current Firmware";
+            this.labelCurrentFirmware.Visible = false;
             // 
-            // label3
+            // labelByteReceived
             // 
-            this.label3.AutoSize = true;
-            this.label3.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label3.Location = new System.Drawing.Point(32, 154);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(56, 9);
-            this.label3.TabIndex = 6;
-            this.label3.Text = "Byte Received:";
-            this.label3.Visible = false;
+            this.labelByteReceived.AutoSize = true;
+            this.labelByteReceived.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.labelByteReceived.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelByteReceived.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.labelByteReceived.Location = new System.Drawing.Point(32, 154);
+            this.labelByteReceived.Name = "labelByteReceived";
+            this.labelByteReceived.Size = new System.Drawing.Size(56, 9);
+            this.labelByteReceived.TabIndex = 6;
+            this.labelByteReceived.Text = "Byte Received:";
+            this.labelByteReceived.Visible = false;
             // 
             // labelUpdateInfo
             // 
@@ -2767,11 +2767,11 @@ namespace SelnoMex
             this.BackColor = System.Drawing.SystemColors.ControlText;
             this.ClientSize = new System.Drawing.Size(352, 268);
             this.Controls.Add(this.labelUpdateInfo);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelByteReceived);
+            this.Controls.Add(this.labelCurrentFirmware);
             this.Controls.Add(this.buttonStartServoApp);
             this.Controls.Add(this.buttonLookForUpdates);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelCopyright);
             this.Controls.Add(this.buttonHelp);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.buttonQuit);
