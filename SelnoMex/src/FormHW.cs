@@ -126,7 +126,7 @@ namespace SelnoMex
         private System.Windows.Forms.Timer tmrLookForHotWire;
         private System.Windows.Forms.Button buttonHelp;
         private System.Windows.Forms.Label labelCopyright;
-        private System.Windows.Forms.Button buttonLookForUpdates;
+        private System.Windows.Forms.Button buttonShowDataLogs;
         private System.Windows.Forms.Button buttonStartServoApp;
         private System.Windows.Forms.Label labelCurrentFirmware;
         private System.Windows.Forms.Label labelByteReceived;
@@ -169,7 +169,7 @@ namespace SelnoMex
                         {
                              
                             //Prevent asking in future update runs
-                            buttonLookForUpdates.Visible = true;
+                            buttonShowDataLogs.Visible = true;
                             UpdateDBToNotPromptForUpdates();
 
                             //Enable Timer to look for HotWire and ESC
@@ -188,7 +188,7 @@ namespace SelnoMex
 
                     else
                     {
-                        buttonLookForUpdates.Visible = true;
+                        buttonShowDataLogs.Visible = true;
                         tmrLookForHotWire.Enabled = true;
                     }
             }
@@ -528,7 +528,7 @@ namespace SelnoMex
             LoadGUISkins();  //Reload form to default size, skin
 
             this.Visible = true;
-            buttonLookForUpdates.Visible = true;
+            buttonShowDataLogs.Visible = true;
             
             System.Diagnostics.Debug.WriteLine("Timer Re-enabled");
             deviceVersion = null;
@@ -2641,7 +2641,7 @@ namespace SelnoMex
             this.tmrLookForHotWire = new System.Windows.Forms.Timer(this.components);
             this.buttonHelp = new System.Windows.Forms.Button();
             this.labelCopyright = new System.Windows.Forms.Label();
-            this.buttonLookForUpdates = new System.Windows.Forms.Button();
+            this.buttonShowDataLogs = new System.Windows.Forms.Button();
             this.buttonStartServoApp = new System.Windows.Forms.Button();
             this.labelCurrentFirmware = new System.Windows.Forms.Label();
             this.labelByteReceived = new System.Windows.Forms.Label();
@@ -2698,18 +2698,18 @@ namespace SelnoMex
             this.labelCopyright.TabIndex = 3;
             this.labelCopyright.Text = "Copyright\r\nLanravan, Inc.\r\n2009-17";
             // 
-            // buttonLookForUpdates
+            // buttonShowDataLogs
             // 
-            this.buttonLookForUpdates.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonLookForUpdates.Location = new System.Drawing.Point(105, 114);
-            this.buttonLookForUpdates.Name = "buttonLookForUpdates";
-            this.buttonLookForUpdates.Size = new System.Drawing.Size(75, 25);
-            this.buttonLookForUpdates.TabIndex = 1;
-            this.buttonLookForUpdates.Text = "Data Logs";
-            this.buttonLookForUpdates.BackColor = System.Drawing.SystemColors.Control;
-            this.buttonLookForUpdates.UseVisualStyleBackColor = true;
-            this.buttonLookForUpdates.Visible = false;
-            this.buttonLookForUpdates.Click += new System.EventHandler(this.buttonShowDataLogs_Click);
+            this.buttonShowDataLogs.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonShowDataLogs.Location = new System.Drawing.Point(105, 114);
+            this.buttonShowDataLogs.Name = "buttonShowDataLogs";
+            this.buttonShowDataLogs.Size = new System.Drawing.Size(75, 25);
+            this.buttonShowDataLogs.TabIndex = 1;
+            this.buttonShowDataLogs.Text = "Data Logs";
+            this.buttonShowDataLogs.BackColor = System.Drawing.SystemColors.Control;
+            this.buttonShowDataLogs.UseVisualStyleBackColor = true;
+            this.buttonShowDataLogs.Visible = false;
+            this.buttonShowDataLogs.Click += new System.EventHandler(this.buttonShowDataLogs_Click);
             // 
             // buttonStartServoApp
             // 
@@ -2770,7 +2770,7 @@ namespace SelnoMex
             this.Controls.Add(this.labelByteReceived);
             this.Controls.Add(this.labelCurrentFirmware);
             this.Controls.Add(this.buttonStartServoApp);
-            this.Controls.Add(this.buttonLookForUpdates);
+            this.Controls.Add(this.buttonShowDataLogs);
             this.Controls.Add(this.labelCopyright);
             this.Controls.Add(this.buttonHelp);
             this.Controls.Add(this.pictureBox1);
