@@ -45,7 +45,7 @@ namespace SelnoMex
         private StateManager _statemgr;
 
         private DMSoft.SkinCrafter SkinOb;
-        private Image image1;
+        private Image helpImage;
 
         //GUI objects
         private CustomUIControls.TaskbarNotifier taskbarNotifier;
@@ -230,8 +230,8 @@ namespace SelnoMex
             try
             {
                 Debug.WriteLine("Loading Help Image");  
-                this.image1 = new Bitmap(Path.Combine(AppPath, "skf/Hotwirehelp.gif"), true);
-                pictureBox1.Image = image1;
+                this.helpImage = new Bitmap(Path.Combine(AppPath, "skf/Hotwirehelp.gif"), true);
+                pictureBox1.Image = helpImage;
                 Debug.WriteLine("Image loaded");  
                
             }
@@ -384,7 +384,7 @@ namespace SelnoMex
         private int CheckDBForHotWireVersion()
         {
             
-            int recordcount = 0;
+            int majorVersion = 0;
             int newestMinorVersion = 1;
             int latestversion = hotwireVersion;
 
@@ -415,9 +415,9 @@ namespace SelnoMex
                 // Process data 
                 while (myReader.Read()) 
                 {
-                    recordcount = myReader.GetInt32(0); //get the major version number from DB
+                    majorVersion = myReader.GetInt32(0); //get the major version number from DB
                    
-                    if (recordcount > hotwiremajorVersion)  
+                    if (majorVersion > hotwiremajorVersion)  
                     {
                         latestversion = 10000;
                     }
@@ -631,11 +631,11 @@ namespace SelnoMex
                     for (int i = 0; i < records.Length; i++)
                     {
 
-                        byte[] temp = records[i].Data;
+                        byte[] data = records[i].Data;
 
-                        String temp2 = System.BitConverter.ToString(temp).Replace("-", string.Empty);
+                        String hexLine = System.BitConverter.ToString(data).Replace("-", string.Empty);
 
-                        sw.WriteLine(temp2);
+                        sw.WriteLine(hexLine);
 
                     }
 
@@ -668,11 +668,11 @@ namespace SelnoMex
                 this.Enabled = false;
                  
                
-                int hotwireVersion = _commDevice.USBGetVersion();
+                int hotwireFirmwareVersion = _commDevice.USBGetVersion();
                 Debug.Write("HotWire Version is ");
-                Debug.WriteLine(hotwireVersion);
+                Debug.WriteLine(hotwireFirmwareVersion);
 
-                string ver = hotwireVersion.ToString();
+                string ver = hotwireFirmwareVersion.ToString();
 
                 string servoIdToGetUpdateFor;
 
@@ -822,8 +822,8 @@ namespace SelnoMex
                 Debug.WriteLine("Done with the update");
 
                 //Begin restart of HotWire app here and setup loop to look for hotwire
-                string b = "HotWire";
-                string c = "USBXpress Device";
+                string hotwireProductName = "HotWire";
+                string usbXpressProductName = "USBXpress Device";
 
                 //Thread Task to insert pause.
                 //This cannot be done .Sleep() because the USB device is still connected, commdevice seems to see it.
@@ -846,7 +846,7 @@ namespace SelnoMex
                         foreach (CommDevice device in devices)
                         {
                             // "Or" in case of different USB Drivers
-                            if (device.GetName().Equals(b) || device.GetName().Equals(c))
+                            if (device.GetName().Equals(hotwireProductName) || device.GetName().Equals(usbXpressProductName))
                             {
                                 _commDevice = device;
                             }
@@ -968,13 +968,12 @@ namespace SelnoMex
 
                 string myESC = deviceVersion.ToString();
 
-                string myESCProduct = myESC;
-                String removeCount = myESCProduct.Remove(4, 3);
+                String productId = myESC.Remove(4, 3);
                 //Remove the Count code
-                Debug.WriteLine(removeCount);
+                Debug.WriteLine(productId);
 
                 //Redundant test of current product ID with DB-Former implementation
-                switch (removeCount)
+                switch (productId)
                 {
                    
                     ///
@@ -1682,7 +1681,7 @@ namespace SelnoMex
     private void tmrLookForHotWire_Tick(object sender, System.EventArgs e)
         {
             
-            int hotwirecount = 0;
+            int hotwireFirmwareVersion = 0;
 
             if (_commDevice == null)
             {
@@ -1705,11 +1704,11 @@ namespace SelnoMex
                             _statemgr = new StateManager(_commDevice);
 
                             Debug.WriteLine(" is my device name", _commDevice.GetName());
-                            hotwirecount = _commDevice.USBGetVersion();
+                            hotwireFirmwareVersion = _commDevice.USBGetVersion();
                             Debug.Write("HotWire Version is ");
-                            Debug.WriteLine(hotwirecount);
+                            Debug.WriteLine(hotwireFirmwareVersion);
 
-                            if (hotwirecount != -1)
+                            if (hotwireFirmwareVersion != -1)
                             {
                                 tmrLookForHotWire.Enabled = false;
 
@@ -1717,12 +1716,12 @@ namespace SelnoMex
                                 {
                                     bool isGen3 = false;
 
-                                    labelUpdateInfo.Text = "HotWire \nV: " + hotwirecount;
+                                    labelUpdateInfo.Text = "HotWire \nV: " + hotwireFirmwareVersion;
 
                                     int checkgen3Version = System.Convert.ToInt16(newestGen3ServoVersion);
                                     int checkgen2Version = System.Convert.ToInt16(newestGen2ServoVersion);
 
-                                    string ver = hotwirecount.ToString();
+                                    string ver = hotwireFirmwareVersion.ToString();
 
                                     if (ver.StartsWith("3"))
                                     {
@@ -1737,7 +1736,7 @@ namespace SelnoMex
                                     if (isGen3)
                                     {
                                         // Perhaps only update once per day.
-                                        if (hotwirecount < checkgen3Version && updateUSBxpressToHID)
+                                        if (hotwireFirmwareVersion < checkgen3Version && updateUSBxpressToHID)
                                         {
                                             string Answer = MyMessageBox.ShowBox("Your HotWire needs to be updated, Update Now?", 255, 0, 0);
 
@@ -1761,7 +1760,7 @@ namespace SelnoMex
                                     else
                                     {
                                         // Perhaps only update once per day.
-                                        if (hotwirecount < checkgen2Version && updateUSBxpressToHID)
+                                        if (hotwireFirmwareVersion < checkgen2Version && updateUSBxpressToHID)
                                         {
                                             string Answer = MyMessageBox.ShowBox("Your HotWire needs to be updated, Update Now?", 255, 0, 0);
 
@@ -1783,7 +1782,7 @@ namespace SelnoMex
                                     }
 
                                     //Versions that no longer have the servo pass-thru enable bootloader code defect 30X = newestservo
-                                    if (isGen3 && hotwirecount >= 3012 || !isGen3 && hotwirecount >= 2012)
+                                    if (isGen3 && hotwireFirmwareVersion >= 3012 || !isGen3 && hotwireFirmwareVersion >= 2012)
                                     {
                                         DisableServoMode();
                                     }
@@ -1811,12 +1810,12 @@ namespace SelnoMex
                             Debug.WriteLine("HotWire/ESC not found");
 
                             //Warn the user that they did something wrong
-                            int miliseconds = 6;
+                            int seconds = 6;
                             if (!warnedOnceNotFound)
                             {
                                 _statemgr = new StateManager(_commDevice);
 
-                                string Answer = MyMessageBox.ShowBox(miliseconds, "Unable to find the HotWire!  Check that the HotWire is connected and the USB cable is plugged into the computer, then try restarting the HotWire software!", 255, 0, 0);
+                                string Answer = MyMessageBox.ShowBox(seconds, "Unable to find the HotWire!  Check that the HotWire is connected and the USB cable is plugged into the computer, then try restarting the HotWire software!", 255, 0, 0);
                             }
 
                             warnedOnceNotFound = true;
@@ -1833,8 +1832,8 @@ namespace SelnoMex
                         {
                             Debug.WriteLine("Found too many HotWire/ESCs");
 
-                            int miliseconds = 6;
-                            string Answer = MyMessageBox.ShowBox(miliseconds, "Found too many USB devices, disconnect all unneccessary USB devices then try restarting the HotWire software!", 255, 0, 0);
+                            int seconds = 6;
+                            string Answer = MyMessageBox.ShowBox(seconds, "Found too many USB devices, disconnect all unneccessary USB devices then try restarting the HotWire software!", 255, 0, 0);
                             Close();
 
                         }
@@ -2281,23 +2280,23 @@ namespace SelnoMex
             {
                 int bytelength = 0x08;    //Fill out the array
 
-                byte[] temp2LEDs = new byte[bytelength];
+                byte[] ledBytes = new byte[bytelength];
                 int start = 0x00;
 
            
 
            for (int i = 0; i < bytelength; i++)
                 {
-                    temp2LEDs[i] = 0x00;
+                    ledBytes[i] = 0x00;
                     i++;
                 }
 
                 
                 //Set the whole thing on
-                temp2LEDs[0x00] = 0xFC;
+                ledBytes[0x00] = 0xFC;
                 
             
-                _commDevice.SetLEDDisplay(start, temp2LEDs, 0x00);
+                _commDevice.SetLEDDisplay(start, ledBytes, 0x00);
 
             }
             catch
