@@ -2,7 +2,7 @@
  * Keeps the shared comm device, the forms handed to it and one cached settings form per device
  * type, and can write incoming data points to a text log. GetCommDev returns the device given to
  * the constructor or made by CreateDev, and null before either. StartLogging, StoreData and
- * StopLogging all take cmdLock, so a StoreData call from another thread either writes a whole line
+ * StopLogging all take logLock, so a StoreData call from another thread either writes a whole line
  * or returns without writing.
  */
 using System;
@@ -29,7 +29,7 @@ namespace SelnoMex
 		/// so a point that arrives after StopLogging is dropped rather than written to a closed
 		/// writer.
 		/// </summary>
-		private object cmdLock = new object();
+		private object logLock = new object();
 
 		public StateManager()
 		{
@@ -47,7 +47,7 @@ namespace SelnoMex
 			string path = MyDocuments+"\\DataLogs";
 
 			Directory.CreateDirectory(path);
-			lock(cmdLock)
+			lock(logLock)
 			{
 				outputFile = new StreamWriter(path+"/log"+DateTime.Now.ToString("yyyyMMddHHmmss")+".tek");
 				NumberStreamFormatter format = new NumberStreamFormatter(-1,",");
@@ -62,7 +62,7 @@ namespace SelnoMex
 
 		public void StoreData(Data.Session.DataPoint p)
 		{
-			lock(cmdLock)
+			lock(logLock)
 			{
 				if(shouldLog == false) return;
 				// One row in the header's column order (Battery is the ripple channel)
@@ -75,7 +75,7 @@ namespace SelnoMex
 		/// </summary>
 		public void StopLogging()
 		{
-			lock(cmdLock)
+			lock(logLock)
 			{
 				shouldLog = false;
 				outputFile.Flush();
