@@ -165,14 +165,14 @@ namespace SelnoMex
                 p = new Packet(PacketTypes.GET_SERIAL_NUMBER);
                 p = WritePacketWithResponse(p, 2);
 
-                string num;
+                string digits;
                 try
                 {
                     // Each of the first four bytes is written in decimal and the joined text is
                     // then parsed as hex: bytes 1,2,3,4 give "1234", read as 0x1234 = 4660. A
                     // short body or a parse or overflow error returns "Unavailable".
-                    num = p.Body[0].ToString() + p.Body[1].ToString() + p.Body[2].ToString() + p.Body[3].ToString();
-                    return Int32.Parse(num, System.Globalization.NumberStyles.HexNumber).ToString();
+                    digits = p.Body[0].ToString() + p.Body[1].ToString() + p.Body[2].ToString() + p.Body[3].ToString();
+                    return Int32.Parse(digits, System.Globalization.NumberStyles.HexNumber).ToString();
                 }
                 catch (Exception)
                 {
@@ -191,11 +191,11 @@ namespace SelnoMex
 
                 // The first two body bytes form a big-endian day count since 1970-01-01; bytes
                 // 0x01,0x02 give 258 days.
-                int diff = ((int)p.Body[0]) << 8;
-                diff += p.Body[1];
+                int days = ((int)p.Body[0]) << 8;
+                days += p.Body[1];
 
                 DateTime date = new DateTime(1970, 1, 1);
-                date = date.AddDays(diff);
+                date = date.AddDays(days);
                 // The '/' in this format is the current culture's date separator, so the output
                 // can differ between machines.
                 return date.ToString("MM/dd/yyyy");
@@ -361,7 +361,7 @@ namespace SelnoMex
                 p = new Packet(PacketTypes.GET_PROG_VALUES);
                 // The target address goes in DestAddr; SetChecksum is called only after every
                 // field is set, the same order used by all requests in this class.
-                p.DestAddr = (int)address;
+                p.DestAddr = address;
                 p.SetChecksum();
 
                 p = WritePacketWithResponse(p, 5);
@@ -375,7 +375,7 @@ namespace SelnoMex
             {
                 Packet p;
                 p = new Packet(PacketTypes.GET_THROTTLE_VALUES);
-                p.DestAddr = (int)address;
+                p.DestAddr = address;
                 p.SetChecksum();
 
                 p = WritePacketWithResponse(p, 5);
@@ -389,7 +389,7 @@ namespace SelnoMex
             {
                 Packet p, response;
                 p = new Packet(PacketTypes.FLASH_PROG_VALUES);
-                p.DestAddr = (int)address;
+                p.DestAddr = address;
                 // The body is values from offset to the end, so offset must lie between 0 and
                 // values.Length.
                 p.SetBody(values, offset, values.Length - offset);
@@ -408,7 +408,7 @@ namespace SelnoMex
             {
                 Packet p, response;
                 p = new Packet(PacketTypes.FLASH_THROTTLE_VALUES);
-                p.DestAddr = (int)address;
+                p.DestAddr = address;
                 p.SetBody(values, offset, values.Length - offset);
                 p.SetChecksum();
 
@@ -445,7 +445,7 @@ namespace SelnoMex
             {
                 Packet p;
                 p = new Packet(PacketTypes.SET_LED_DISPLAY);
-                p.DestAddr = (int)address;
+                p.DestAddr = address;
                 p.SetBody(values, offset, values.Length - offset);
                 p.SetChecksum();
 
@@ -461,7 +461,7 @@ namespace SelnoMex
             {
                 Packet p;
                 p = new Packet(PacketTypes.TEST_SERVO_CMD);
-                p.DestAddr = (int)address;
+                p.DestAddr = address;
                 p.SetChecksum();
 
                 // Only one attempt, so a lost reply throws CommException at once instead of
@@ -482,7 +482,7 @@ namespace SelnoMex
                     p = new Packet(PacketTypes.TEST_SERVO_CMD);
                     // Servo traffic always targets address 0; a CommException is printed and
                     // swallowed so a stream of servo updates keeps going.
-                    p.DestAddr = (int)0;
+                    p.DestAddr = 0;
                     int offset = 0;
                     p.SetBody(values, offset, values.Length - offset);
                     p.SetChecksum();
@@ -503,7 +503,7 @@ namespace SelnoMex
                 {
                     Packet p;
                     p = new Packet(PacketTypes.DISABLE_SERVO_MODE);
-                    p.DestAddr = (int)0;
+                    p.DestAddr = 0;
                     p.SetChecksum();
                     WritePacket(p);
                 }
@@ -545,7 +545,7 @@ namespace SelnoMex
             {
                 Packet p;
                 p = new Packet(PacketTypes.GET_THROTTLE_VALUES);
-                p.DestAddr = (int)address;
+                p.DestAddr = address;
                 p.SetChecksum();
 
                 // Sends the same request as GetThrottleValues with the same retry count.
