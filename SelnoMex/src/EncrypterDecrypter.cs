@@ -55,7 +55,7 @@ namespace SelnoMex
 		public static string Decrypt(string cipherString, bool useHashing)
 		{
 			byte[] keyArray;
-			byte[] toEncryptArray = Convert.FromBase64String(cipherString);
+			byte[] toDecryptArray = Convert.FromBase64String(cipherString);
 
 			System.Configuration.AppSettingsReader settingsReader = new AppSettingsReader();
 			string key = "REPLACE_WITH_CRYPTO_KEY";
@@ -77,7 +77,7 @@ namespace SelnoMex
 			tdes.Padding = PaddingMode.PKCS7;
 
 			ICryptoTransform cTransform = tdes.CreateDecryptor();
-			byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
+			byte[] resultArray = cTransform.TransformFinalBlock(toDecryptArray, 0, toDecryptArray.Length);
 			//Release resources held by TripleDes Encryptor
 
 			tdes.Clear();
