@@ -1609,7 +1609,7 @@ namespace SelnoMex
         //Reads the latest minor version number from the website
         private string GetLatestHotWireVersionNumberFromWebsite(string site)
         {
-	          string webfirmware;
+	          string versionText;
             WebClient webFormatClient = new WebClient();
             Stream webstream = null;
 
@@ -1619,14 +1619,14 @@ namespace SelnoMex
                 webstream = webFormatClient.OpenRead(site);
                 Debug.WriteLine("Stream Open");
                 StreamReader webstreamreader = new StreamReader(webstream);
-                webfirmware = webstreamreader.ReadLine();
+                versionText = webstreamreader.ReadLine();
                 webstream.Close();
             }
                 //Takes care of all crufty raised errors
                 catch
                 {  
                     Debug.WriteLine("Version Data not found");
-                    webfirmware = 1.ToString();
+                    versionText = 1.ToString();
 
                 }
                 finally
@@ -1635,14 +1635,14 @@ namespace SelnoMex
                         webstream.Close();
                     webFormatClient.Dispose();
                 }
-                return webfirmware;
+                return versionText;
             }
        
         
         //Reads the latest major version number from the website
         private string GetMajorVersionNumberFromWebsite(string site)
         {
-            string webfirmware;
+            string versionText;
             WebClient webFormatClient = new WebClient();
             Stream webstream = null;
 
@@ -1651,14 +1651,14 @@ namespace SelnoMex
 
                 webstream = webFormatClient.OpenRead(site);
                 StreamReader webstreamreader = new StreamReader(webstream);
-                webfirmware = webstreamreader.ReadLine();
+                versionText = webstreamreader.ReadLine();
                 webstream.Close();
             }
             //Takes care of all crufty raised errors
             catch
             {
                 Debug.WriteLine("Version Data not found");
-                webfirmware = 1.ToString();
+                versionText = 1.ToString();
 
             }
             finally
@@ -1667,7 +1667,7 @@ namespace SelnoMex
                     webstream.Close();
                 webFormatClient.Dispose();
             }
-            return webfirmware;
+            return versionText;
         }
 
 
@@ -2171,19 +2171,19 @@ namespace SelnoMex
             System.Diagnostics.Debug.WriteLine("Looking for connection to server");
             try
 			{
-				HttpWebRequest reqFP = (HttpWebRequest) HttpWebRequest.Create(strServer);
+				HttpWebRequest request = (HttpWebRequest) HttpWebRequest.Create(strServer);
                    
-				HttpWebResponse rspFP = (HttpWebResponse) reqFP.GetResponse();
-				if (HttpStatusCode.OK == rspFP.StatusCode)
+				HttpWebResponse response = (HttpWebResponse) request.GetResponse();
+				if (HttpStatusCode.OK == response.StatusCode)
 				{
 					// HTTP = 200 - Internet connection available, server online
-					rspFP.Close();
+					response.Close();
 					return true;
 				}
 				else
 				{
 					// Other status - Server or connection not available
-					rspFP.Close();
+					response.Close();
 					return false;
 				}
 			}
