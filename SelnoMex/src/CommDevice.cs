@@ -520,7 +520,7 @@ namespace SelnoMex
             {
                 // On a failed read the caller gets this 8-byte buffer whose first byte is 0xFF,
                 // instead of an exception.
-                byte[] error_packet = new byte[8];
+                byte[] error_packet = new byte[Packet.BodyLength];
                 error_packet[0] = 0xFF;
 
                 try
@@ -673,17 +673,17 @@ namespace SelnoMex
                 // Data comes in 8-byte blocks requested by block index (DestAddr = i / 8). For
                 // length 20 the loop asks for blocks 0, 1 and 2 and copies 8, 8 and 4 bytes. A
                 // length of 0 returns an empty array with no I/O.
-                for (int i = 0; i < length; i += 8)
+                for (int i = 0; i < length; i += Packet.BodyLength)
                 {
                     Packet p;
                     p = new Packet(PacketTypes.CMD_GET_LOG_DATA);
-                    p.DestAddr = i / 8;
+                    p.DestAddr = i / Packet.BodyLength;
                     p.SetChecksum();
 
                     p = WritePacketWithResponse(p, 5);
                     // A reply body shorter than the bytes to copy makes Array.Copy throw, which
                     // aborts the whole download.
-                    System.Array.Copy(p.Body, 0, received_data, i, ((length - i) > 8) ? 8 : (length - i));
+                    System.Array.Copy(p.Body, 0, received_data, i, ((length - i) > Packet.BodyLength) ? Packet.BodyLength : (length - i));
                 }
 
                 return received_data;
