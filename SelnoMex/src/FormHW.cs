@@ -45,17 +45,17 @@ namespace SelnoMex
         private StateManager _statemgr;
 
         private DMSoft.SkinCrafter SkinOb;
-        private Image image1;
+        private Image helpImage;
 
         //GUI objects
         private CustomUIControls.TaskbarNotifier taskbarNotifier;
         
         //Threads  
         private System.Threading.Thread trd1;
-        private System.Threading.Thread trd2;
+        private System.Threading.Thread downloadNoticeThread;
         private System.Threading.Thread trd3;
-        private System.Threading.Thread trd4;
-        private System.Threading.Thread trd5;
+        private System.Threading.Thread updateNoticeThread;
+        private System.Threading.Thread updateCompleteThread;
         private System.Threading.Thread trd6;
         private System.Threading.Thread trd7;
 
@@ -125,11 +125,11 @@ namespace SelnoMex
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Timer tmrLookForHotWire;
         private System.Windows.Forms.Button buttonHelp;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button buttonLookForUpdates;
+        private System.Windows.Forms.Label labelCopyright;
+        private System.Windows.Forms.Button buttonShowDataLogs;
         private System.Windows.Forms.Button buttonStartServoApp;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelCurrentFirmware;
+        private System.Windows.Forms.Label labelByteReceived;
         private System.Windows.Forms.Label labelUpdateInfo;
 
 
@@ -169,7 +169,7 @@ namespace SelnoMex
                         {
                              
                             //Prevent asking in future update runs
-                            buttonLookForUpdates.Visible = true;
+                            buttonShowDataLogs.Visible = true;
                             UpdateDBToNotPromptForUpdates();
 
                             //Enable Timer to look for HotWire and ESC
@@ -188,7 +188,7 @@ namespace SelnoMex
 
                     else
                     {
-                        buttonLookForUpdates.Visible = true;
+                        buttonShowDataLogs.Visible = true;
                         tmrLookForHotWire.Enabled = true;
                     }
             }
@@ -230,8 +230,8 @@ namespace SelnoMex
             try
             {
                 Debug.WriteLine("Loading Help Image");  
-                this.image1 = new Bitmap(Path.Combine(AppPath, "skf/Hotwirehelp.gif"), true);
-                pictureBox1.Image = image1;
+                this.helpImage = new Bitmap(Path.Combine(AppPath, "skf/Hotwirehelp.gif"), true);
+                pictureBox1.Image = helpImage;
                 Debug.WriteLine("Image loaded");  
                
             }
@@ -384,7 +384,7 @@ namespace SelnoMex
         private int CheckDBForHotWireVersion()
         {
             
-            int recordcount = 0;
+            int majorVersion = 0;
             int newestMinorVersion = 1;
             int latestversion = hotwireVersion;
 
@@ -415,9 +415,9 @@ namespace SelnoMex
                 // Process data 
                 while (myReader.Read()) 
                 {
-                    recordcount = myReader.GetInt32(0); //get the major version number from DB
+                    majorVersion = myReader.GetInt32(0); //get the major version number from DB
                    
-                    if (recordcount > hotwiremajorVersion)  
+                    if (majorVersion > hotwiremajorVersion)  
                     {
                         latestversion = 10000;
                     }
@@ -528,7 +528,7 @@ namespace SelnoMex
             LoadGUISkins();  //Reload form to default size, skin
 
             this.Visible = true;
-            buttonLookForUpdates.Visible = true;
+            buttonShowDataLogs.Visible = true;
             
             System.Diagnostics.Debug.WriteLine("Timer Re-enabled");
             deviceVersion = null;
@@ -631,11 +631,11 @@ namespace SelnoMex
                     for (int i = 0; i < records.Length; i++)
                     {
 
-                        byte[] temp = records[i].Data;
+                        byte[] data = records[i].Data;
 
-                        String temp2 = System.BitConverter.ToString(temp).Replace("-", string.Empty);
+                        String hexLine = System.BitConverter.ToString(data).Replace("-", string.Empty);
 
-                        sw.WriteLine(temp2);
+                        sw.WriteLine(hexLine);
 
                     }
 
@@ -668,11 +668,11 @@ namespace SelnoMex
                 this.Enabled = false;
                  
                
-                int hotwireVersion = _commDevice.USBGetVersion();
+                int hotwireFirmwareVersion = _commDevice.USBGetVersion();
                 Debug.Write("HotWire Version is ");
-                Debug.WriteLine(hotwireVersion);
+                Debug.WriteLine(hotwireFirmwareVersion);
 
-                string ver = hotwireVersion.ToString();
+                string ver = hotwireFirmwareVersion.ToString();
 
                 string servoIdToGetUpdateFor;
 
@@ -806,10 +806,10 @@ namespace SelnoMex
             try
             {
                 //Each page has its own xor key in the .hex file.  No processing required on text file read.
-                trd4 = new System.Threading.Thread(new ThreadStart(ThreadTask4));
-                trd4.IsBackground = true;
-                trd4.Name = "USBUpdate";
-                trd4.Start();
+                updateNoticeThread = new System.Threading.Thread(new ThreadStart(ShowUpdatingNotice));
+                updateNoticeThread.IsBackground = true;
+                updateNoticeThread.Name = "USBUpdate";
+                updateNoticeThread.Start();
 
                 HexRecord[] rec = GetFlash();
 
@@ -818,19 +818,19 @@ namespace SelnoMex
                 _commDevice.USBUploadHexRecords(rec);
                 _commDevice.USBInstallFlash();
 
-                trd4.Join();
+                updateNoticeThread.Join();
                 Debug.WriteLine("Done with the update");
 
                 //Begin restart of HotWire app here and setup loop to look for hotwire
-                string b = "HotWire";
-                string c = "USBXpress Device";
+                string hotwireProductName = "HotWire";
+                string usbXpressProductName = "USBXpress Device";
 
                 //Thread Task to insert pause.
                 //This cannot be done .Sleep() because the USB device is still connected, commdevice seems to see it.
-                trd5 = new System.Threading.Thread(new ThreadStart(ThreadTask5));
-                trd5.IsBackground = true;
-                trd5.Name = "USBUpdate";
-                trd5.Start();
+                updateCompleteThread = new System.Threading.Thread(new ThreadStart(ShowUpdateCompleteNotice));
+                updateCompleteThread.IsBackground = true;
+                updateCompleteThread.Name = "USBUpdate";
+                updateCompleteThread.Start();
 
                 //The HotWire restarts on its new firmware, so only one found again below counts
                 _commDevice = null;
@@ -846,7 +846,7 @@ namespace SelnoMex
                         foreach (CommDevice device in devices)
                         {
                             // "Or" in case of different USB Drivers
-                            if (device.GetName().Equals(b) || device.GetName().Equals(c))
+                            if (device.GetName().Equals(hotwireProductName) || device.GetName().Equals(usbXpressProductName))
                             {
                                 _commDevice = device;
                             }
@@ -870,7 +870,7 @@ namespace SelnoMex
                 }//End for
 
 
-                trd5.Join();
+                updateCompleteThread.Join();
 
 
                 if (_commDevice == null)
@@ -930,9 +930,9 @@ namespace SelnoMex
             catch (Exception ex1)
             {
                 System.Diagnostics.Debug.WriteLine("Update may have failed!");
-                trd4.Join();
-                if (trd5 != null) //Not started when the flashing failed
-                    trd5.Join();
+                updateNoticeThread.Join();
+                if (updateCompleteThread != null) //Not started when the flashing failed
+                    updateCompleteThread.Join();
 
                 _commDevice = null;
 
@@ -968,13 +968,12 @@ namespace SelnoMex
 
                 string myESC = deviceVersion.ToString();
 
-                string myESCProduct = myESC;
-                String removeCount = myESCProduct.Remove(4, 3);
+                String productId = myESC.Remove(4, 3);
                 //Remove the Count code
-                Debug.WriteLine(removeCount);
+                Debug.WriteLine(productId);
 
                 //Redundant test of current product ID with DB-Former implementation
-                switch (removeCount)
+                switch (productId)
                 {
                    
                     ///
@@ -1317,7 +1316,7 @@ namespace SelnoMex
 
 
      //download app from url, uses IE user's default settings for download and saving files.          
-        private void ThreadTask0()
+        private void OpenMajorUpdateDownload()
         {
             //ESC Latest Version Firmware
 
@@ -1359,7 +1358,7 @@ namespace SelnoMex
         }
 
      
-        private void ThreadTask2()
+        private void ShowDownloadingNotice()
         {
            // Something that takes a long time on it's own thread (updating)
 
@@ -1380,7 +1379,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask3()
+        private void OfferMajorUpdateDownload()
         {
             //download the zip file
 
@@ -1401,7 +1400,7 @@ namespace SelnoMex
         }
 
 
-        private void ThreadTask4()
+        private void ShowUpdatingNotice()
         {
            // Something that takes a long time on it's own thread (Update)
 
@@ -1418,7 +1417,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask5()
+        private void ShowUpdateCompleteNotice()
         {
             int Seconds = 5;
             string Answer = MyMessageBox.ShowBox(Seconds, "HotWire Update Complete", 255, 0, 0);
@@ -1432,7 +1431,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask6()
+        private void ShowVersionInfo()
         {
           
 
@@ -1521,12 +1520,12 @@ namespace SelnoMex
                             {
                                 this.Visible = false;
 
-                                trd2 = new Thread(new ThreadStart(ThreadTask2));
-                                trd2.IsBackground = true;
-                                trd2.Name = "Download";
-                                trd2.Start();
+                                downloadNoticeThread = new Thread(new ThreadStart(ShowDownloadingNotice));
+                                downloadNoticeThread.IsBackground = true;
+                                downloadNoticeThread.Name = "Download";
+                                downloadNoticeThread.Start();
 
-                                trd2.Join();
+                                downloadNoticeThread.Join();
 			                   
                                 //Get the major version and use that logic here!
                                 string webmajorVersion = GetMajorVersionNumberFromWebsite(latestmajorversionumberURL);
@@ -1534,7 +1533,7 @@ namespace SelnoMex
 
                                 if (Convert.ToInt16(webmajorVersion) > hotwiremajorVersion)
                                 {
-									ThreadTask0();
+									OpenMajorUpdateDownload();
                                 }
 
                                 this.Visible = true;
@@ -1610,7 +1609,7 @@ namespace SelnoMex
         //Reads the latest minor version number from the website
         private string GetLatestHotWireVersionNumberFromWebsite(string site)
         {
-	          string webfirmware;
+	          string versionText;
             WebClient webFormatClient = new WebClient();
             Stream webstream = null;
 
@@ -1620,14 +1619,14 @@ namespace SelnoMex
                 webstream = webFormatClient.OpenRead(site);
                 Debug.WriteLine("Stream Open");
                 StreamReader webstreamreader = new StreamReader(webstream);
-                webfirmware = webstreamreader.ReadLine();
+                versionText = webstreamreader.ReadLine();
                 webstream.Close();
             }
                 //Takes care of all crufty raised errors
                 catch
                 {  
                     Debug.WriteLine("Version Data not found");
-                    webfirmware = 1.ToString();
+                    versionText = 1.ToString();
 
                 }
                 finally
@@ -1636,14 +1635,14 @@ namespace SelnoMex
                         webstream.Close();
                     webFormatClient.Dispose();
                 }
-                return webfirmware;
+                return versionText;
             }
        
         
         //Reads the latest major version number from the website
         private string GetMajorVersionNumberFromWebsite(string site)
         {
-            string webfirmware;
+            string versionText;
             WebClient webFormatClient = new WebClient();
             Stream webstream = null;
 
@@ -1652,14 +1651,14 @@ namespace SelnoMex
 
                 webstream = webFormatClient.OpenRead(site);
                 StreamReader webstreamreader = new StreamReader(webstream);
-                webfirmware = webstreamreader.ReadLine();
+                versionText = webstreamreader.ReadLine();
                 webstream.Close();
             }
             //Takes care of all crufty raised errors
             catch
             {
                 Debug.WriteLine("Version Data not found");
-                webfirmware = 1.ToString();
+                versionText = 1.ToString();
 
             }
             finally
@@ -1668,7 +1667,7 @@ namespace SelnoMex
                     webstream.Close();
                 webFormatClient.Dispose();
             }
-            return webfirmware;
+            return versionText;
         }
 
 
@@ -1682,7 +1681,7 @@ namespace SelnoMex
     private void tmrLookForHotWire_Tick(object sender, System.EventArgs e)
         {
             
-            int hotwirecount = 0;
+            int hotwireFirmwareVersion = 0;
 
             if (_commDevice == null)
             {
@@ -1705,11 +1704,11 @@ namespace SelnoMex
                             _statemgr = new StateManager(_commDevice);
 
                             Debug.WriteLine(" is my device name", _commDevice.GetName());
-                            hotwirecount = _commDevice.USBGetVersion();
+                            hotwireFirmwareVersion = _commDevice.USBGetVersion();
                             Debug.Write("HotWire Version is ");
-                            Debug.WriteLine(hotwirecount);
+                            Debug.WriteLine(hotwireFirmwareVersion);
 
-                            if (hotwirecount != -1)
+                            if (hotwireFirmwareVersion != -1)
                             {
                                 tmrLookForHotWire.Enabled = false;
 
@@ -1717,12 +1716,12 @@ namespace SelnoMex
                                 {
                                     bool isGen3 = false;
 
-                                    labelUpdateInfo.Text = "HotWire \nV: " + hotwirecount;
+                                    labelUpdateInfo.Text = "HotWire \nV: " + hotwireFirmwareVersion;
 
                                     int checkgen3Version = System.Convert.ToInt16(newestGen3ServoVersion);
                                     int checkgen2Version = System.Convert.ToInt16(newestGen2ServoVersion);
 
-                                    string ver = hotwirecount.ToString();
+                                    string ver = hotwireFirmwareVersion.ToString();
 
                                     if (ver.StartsWith("3"))
                                     {
@@ -1737,7 +1736,7 @@ namespace SelnoMex
                                     if (isGen3)
                                     {
                                         // Perhaps only update once per day.
-                                        if (hotwirecount < checkgen3Version && updateUSBxpressToHID)
+                                        if (hotwireFirmwareVersion < checkgen3Version && updateUSBxpressToHID)
                                         {
                                             string Answer = MyMessageBox.ShowBox("Your HotWire needs to be updated, Update Now?", 255, 0, 0);
 
@@ -1761,7 +1760,7 @@ namespace SelnoMex
                                     else
                                     {
                                         // Perhaps only update once per day.
-                                        if (hotwirecount < checkgen2Version && updateUSBxpressToHID)
+                                        if (hotwireFirmwareVersion < checkgen2Version && updateUSBxpressToHID)
                                         {
                                             string Answer = MyMessageBox.ShowBox("Your HotWire needs to be updated, Update Now?", 255, 0, 0);
 
@@ -1783,7 +1782,7 @@ namespace SelnoMex
                                     }
 
                                     //Versions that no longer have the servo pass-thru enable bootloader code defect 30X = newestservo
-                                    if (isGen3 && hotwirecount >= 3012 || !isGen3 && hotwirecount >= 2012)
+                                    if (isGen3 && hotwireFirmwareVersion >= 3012 || !isGen3 && hotwireFirmwareVersion >= 2012)
                                     {
                                         DisableServoMode();
                                     }
@@ -1811,12 +1810,12 @@ namespace SelnoMex
                             Debug.WriteLine("HotWire/ESC not found");
 
                             //Warn the user that they did something wrong
-                            int miliseconds = 6;
+                            int seconds = 6;
                             if (!warnedOnceNotFound)
                             {
                                 _statemgr = new StateManager(_commDevice);
 
-                                string Answer = MyMessageBox.ShowBox(miliseconds, "Unable to find the HotWire!  Check that the HotWire is connected and the USB cable is plugged into the computer, then try restarting the HotWire software!", 255, 0, 0);
+                                string Answer = MyMessageBox.ShowBox(seconds, "Unable to find the HotWire!  Check that the HotWire is connected and the USB cable is plugged into the computer, then try restarting the HotWire software!", 255, 0, 0);
                             }
 
                             warnedOnceNotFound = true;
@@ -1833,8 +1832,8 @@ namespace SelnoMex
                         {
                             Debug.WriteLine("Found too many HotWire/ESCs");
 
-                            int miliseconds = 6;
-                            string Answer = MyMessageBox.ShowBox(miliseconds, "Found too many USB devices, disconnect all unneccessary USB devices then try restarting the HotWire software!", 255, 0, 0);
+                            int seconds = 6;
+                            string Answer = MyMessageBox.ShowBox(seconds, "Found too many USB devices, disconnect all unneccessary USB devices then try restarting the HotWire software!", 255, 0, 0);
                             Close();
 
                         }
@@ -2172,19 +2171,19 @@ namespace SelnoMex
             System.Diagnostics.Debug.WriteLine("Looking for connection to server");
             try
 			{
-				HttpWebRequest reqFP = (HttpWebRequest) HttpWebRequest.Create(strServer);
+				HttpWebRequest request = (HttpWebRequest) HttpWebRequest.Create(strServer);
                    
-				HttpWebResponse rspFP = (HttpWebResponse) reqFP.GetResponse();
-				if (HttpStatusCode.OK == rspFP.StatusCode)
+				HttpWebResponse response = (HttpWebResponse) request.GetResponse();
+				if (HttpStatusCode.OK == response.StatusCode)
 				{
 					// HTTP = 200 - Internet connection available, server online
-					rspFP.Close();
+					response.Close();
 					return true;
 				}
 				else
 				{
 					// Other status - Server or connection not available
-					rspFP.Close();
+					response.Close();
 					return false;
 				}
 			}
@@ -2281,23 +2280,23 @@ namespace SelnoMex
             {
                 int bytelength = 0x08;    //Fill out the array
 
-                byte[] temp2LEDs = new byte[bytelength];
+                byte[] ledBytes = new byte[bytelength];
                 int start = 0x00;
 
            
 
            for (int i = 0; i < bytelength; i++)
                 {
-                    temp2LEDs[i] = 0x00;
+                    ledBytes[i] = 0x00;
                     i++;
                 }
 
                 
                 //Set the whole thing on
-                temp2LEDs[0x00] = 0xFC;
+                ledBytes[0x00] = 0xFC;
                 
             
-                _commDevice.SetLEDDisplay(start, temp2LEDs, 0x00);
+                _commDevice.SetLEDDisplay(start, ledBytes, 0x00);
 
             }
             catch
@@ -2640,11 +2639,11 @@ namespace SelnoMex
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.tmrLookForHotWire = new System.Windows.Forms.Timer(this.components);
             this.buttonHelp = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
-            this.buttonLookForUpdates = new System.Windows.Forms.Button();
+            this.labelCopyright = new System.Windows.Forms.Label();
+            this.buttonShowDataLogs = new System.Windows.Forms.Button();
             this.buttonStartServoApp = new System.Windows.Forms.Button();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelCurrentFirmware = new System.Windows.Forms.Label();
+            this.labelByteReceived = new System.Windows.Forms.Label();
             this.labelUpdateInfo = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.SuspendLayout();
@@ -2686,30 +2685,30 @@ namespace SelnoMex
             this.buttonHelp.UseVisualStyleBackColor = true;
             this.buttonHelp.Click += new System.EventHandler(this.buttonHelp_Click);
             // 
-            // label1
+            // labelCopyright
             // 
-            this.label1.AutoSize = true;
-            this.label1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label1.Location = new System.Drawing.Point(6, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(40, 27);
-            this.label1.TabIndex = 3;
-            this.label1.Text = "Copyright\r\nLanravan, Inc.\r\n2009-17";
+            this.labelCopyright.AutoSize = true;
+            this.labelCopyright.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.labelCopyright.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelCopyright.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.labelCopyright.Location = new System.Drawing.Point(6, 9);
+            this.labelCopyright.Name = "labelCopyright";
+            this.labelCopyright.Size = new System.Drawing.Size(40, 27);
+            this.labelCopyright.TabIndex = 3;
+            this.labelCopyright.Text = "Copyright\r\nLanravan, Inc.\r\n2009-17";
             // 
-            // buttonLookForUpdates
+            // buttonShowDataLogs
             // 
-            this.buttonLookForUpdates.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonLookForUpdates.Location = new System.Drawing.Point(105, 114);
-            this.buttonLookForUpdates.Name = "buttonLookForUpdates";
-            this.buttonLookForUpdates.Size = new System.Drawing.Size(75, 25);
-            this.buttonLookForUpdates.TabIndex = 1;
-            this.buttonLookForUpdates.Text = "Data Logs";
-            this.buttonLookForUpdates.BackColor = System.Drawing.SystemColors.Control;
-            this.buttonLookForUpdates.UseVisualStyleBackColor = true;
-            this.buttonLookForUpdates.Visible = false;
-            this.buttonLookForUpdates.Click += new System.EventHandler(this.buttonShowDataLogs_Click);
+            this.buttonShowDataLogs.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonShowDataLogs.Location = new System.Drawing.Point(105, 114);
+            this.buttonShowDataLogs.Name = "buttonShowDataLogs";
+            this.buttonShowDataLogs.Size = new System.Drawing.Size(75, 25);
+            this.buttonShowDataLogs.TabIndex = 1;
+            this.buttonShowDataLogs.Text = "Data Logs";
+            this.buttonShowDataLogs.BackColor = System.Drawing.SystemColors.Control;
+            this.buttonShowDataLogs.UseVisualStyleBackColor = true;
+            this.buttonShowDataLogs.Visible = false;
+            this.buttonShowDataLogs.Click += new System.EventHandler(this.buttonShowDataLogs_Click);
             // 
             // buttonStartServoApp
             // 
@@ -2723,31 +2722,31 @@ namespace SelnoMex
             this.buttonStartServoApp.UseVisualStyleBackColor = true;
             this.buttonStartServoApp.Click += new System.EventHandler(this.buttonStartServoPortal_Click);
             // 
-            // label2
+            // labelCurrentFirmware
             // 
-            this.label2.AutoSize = true;
-            this.label2.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label2.Location = new System.Drawing.Point(103, 154);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(67, 9);
-            this.label2.TabIndex = 5;
-            this.label2.Text = "Current Firmware";
-            this.label2.Visible = false;
+            this.labelCurrentFirmware.AutoSize = true;
+            this.labelCurrentFirmware.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.labelCurrentFirmware.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelCurrentFirmware.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.labelCurrentFirmware.Location = new System.Drawing.Point(103, 154);
+            this.labelCurrentFirmware.Name = "labelCurrentFirmware";
+            this.labelCurrentFirmware.Size = new System.Drawing.Size(67, 9);
+            this.labelCurrentFirmware.TabIndex = 5;
+            this.labelCurrentFirmware.Text = "Current Firmware";
+            this.labelCurrentFirmware.Visible = false;
             // 
-            // label3
+            // labelByteReceived
             // 
-            this.label3.AutoSize = true;
-            this.label3.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.label3.Location = new System.Drawing.Point(32, 154);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(56, 9);
-            this.label3.TabIndex = 6;
-            this.label3.Text = "Byte Received:";
-            this.label3.Visible = false;
+            this.labelByteReceived.AutoSize = true;
+            this.labelByteReceived.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.labelByteReceived.Font = new System.Drawing.Font("Microsoft Sans Serif", 6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelByteReceived.ForeColor = System.Drawing.SystemColors.ButtonHighlight;
+            this.labelByteReceived.Location = new System.Drawing.Point(32, 154);
+            this.labelByteReceived.Name = "labelByteReceived";
+            this.labelByteReceived.Size = new System.Drawing.Size(56, 9);
+            this.labelByteReceived.TabIndex = 6;
+            this.labelByteReceived.Text = "Byte Received:";
+            this.labelByteReceived.Visible = false;
             // 
             // labelUpdateInfo
             // 
@@ -2767,11 +2766,11 @@ namespace SelnoMex
             this.BackColor = System.Drawing.SystemColors.ControlText;
             this.ClientSize = new System.Drawing.Size(352, 268);
             this.Controls.Add(this.labelUpdateInfo);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelByteReceived);
+            this.Controls.Add(this.labelCurrentFirmware);
             this.Controls.Add(this.buttonStartServoApp);
-            this.Controls.Add(this.buttonLookForUpdates);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.buttonShowDataLogs);
+            this.Controls.Add(this.labelCopyright);
             this.Controls.Add(this.buttonHelp);
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.buttonQuit);
