@@ -213,9 +213,9 @@ namespace SelnoMex
                 }
                 else
                 {
-                    textBox1.Text = Convert.ToString(defaultvalues[throttle_reduce_voltage]);
-                    textBox2.Text = Convert.ToString(ONE_CELL_DELAY);
-                    textBox3.Text = Convert.ToString(defaultvalues[pulse_skip_voltage]);
+                    textBoxThrottleReduceVoltage.Text = Convert.ToString(defaultvalues[throttle_reduce_voltage]);
+                    textBoxTenVBoost.Text = Convert.ToString(ONE_CELL_DELAY);
+                    textBoxPulseSkipVoltage.Text = Convert.ToString(defaultvalues[pulse_skip_voltage]);
                 }
                 if (lblTPRO < TPROMAX - 1)
                 {
@@ -246,9 +246,9 @@ namespace SelnoMex
                 }
                 else
                 {
-                    textBox1.Text = Convert.ToString(ONE_CELL_DELAY);
-                    textBox2.Text = Convert.ToString(ONE_CELL_ZERO);
-                    textBox3.Text = Convert.ToString(ONE_CELL_RAMP);
+                    textBoxThrottleReduceVoltage.Text = Convert.ToString(ONE_CELL_DELAY);
+                    textBoxTenVBoost.Text = Convert.ToString(ONE_CELL_ZERO);
+                    textBoxPulseSkipVoltage.Text = Convert.ToString(ONE_CELL_RAMP);
                 }
                 if (lblTPRO < TPROMAX - 1)
                 {
@@ -649,17 +649,17 @@ namespace SelnoMex
 
         // Converts Turbo Timing Delay value on Timing tab to proper values for send
         // on the Turbo Timing Tab Event in the Comm class
-        private void numericUpDown3_ValueChanged(object sender, EventArgs e)
+        private void numericUpDownTurboDelay_ValueChanged(object sender, EventArgs e)
         {
             if (trackBarTimingProfile.Value == TPROMAX - 1)
             {
-                lblTD = numericUpDown3.Value; 
-                labelDashTurboDelay.Text = numericUpDown3.Value.ToString();
+                lblTD = numericUpDownTurboDelay.Value; 
+                labelDashTurboDelay.Text = numericUpDownTurboDelay.Value.ToString();
             }
             else if (trackBarTimingProfile.Value == TPROMAX)
             {
-                lblTD2 = numericUpDown3.Value; 
-                labelDashTurboDelay.Text = numericUpDown3.Value.ToString(); 
+                lblTD2 = numericUpDownTurboDelay.Value; 
+                labelDashTurboDelay.Text = numericUpDownTurboDelay.Value.ToString(); 
             }
         }
 

@@ -485,7 +485,7 @@ namespace SelnoMex
                 labelTurboBoostLED.Text = this.lblTB.ToString();
                 labelDashTurbo.Text = this.lblTB.ToString();
 
-                this.numericUpDown3.Value = this.lblTD;
+                this.numericUpDownTurboDelay.Value = this.lblTD;
                 labelDashTurboDelay.Text = this.lblTD.ToString();
 
                 this.numericUpDownTurboRamp.Value = this.lblTR;
@@ -544,7 +544,7 @@ namespace SelnoMex
                 labelTurboBoostLED.Text = this.lblTB2.ToString();
                 labelDashTurbo.Text = this.lblTB2.ToString();
 
-                this.numericUpDown3.Value = this.lblTD2;
+                this.numericUpDownTurboDelay.Value = this.lblTD2;
                 labelDashTurboDelay.Text = this.lblTD2.ToString();
 
                 this.numericUpDownTurboRamp.Value = this.lblTR2;
@@ -952,7 +952,7 @@ namespace SelnoMex
             labelTurboBoostLED.Visible = true;
             labelTurboBoost.Visible = true;
             labelTurboDelay.Visible = true;
-            numericUpDown3.Visible = true;
+            numericUpDownTurboDelay.Visible = true;
 
             numericUpDownTurboRamp.Visible = true;
             labelTurboRamp.Visible = true;
@@ -972,7 +972,7 @@ namespace SelnoMex
             labelTurboBoostLED.Visible = false;
             labelTurboBoost.Visible = false;
             labelTurboDelay.Visible = false;
-            numericUpDown3.Visible = false;
+            numericUpDownTurboDelay.Visible = false;
             
             numericUpDownTurboRamp.Visible = false;
             labelTurboRamp.Visible = false;

@@ -183,8 +183,8 @@ namespace SelnoMex
             this.labelMotorTypeLED = new System.Windows.Forms.Label();
             this.labelTimingAdvanceLED = new System.Windows.Forms.Label();
             this.labelBoostLED = new System.Windows.Forms.Label();
-            this.numericUpDown1 = new System.Windows.Forms.NumericUpDown();
-            this.numericUpDown2 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownVoltageCutoff = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownVoltageCutoffRX8 = new System.Windows.Forms.NumericUpDown();
             this.labelVoltageCutoffLED = new System.Windows.Forms.Label();
             this.trackBarMotorType = new System.Windows.Forms.TrackBar();
             this.contextMenuMotorType = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -298,7 +298,7 @@ namespace SelnoMex
             this.labelTurboControls = new System.Windows.Forms.Label();
             this.numericUpDownTurboRamp = new System.Windows.Forms.NumericUpDown();
             this.labelTurboRamp = new System.Windows.Forms.Label();
-            this.numericUpDown3 = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDownTurboDelay = new System.Windows.Forms.NumericUpDown();
             this.labelTurboDelay = new System.Windows.Forms.Label();
             this.numericUpDownTurboDecay = new System.Windows.Forms.NumericUpDown();
             this.labelTurboDecay = new System.Windows.Forms.Label();
@@ -313,10 +313,10 @@ namespace SelnoMex
             this.labelCurrentVersion = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.textBox2 = new System.Windows.Forms.TextBox();
-            this.textBox3 = new System.Windows.Forms.TextBox();
-            this.textBox4 = new System.Windows.Forms.TextBox();
+            this.textBoxThrottleReduceVoltage = new System.Windows.Forms.TextBox();
+            this.textBoxTenVBoost = new System.Windows.Forms.TextBox();
+            this.textBoxPulseSkipVoltage = new System.Windows.Forms.TextBox();
+            this.textBoxPulseSkipCount = new System.Windows.Forms.TextBox();
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
@@ -437,8 +437,8 @@ namespace SelnoMex
             ((System.ComponentModel.ISupportInitialize)(this.trackBarNeutralWidth)).BeginInit();
             this.contextMenuNeutralWidth.SuspendLayout();
             this.contextMenuCurrentLimit.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownVoltageCutoff)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownVoltageCutoffRX8)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarMotorType)).BeginInit();
             this.contextMenuMotorType.SuspendLayout();
             this.panelSetup.SuspendLayout();
@@ -458,7 +458,7 @@ namespace SelnoMex
             ((System.ComponentModel.ISupportInitialize)(this.trackBarBoost)).BeginInit();
             this.groupBoxTurbo.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTurboRamp)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTurboDelay)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTurboDecay)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarTurboBoost)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar1)).BeginInit();
@@ -2082,17 +2082,17 @@ namespace SelnoMex
             this.downbuttonVoltageCutoffRX8.UseVisualStyleBackColor = true;
             this.downbuttonVoltageCutoffRX8.Click += new System.EventHandler(this.downbuttonVoltageCutoffRX8_Click);
             // 
-            // numericUpDown1
+            // numericUpDownVoltageCutoff
             // 
-            this.numericUpDown1.Location = new System.Drawing.Point(7, 245);
-            this.numericUpDown1.Name = "numericUpDown1";
-            this.numericUpDown1.Size = new System.Drawing.Size(45, 20);
+            this.numericUpDownVoltageCutoff.Location = new System.Drawing.Point(7, 245);
+            this.numericUpDownVoltageCutoff.Name = "numericUpDownVoltageCutoff";
+            this.numericUpDownVoltageCutoff.Size = new System.Drawing.Size(45, 20);
             // 
-            // numericUpDown2
+            // numericUpDownVoltageCutoffRX8
             // 
-            this.numericUpDown2.Location = new System.Drawing.Point(7, 245);
-            this.numericUpDown2.Name = "numericUpDown2";
-            this.numericUpDown2.Size = new System.Drawing.Size(45, 20);
+            this.numericUpDownVoltageCutoffRX8.Location = new System.Drawing.Point(7, 245);
+            this.numericUpDownVoltageCutoffRX8.Name = "numericUpDownVoltageCutoffRX8";
+            this.numericUpDownVoltageCutoffRX8.Size = new System.Drawing.Size(45, 20);
             // 
             // upButtonCellNumber
             // 
@@ -2625,7 +2625,7 @@ namespace SelnoMex
             this.groupBoxTurbo.Controls.Add(this.labelTurboBoost);
             this.groupBoxTurbo.Controls.Add(this.downbuttonTurbo);
             this.groupBoxTurbo.Controls.Add(this.labelTurboDelay);
-            this.groupBoxTurbo.Controls.Add(this.numericUpDown3);
+            this.groupBoxTurbo.Controls.Add(this.numericUpDownTurboDelay);
             this.groupBoxTurbo.Controls.Add(this.labelTurboRamp);
             this.groupBoxTurbo.Controls.Add(this.numericUpDownTurboRamp);
             this.groupBoxTurbo.Controls.Add(this.labelTurboDecay);
@@ -2834,12 +2834,12 @@ namespace SelnoMex
             this.labelTurboDelay.Name = "labelTurboDelay";
             this.labelTurboDelay.Text = "Turbo Delay";
             // 
-            // numericUpDown3
+            // numericUpDownTurboDelay
             // 
-            this.numericUpDown3.Location = new System.Drawing.Point(58, 30);
-            this.numericUpDown3.Name = "numericUpDown3";
-            this.numericUpDown3.Size = new System.Drawing.Size(60, 20);
-            this.numericUpDown3.ValueChanged += new System.EventHandler(this.numericUpDown3_ValueChanged);
+            this.numericUpDownTurboDelay.Location = new System.Drawing.Point(58, 30);
+            this.numericUpDownTurboDelay.Name = "numericUpDownTurboDelay";
+            this.numericUpDownTurboDelay.Size = new System.Drawing.Size(60, 20);
+            this.numericUpDownTurboDelay.ValueChanged += new System.EventHandler(this.numericUpDownTurboDelay_ValueChanged);
             // 
             // labelTurboRamp
             // 
@@ -3039,8 +3039,8 @@ namespace SelnoMex
             this.panelSetup.Controls.Add(this.upbuttonVoltageCutoffRX8);
             this.panelSetup.Controls.Add(this.trackBarVoltageCutoffRX8);
             this.panelSetup.Controls.Add(this.downbuttonVoltageCutoffRX8);
-            this.panelSetup.Controls.Add(this.numericUpDown1);
-            this.panelSetup.Controls.Add(this.numericUpDown2);
+            this.panelSetup.Controls.Add(this.numericUpDownVoltageCutoff);
+            this.panelSetup.Controls.Add(this.numericUpDownVoltageCutoffRX8);
             this.panelSetup.Controls.Add(this.upButtonCellNumber);
             this.panelSetup.Controls.Add(this.trackBarNumberOfCells);
             this.panelSetup.Controls.Add(this.labelNumberOfCells);
@@ -3798,12 +3798,12 @@ namespace SelnoMex
             this.label4.Text = "";
             this.label4.Visible = false;
             // 
-            // textBox1
+            // textBoxThrottleReduceVoltage
             // 
-            this.textBox1.Location = new System.Drawing.Point(483, 385);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(72, 20);
-            this.textBox1.Visible = false;
+            this.textBoxThrottleReduceVoltage.Location = new System.Drawing.Point(483, 385);
+            this.textBoxThrottleReduceVoltage.Name = "textBoxThrottleReduceVoltage";
+            this.textBoxThrottleReduceVoltage.Size = new System.Drawing.Size(72, 20);
+            this.textBoxThrottleReduceVoltage.Visible = false;
             // 
             // label5
             // 
@@ -3813,12 +3813,12 @@ namespace SelnoMex
             this.label5.Text = "";
             this.label5.Visible = false;
             // 
-            // textBox2
+            // textBoxTenVBoost
             // 
-            this.textBox2.Location = new System.Drawing.Point(483, 385);
-            this.textBox2.Name = "textBox2";
-            this.textBox2.Size = new System.Drawing.Size(72, 20);
-            this.textBox2.Visible = false;
+            this.textBoxTenVBoost.Location = new System.Drawing.Point(483, 385);
+            this.textBoxTenVBoost.Name = "textBoxTenVBoost";
+            this.textBoxTenVBoost.Size = new System.Drawing.Size(72, 20);
+            this.textBoxTenVBoost.Visible = false;
             // 
             // label6
             // 
@@ -3828,12 +3828,12 @@ namespace SelnoMex
             this.label6.Text = "";
             this.label6.Visible = false;
             // 
-            // textBox3
+            // textBoxPulseSkipVoltage
             // 
-            this.textBox3.Location = new System.Drawing.Point(483, 385);
-            this.textBox3.Name = "textBox3";
-            this.textBox3.Size = new System.Drawing.Size(72, 20);
-            this.textBox3.Visible = false;
+            this.textBoxPulseSkipVoltage.Location = new System.Drawing.Point(483, 385);
+            this.textBoxPulseSkipVoltage.Name = "textBoxPulseSkipVoltage";
+            this.textBoxPulseSkipVoltage.Size = new System.Drawing.Size(72, 20);
+            this.textBoxPulseSkipVoltage.Visible = false;
             // 
             // label7
             // 
@@ -3843,12 +3843,12 @@ namespace SelnoMex
             this.label7.Text = "";
             this.label7.Visible = false;
             // 
-            // textBox4
+            // textBoxPulseSkipCount
             // 
-            this.textBox4.Location = new System.Drawing.Point(483, 385);
-            this.textBox4.Name = "textBox4";
-            this.textBox4.Size = new System.Drawing.Size(72, 20);
-            this.textBox4.Visible = false;
+            this.textBoxPulseSkipCount.Location = new System.Drawing.Point(483, 385);
+            this.textBoxPulseSkipCount.Name = "textBoxPulseSkipCount";
+            this.textBoxPulseSkipCount.Size = new System.Drawing.Size(72, 20);
+            this.textBoxPulseSkipCount.Visible = false;
             // 
             // label8
             // 
@@ -3901,13 +3901,13 @@ namespace SelnoMex
             this.Controls.Add(this.smoothProgressBar2);
             this.Controls.Add(this.smoothProgressBar3);
             this.Controls.Add(this.label4);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.textBoxThrottleReduceVoltage);
             this.Controls.Add(this.label5);
-            this.Controls.Add(this.textBox2);
+            this.Controls.Add(this.textBoxTenVBoost);
             this.Controls.Add(this.label6);
-            this.Controls.Add(this.textBox3);
+            this.Controls.Add(this.textBoxPulseSkipVoltage);
             this.Controls.Add(this.label7);
-            this.Controls.Add(this.textBox4);
+            this.Controls.Add(this.textBoxPulseSkipCount);
             this.Controls.Add(this.label8);
             this.Name = "FormR1";
             this.Load += new System.EventHandler(this.FormR1_Load);
@@ -3940,8 +3940,8 @@ namespace SelnoMex
             ((System.ComponentModel.ISupportInitialize)(this.trackBarNeutralWidth)).EndInit();
             this.contextMenuNeutralWidth.ResumeLayout(false);
             this.contextMenuCurrentLimit.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownVoltageCutoff)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownVoltageCutoffRX8)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarMotorType)).EndInit();
             this.contextMenuMotorType.ResumeLayout(false);
             this.panelSetup.ResumeLayout(false);
@@ -3969,7 +3969,7 @@ namespace SelnoMex
             this.groupBoxTurbo.ResumeLayout(false);
             this.groupBoxTurbo.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTurboRamp)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTurboDelay)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDownTurboDecay)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBarTurboBoost)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar1)).EndInit();

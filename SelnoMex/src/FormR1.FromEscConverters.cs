@@ -373,22 +373,22 @@ namespace SelnoMex
 					// All four bytes are copied unchanged to the trackbar array and shown as
 					// decimal text in the four text boxes.
 					formattedForTrackbarCurrentUserValues[throttle_reduce_voltage] = b[throttle_reduce_voltage];
-					textBox1.Text = Convert.ToString(b[throttle_reduce_voltage]);
+					textBoxThrottleReduceVoltage.Text = Convert.ToString(b[throttle_reduce_voltage]);
 
 					formattedForTrackbarCurrentUserValues[ten_v_boost] = b[ten_v_boost];
-            		textBox2.Text = Convert.ToString(b[ten_v_boost]);
+            		textBoxTenVBoost.Text = Convert.ToString(b[ten_v_boost]);
 
 					formattedForTrackbarCurrentUserValues[pulse_skip_voltage] = b[pulse_skip_voltage];
-					textBox3.Text = Convert.ToString(b[pulse_skip_voltage]);
+					textBoxPulseSkipVoltage.Text = Convert.ToString(b[pulse_skip_voltage]);
 
 					formattedForTrackbarCurrentUserValues[pulse_skip_count] = b[pulse_skip_count];
-					textBox4.Text = Convert.ToString(b[pulse_skip_count]);
+					textBoxPulseSkipCount.Text = Convert.ToString(b[pulse_skip_count]);
 
 
 					// The 1S check box is ticked only when throttle_reduce_voltage reads exactly
 					// 10, compared through its text form. Here the suppress flag is raised only
 					// around the Checked change and lowered afterwards.
-					if (textBox1.Text == Convert.ToString(10))
+					if (textBoxThrottleReduceVoltage.Text == Convert.ToString(10))
 					{
 						suppressLipoCheckboxEvent = true;
 						checkBox1SLipo.Checked = true;
@@ -527,14 +527,14 @@ namespace SelnoMex
 					// ArgumentOutOfRangeException, which ends in the catch below.
 					labelDashTurbo.Text = formattedForTrackbarCurrentUserValues[turbo_boost_custom_1].ToString();
 					trackBarTurboBoost.Value = formattedForTrackbarCurrentUserValues[turbo_boost_custom_1];
-					numericUpDown3.Value = lblTD;
+					numericUpDownTurboDelay.Value = lblTD;
 					labelDashTurboDelay.Text = lblTD.ToString();
 				}
 				else if (b[timing_profile] == TPROMAX)
 				{
 					labelDashTurbo.Text = formattedForTrackbarCurrentUserValues[turbo_boost_custom_2].ToString();
 					trackBarTurboBoost.Value = formattedForTrackbarCurrentUserValues[turbo_boost_custom_2];
-					numericUpDown3.Value = lblTD2;
+					numericUpDownTurboDelay.Value = lblTD2;
 					labelDashTurboDelay.Text = lblTD2.ToString();
 				}
 			}

@@ -139,7 +139,7 @@ namespace SelnoMex
 		{
 			// Index = slider position, value = byte the ESC stores; -1 marks an unused position.
 			int[] presets;
-			NumericUpDown customBox = numericUpDown1;
+			NumericUpDown customBox = numericUpDownVoltageCutoff;
 			double customVolts;
 			int custom = vals[custom_v_cutoff];
 
@@ -156,13 +156,13 @@ namespace SelnoMex
 			else if (strdeviceType == "MSTM")
 			{
 				presets = new int[] { 1, 1, 52, 78, 104, 131, 157, 254 };
-				customBox = numericUpDown2;
+				customBox = numericUpDownVoltageCutoffRX8;
 				customVolts = (custom - VC_MINIMUM_RX8 + Convert.ToInt16(VC_VOLT_MIN / .115)) * .115;
 			}
 			else if (strdeviceType == "M2TM" || strdeviceType == "M3TM" || strdeviceType == "M4TM" || strdeviceType == "QSTM")
 			{
 				presets = new int[] { 1, 37, 59, 88, 117, 147, 176, 254 };
-				customBox = numericUpDown2;
+				customBox = numericUpDownVoltageCutoffRX8;
 				customVolts = (custom - VC_MINIMUM_RX8G2 + Convert.ToInt16(VC_VOLT_MIN_RX8G2 / .100)) * .100;
 			}
 			else

@@ -98,7 +98,7 @@ namespace SelnoMex
 									// decimal(7,0,0,false,2) is 0.07. A value of 7.00 gives 100
 									// steps. Convert.ToInt16 rounds half to even, so 3.535 V,
 									// which is 50.5 steps, becomes 50.
-									int userCustomDisplayValue = Convert.ToInt16(decimal.Divide(this.numericUpDown1.Value, customSliderConversionVal));
+									int userCustomDisplayValue = Convert.ToInt16(decimal.Divide(this.numericUpDownVoltageCutoff.Value, customSliderConversionVal));
 
 									long customVCSetting = userCustomDisplayValue - minCustomEscSetting + VC_MINIMUM;
 
@@ -125,7 +125,7 @@ namespace SelnoMex
 						// final checks below test.
 						decimal fullCustomRange = new decimal(7, 0, 0, false, (byte)2);
 
-						int userCustomRange = Convert.ToInt16(decimal.Divide(this.numericUpDown1.Value, fullCustomRange));
+						int userCustomRange = Convert.ToInt16(decimal.Divide(this.numericUpDownVoltageCutoff.Value, fullCustomRange));
 
 						int minValue = Convert.ToInt16((VC_VOLT_MIN / .070));
 
@@ -183,7 +183,7 @@ namespace SelnoMex
 						// Same 0.07 V step formula as the 80TM path, applied for every preset so
 						// that custom_v_cutoff always tracks the box. For example, 3.50 V gives 50
 						// steps before the VC_VOLT_MIN offset is removed and VC_MINIMUM added.
-						int userCustomRangeRS = Convert.ToInt16(decimal.Divide(this.numericUpDown1.Value, fullCustomRangeRS));
+						int userCustomRangeRS = Convert.ToInt16(decimal.Divide(this.numericUpDownVoltageCutoff.Value, fullCustomRangeRS));
 
 						int minValueRS = Convert.ToInt16(VC_VOLT_MIN / .070);
 
@@ -240,7 +240,7 @@ namespace SelnoMex
 
 						// These models step in 0.061 V, since 61 with scale 3 is 0.061, so 6.10 V
 						// gives 100 steps before the offset.
-						int userCustomRangeR2 = Convert.ToInt16(decimal.Divide(this.numericUpDown1.Value, fullCustomRangeR2));
+						int userCustomRangeR2 = Convert.ToInt16(decimal.Divide(this.numericUpDownVoltageCutoff.Value, fullCustomRangeR2));
 
 						int minValueR2 = Convert.ToInt16(VC_VOLT_MIN / .061);
 
@@ -314,10 +314,10 @@ namespace SelnoMex
 						// We just care about custom voltage cutoff
 						decimal fullCustomRangeRX8 = new decimal(115, 0, 0, false, (byte)3);
 
-						// MSTM reads numericUpDown2 instead of numericUpDown1 and steps in 0.115 V
+						// MSTM reads numericUpDownVoltageCutoffRX8 instead of numericUpDownVoltageCutoff and steps in 0.115 V
 						// with its own VC_MINIMUM_RX8 base. For example, 11.50 V gives 100 steps
 						// before the offset.
-						int userCustomRangeRX8 = Convert.ToInt16(decimal.Divide(this.numericUpDown2.Value, fullCustomRangeRX8));
+						int userCustomRangeRX8 = Convert.ToInt16(decimal.Divide(this.numericUpDownVoltageCutoffRX8.Value, fullCustomRangeRX8));
 
 						int minValueRX8 = Convert.ToInt16(VC_VOLT_MIN / .115);
 
@@ -386,10 +386,10 @@ namespace SelnoMex
 						// We just care about custom voltage cutoff
 						decimal fullCustomRangeRX8 = new decimal(100, 0, 0, false, (byte)3);
 
-						// These types use numericUpDown2 at 0.100 V per step together with their
+						// These types use numericUpDownVoltageCutoffRX8 at 0.100 V per step together with their
 						// own VC_VOLT_MIN_RX8G2 and VC_MINIMUM_RX8G2, so 10.0 V gives 100 steps
 						// before the offset.
-						int userCustomRangeRX8 = Convert.ToInt16(decimal.Divide(this.numericUpDown2.Value, fullCustomRangeRX8));
+						int userCustomRangeRX8 = Convert.ToInt16(decimal.Divide(this.numericUpDownVoltageCutoffRX8.Value, fullCustomRangeRX8));
 
 						int minValueRX8 = Convert.ToInt16(VC_VOLT_MIN_RX8G2 / .100);
 
@@ -438,8 +438,8 @@ namespace SelnoMex
 						// We just care about custom voltage cutoff
 						decimal fullCustomRangeR2 = new decimal(61, 0, 0, false, (byte)3);
 
-						// Same 0.061 V step, numericUpDown1 source and 253 cap as the R2TM group.
-						int userCustomRangeR2 = Convert.ToInt16(decimal.Divide(this.numericUpDown1.Value, fullCustomRangeR2));
+						// Same 0.061 V step, numericUpDownVoltageCutoff source and 253 cap as the R2TM group.
+						int userCustomRangeR2 = Convert.ToInt16(decimal.Divide(this.numericUpDownVoltageCutoff.Value, fullCustomRangeR2));
 
 						int minValueR2 = Convert.ToInt16(VC_VOLT_MIN / .061);
 
@@ -497,7 +497,7 @@ namespace SelnoMex
 						// 10.00 gives 96.67, which rounds to 97.
 						decimal customValue = new decimal(96666667, 0, 0, false, (byte)7);
 
-						decimal userDecimalValue = decimal.Multiply(this.numericUpDown1.Value, customValue);
+						decimal userDecimalValue = decimal.Multiply(this.numericUpDownVoltageCutoff.Value, customValue);
 
 						int userIntValue = Convert.ToInt16(userDecimalValue);
 
@@ -1305,20 +1305,20 @@ namespace SelnoMex
 				// is working unless you have an older lanravan model battery around to test with..
 				if ((deviceVersionNumber >= 191) && (deviceVersionNumber <= 207))
 				{	
-					// Firmware 191 to 207 on an 8STM takes the text boxes as raw numbers. textBox1
-					// goes to throttle_reduce_voltage, textBox3 and textBox4 go to the pulse-skip
+					// Firmware 191 to 207 on an 8STM takes the text boxes as raw numbers. textBoxThrottleReduceVoltage
+					// goes to throttle_reduce_voltage, textBoxPulseSkipVoltage and textBoxPulseSkipCount go to the pulse-skip
 					// slots, and ten_v_boost is forced to 0. Convert.ToByte throws on text outside
 					// 0..255, which ends in the catch.
 					if ((strdeviceType == "8STM"))
 					{
-						long onecellsliderval = Convert.ToInt16(textBox1.Text);
+						long onecellsliderval = Convert.ToInt16(textBoxThrottleReduceVoltage.Text);
 						
 						Debug.WriteLine(onecellsliderval, " is the value sent");
 						tempValues[throttle_reduce_voltage] = Convert.ToByte(onecellsliderval);
 						tempValues[ten_v_boost] = Convert.ToByte(0);
 
-						tempValues[pulse_skip_voltage] = Convert.ToByte(textBox3.Text);
-						tempValues[pulse_skip_count] = Convert.ToByte(textBox4.Text);
+						tempValues[pulse_skip_voltage] = Convert.ToByte(textBoxPulseSkipVoltage.Text);
+						tempValues[pulse_skip_count] = Convert.ToByte(textBoxPulseSkipCount.Text);
 					}
 				}
 				else if (deviceVersionNumber >= 208)

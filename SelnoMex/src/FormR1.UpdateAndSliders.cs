@@ -740,7 +740,7 @@ namespace SelnoMex
         }
 
         /// <summary>
-        /// numericUpDown1 is hidden at every position and shown only at VCMAX. At VCMAX the
+        /// numericUpDownVoltageCutoff is hidden at every position and shown only at VCMAX. At VCMAX the
         /// dashboard reads "Custom", and this handler also blacks out its own LED label. At VCMIN
         /// the LED still shows a cell count, VCMIN followed by "S", unlike the other cutoff
         /// handler, which shows "Off".
@@ -766,14 +766,14 @@ namespace SelnoMex
             if (vc == VCMIN)
             {
                 labelVoltageCutoffLED.Text = VCMIN.ToString() + "S";
-                numericUpDown1.Visible = false;
+                numericUpDownVoltageCutoff.Visible = false;
                 labelDashVoltageCutoff.Text = "Voltage Cutoff: " + VCMIN.ToString() + "S";
             }
             else
             {
                 string vc1 = vc.ToString();
                 labelVoltageCutoffLED.Text = vc1 + "S";
-                numericUpDown1.Visible = false;
+                numericUpDownVoltageCutoff.Visible = false;
                 labelDashVoltageCutoff.Text = "Voltage Cutoff: " + vc1 + "S";
             }
 
@@ -781,7 +781,7 @@ namespace SelnoMex
             // is replaced with "Custom", while the LED keeps the number with "S".
             if (vc == VCMAX)
             {
-                numericUpDown1.Visible = true;
+                numericUpDownVoltageCutoff.Visible = true;
                 labelDashVoltageCutoff.Text = "Voltage Cutoff: Custom";
                 labelVoltageCutoffLED.BackColor = Color.Black;
             }
@@ -792,7 +792,7 @@ namespace SelnoMex
 
         /// <summary>
         /// Handler for the second cutoff slider. It shares the LED label and lblVC with the first,
-        /// but has its own dashboard label and custom box numericUpDown2. Its minimum, VCMIN, shows
+        /// but has its own dashboard label and custom box numericUpDownVoltageCutoffRX8. Its minimum, VCMIN, shows
         /// "Off", and its custom position is VCMAX_RX8. It blacks out its own LED on every scroll.
         /// </summary>
         private void trackBarVoltageCutoffRX8_Scroll(object sender, EventArgs e)
@@ -818,20 +818,20 @@ namespace SelnoMex
             if (vc == VCMIN)
             {
                 labelVoltageCutoffLED.Text = "Off";
-                numericUpDown2.Visible = false;
+                numericUpDownVoltageCutoffRX8.Visible = false;
                 labelDashVoltageCutoffRX8.Text = "Voltage Cutoff: Off";
             }
             else
             {
                 string vc1 = vc.ToString();
                 labelVoltageCutoffLED.Text = vc1 + "S";
-                numericUpDown2.Visible = false;
+                numericUpDownVoltageCutoffRX8.Visible = false;
                 labelDashVoltageCutoffRX8.Text = "Voltage Cutoff: " + vc1 + "S";
             }
 
             if (vc == VCMAX_RX8)
             {
-                numericUpDown2.Visible = true;
+                numericUpDownVoltageCutoffRX8.Visible = true;
                 labelVoltageCutoffLED.BackColor = Color.Black;
                 labelDashVoltageCutoffRX8.Text = "Voltage Cutoff: Custom";
             }

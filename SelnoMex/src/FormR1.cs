@@ -144,7 +144,7 @@ namespace SelnoMex
 		private System.Windows.Forms.Button downbuttonMT;
 		private System.Windows.Forms.Button upbuttonMT;
 		private System.Windows.Forms.TextBox textBoxDefaultKey;
-        private System.Windows.Forms.NumericUpDown numericUpDown1;
+        private System.Windows.Forms.NumericUpDown numericUpDownVoltageCutoff;
         /// <summary>
         /// Three progress bars of the SmoothProgressBar type, a control separate from the standard
         /// ProgressBar, so its members can differ from ProgressBar's.
@@ -226,10 +226,10 @@ namespace SelnoMex
 		private ToolStripSeparator toolStripSeparator9;
 		private ToolStripComboBox toolStripTimingAdvanceComboBox;
         private ListBox listBox1;
-		private TextBox textBox1;
-		private TextBox textBox2;
-		private TextBox textBox3;
-		private TextBox textBox4;
+		private TextBox textBoxThrottleReduceVoltage;
+		private TextBox textBoxTenVBoost;
+		private TextBox textBoxPulseSkipVoltage;
+		private TextBox textBoxPulseSkipCount;
 		private TextBox textBoxEndRPM;
 		private Label label4;
 		private Label label5;
@@ -259,7 +259,7 @@ namespace SelnoMex
         /// it its own limits as well.
         /// </summary>
         private TrackBar trackBarVoltageCutoffRX8;
-		private NumericUpDown numericUpDown2;
+		private NumericUpDown numericUpDownVoltageCutoffRX8;
 		private Button upbuttonVoltageCutoffRX8;
 		private Button downbuttonVoltageCutoffRX8;
 		private CheckBox checkBoxMotorReverse;
@@ -330,7 +330,7 @@ namespace SelnoMex
         private Label labelTurboControls;
         private NumericUpDown numericUpDownTurboRamp;
         private Label labelTurboRamp;
-		private NumericUpDown numericUpDown3;
+		private NumericUpDown numericUpDownTurboDelay;
 		private Label labelTurboDelay;
 		private Label labelTurboDecay;
 		private NumericUpDown numericUpDownTurboDecay;
