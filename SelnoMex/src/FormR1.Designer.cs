@@ -116,9 +116,9 @@ namespace SelnoMex
             this.labelTimingAdvance = new System.Windows.Forms.Label();
             this.trackBarTimingAdvance = new System.Windows.Forms.TrackBar();
             this.contextMenuTimingAdvance = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemTimingAdvanceMax = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemTimingAdvanceMin = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemTimingAdvanceDefault = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripTimingAdvanceComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.labelVoltageCutoff = new System.Windows.Forms.Label();
@@ -241,14 +241,14 @@ namespace SelnoMex
             this.checkBox1SLipo = new System.Windows.Forms.CheckBox();
             this.trackBarVoltageCutoffRX8 = new System.Windows.Forms.TrackBar();
             this.contextMenuVoltageCutoffRX8 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemVCCustom_RX8 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem13 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemVC6S_RX8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemVC5S_RX8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemVC4S_RX8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemVC3S_RX8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemVC2S_RX8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemVC1S_RX8 = new System.Windows.Forms.ToolStripMenuItem();
             this.upbuttonVoltageCutoffRX8 = new System.Windows.Forms.Button();
             this.downbuttonVoltageCutoff = new System.Windows.Forms.Button();
             this.downbuttonVoltageCutoffRX8 = new System.Windows.Forms.Button();
@@ -1332,30 +1332,30 @@ namespace SelnoMex
             // contextMenuTimingAdvance
             // 
             this.contextMenuTimingAdvance.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2,
-            this.toolStripMenuItem3,
+            this.toolStripMenuItemTimingAdvanceMax,
+            this.toolStripMenuItemTimingAdvanceMin,
+            this.toolStripMenuItemTimingAdvanceDefault,
             this.toolStripSeparator9,
             this.toolStripTimingAdvanceComboBox});
             this.contextMenuTimingAdvance.Name = "contextMenuTimingAdvance";
             // 
-            // toolStripMenuItem1
+            // toolStripMenuItemTimingAdvanceMax
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Text = "Timing Advance - MAX";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItemTimingAdvanceMax_Click);
+            this.toolStripMenuItemTimingAdvanceMax.Name = "toolStripMenuItemTimingAdvanceMax";
+            this.toolStripMenuItemTimingAdvanceMax.Text = "Timing Advance - MAX";
+            this.toolStripMenuItemTimingAdvanceMax.Click += new System.EventHandler(this.toolStripMenuItemTimingAdvanceMax_Click);
             // 
-            // toolStripMenuItem2
+            // toolStripMenuItemTimingAdvanceMin
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Text = "Timing Advance - MIN";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItemTimingAdvanceMin_Click);
+            this.toolStripMenuItemTimingAdvanceMin.Name = "toolStripMenuItemTimingAdvanceMin";
+            this.toolStripMenuItemTimingAdvanceMin.Text = "Timing Advance - MIN";
+            this.toolStripMenuItemTimingAdvanceMin.Click += new System.EventHandler(this.toolStripMenuItemTimingAdvanceMin_Click);
             // 
-            // toolStripMenuItem3
+            // toolStripMenuItemTimingAdvanceDefault
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Text = "Timing Advance - DEFAULT";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItemTimingAdvanceDefault_Click);
+            this.toolStripMenuItemTimingAdvanceDefault.Name = "toolStripMenuItemTimingAdvanceDefault";
+            this.toolStripMenuItemTimingAdvanceDefault.Text = "Timing Advance - DEFAULT";
+            this.toolStripMenuItemTimingAdvanceDefault.Click += new System.EventHandler(this.toolStripMenuItemTimingAdvanceDefault_Click);
             // 
             // toolStripSeparator9
             // 
@@ -1569,61 +1569,61 @@ namespace SelnoMex
             // contextMenuVoltageCutoffRX8
             // 
             this.contextMenuVoltageCutoffRX8.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem4,
+            this.toolStripMenuItemVCCustom_RX8,
             this.toolStripSeparator11,
-            this.toolStripMenuItem11,
-            this.toolStripMenuItem12,
-            this.toolStripMenuItem13,
-            this.toolStripMenuItem8,
-            this.toolStripMenuItem9,
-            this.toolStripMenuItem10});
+            this.toolStripMenuItemVC6S_RX8,
+            this.toolStripMenuItemVC5S_RX8,
+            this.toolStripMenuItemVC4S_RX8,
+            this.toolStripMenuItemVC3S_RX8,
+            this.toolStripMenuItemVC2S_RX8,
+            this.toolStripMenuItemVC1S_RX8});
             this.contextMenuVoltageCutoffRX8.Name = "contextMenuVoltageCutoffRX8";
             // 
-            // toolStripMenuItem4
+            // toolStripMenuItemVCCustom_RX8
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Text = "Custom";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.VC7_RX8ToolStripMenuItem_Click);
+            this.toolStripMenuItemVCCustom_RX8.Name = "toolStripMenuItemVCCustom_RX8";
+            this.toolStripMenuItemVCCustom_RX8.Text = "Custom";
+            this.toolStripMenuItemVCCustom_RX8.Click += new System.EventHandler(this.VC7_RX8ToolStripMenuItem_Click);
             // 
             // toolStripSeparator11
             // 
             this.toolStripSeparator11.Name = "toolStripSeparator11";
             // 
-            // toolStripMenuItem11
+            // toolStripMenuItemVC6S_RX8
             // 
-            this.toolStripMenuItem11.Name = "toolStripMenuItem11";
-            this.toolStripMenuItem11.Text = "6S LiPo";
-            this.toolStripMenuItem11.Click += new System.EventHandler(this.VC6_RX8ToolStripMenuItem_Click);
+            this.toolStripMenuItemVC6S_RX8.Name = "toolStripMenuItemVC6S_RX8";
+            this.toolStripMenuItemVC6S_RX8.Text = "6S LiPo";
+            this.toolStripMenuItemVC6S_RX8.Click += new System.EventHandler(this.VC6_RX8ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem12
+            // toolStripMenuItemVC5S_RX8
             // 
-            this.toolStripMenuItem12.Name = "toolStripMenuItem12";
-            this.toolStripMenuItem12.Text = "5S LiPo";
-            this.toolStripMenuItem12.Click += new System.EventHandler(this.VC5_RX8ToolStripMenuItem_Click);
+            this.toolStripMenuItemVC5S_RX8.Name = "toolStripMenuItemVC5S_RX8";
+            this.toolStripMenuItemVC5S_RX8.Text = "5S LiPo";
+            this.toolStripMenuItemVC5S_RX8.Click += new System.EventHandler(this.VC5_RX8ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem13
+            // toolStripMenuItemVC4S_RX8
             // 
-            this.toolStripMenuItem13.Name = "toolStripMenuItem13";
-            this.toolStripMenuItem13.Text = "4S LiPo";
-            this.toolStripMenuItem13.Click += new System.EventHandler(this.VC4_RX8ToolStripMenuItem_Click);
+            this.toolStripMenuItemVC4S_RX8.Name = "toolStripMenuItemVC4S_RX8";
+            this.toolStripMenuItemVC4S_RX8.Text = "4S LiPo";
+            this.toolStripMenuItemVC4S_RX8.Click += new System.EventHandler(this.VC4_RX8ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem8
+            // toolStripMenuItemVC3S_RX8
             // 
-            this.toolStripMenuItem8.Name = "toolStripMenuItem8";
-            this.toolStripMenuItem8.Text = "3S LiPo";
-            this.toolStripMenuItem8.Click += new System.EventHandler(this.VC3_RX8ToolStripMenuItem_Click);
+            this.toolStripMenuItemVC3S_RX8.Name = "toolStripMenuItemVC3S_RX8";
+            this.toolStripMenuItemVC3S_RX8.Text = "3S LiPo";
+            this.toolStripMenuItemVC3S_RX8.Click += new System.EventHandler(this.VC3_RX8ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem9
+            // toolStripMenuItemVC2S_RX8
             // 
-            this.toolStripMenuItem9.Name = "toolStripMenuItem9";
-            this.toolStripMenuItem9.Text = "2S LiPo";
-            this.toolStripMenuItem9.Click += new System.EventHandler(this.VC2_RX8ToolStripMenuItem_Click);
+            this.toolStripMenuItemVC2S_RX8.Name = "toolStripMenuItemVC2S_RX8";
+            this.toolStripMenuItemVC2S_RX8.Text = "2S LiPo";
+            this.toolStripMenuItemVC2S_RX8.Click += new System.EventHandler(this.VC2_RX8ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem10
+            // toolStripMenuItemVC1S_RX8
             // 
-            this.toolStripMenuItem10.Name = "toolStripMenuItem10";
-            this.toolStripMenuItem10.Text = "1S LiPo";
-            this.toolStripMenuItem10.Click += new System.EventHandler(this.VC1_RX8ToolStripMenuItem_Click);
+            this.toolStripMenuItemVC1S_RX8.Name = "toolStripMenuItemVC1S_RX8";
+            this.toolStripMenuItemVC1S_RX8.Text = "1S LiPo";
+            this.toolStripMenuItemVC1S_RX8.Click += new System.EventHandler(this.VC1_RX8ToolStripMenuItem_Click);
             // 
             // contextMenuEndRPMs
             // 

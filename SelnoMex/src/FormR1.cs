@@ -214,9 +214,9 @@ namespace SelnoMex
 		private ToolStripSeparator toolStripSeparator8;
 		private ToolStripComboBox toolStripPushControlComboBox;
 		private ContextMenuStrip contextMenuTimingAdvance;
-		private ToolStripMenuItem toolStripMenuItem1;
-		private ToolStripMenuItem toolStripMenuItem2;
-		private ToolStripMenuItem toolStripMenuItem3;
+		private ToolStripMenuItem toolStripMenuItemTimingAdvanceMax;
+		private ToolStripMenuItem toolStripMenuItemTimingAdvanceMin;
+		private ToolStripMenuItem toolStripMenuItemTimingAdvanceDefault;
 		/// <summary>
 		/// Two ToolTip components. Each ToolTip keeps its own per-control text, so one control can
 		/// show a tip from both.
@@ -264,14 +264,14 @@ namespace SelnoMex
 		private Button downbuttonVoltageCutoffRX8;
 		private CheckBox checkBoxMotorReverse;
 		private ContextMenuStrip contextMenuVoltageCutoffRX8;
-		private ToolStripMenuItem toolStripMenuItem4;
+		private ToolStripMenuItem toolStripMenuItemVCCustom_RX8;
 		private ToolStripSeparator toolStripSeparator11;
-		private ToolStripMenuItem toolStripMenuItem11;
-		private ToolStripMenuItem toolStripMenuItem12;
-		private ToolStripMenuItem toolStripMenuItem13;
-		private ToolStripMenuItem toolStripMenuItem8;
-		private ToolStripMenuItem toolStripMenuItem9;
-		private ToolStripMenuItem toolStripMenuItem10;
+		private ToolStripMenuItem toolStripMenuItemVC6S_RX8;
+		private ToolStripMenuItem toolStripMenuItemVC5S_RX8;
+		private ToolStripMenuItem toolStripMenuItemVC4S_RX8;
+		private ToolStripMenuItem toolStripMenuItemVC3S_RX8;
+		private ToolStripMenuItem toolStripMenuItemVC2S_RX8;
+		private ToolStripMenuItem toolStripMenuItemVC1S_RX8;
 		private CheckBox checkBox1SLipo;
 		private ListBox listBoxEndRPM;
 		private ListBox listBoxStartRPM;
