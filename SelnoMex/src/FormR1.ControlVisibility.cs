@@ -317,8 +317,8 @@ namespace SelnoMex
             this.tabPageTP.Show();
             this.labelTPdisabled.Visible = false;
             this.trackBarThrottleProfile.Visible = false;
-            this.upbutton4.Visible = false;
-            this.downbutton4.Visible = false;
+            this.upbuttonThrottleProfile.Visible = false;
+            this.downbuttonThrottleProfile.Visible = false;
             this.labelThrottleProfile.Visible = false;
             this.labelThrottleProfileLED.Visible = false;
         }
@@ -333,8 +333,8 @@ namespace SelnoMex
 
             labelTPdisabled.Visible = true;
             trackBarThrottleProfile.Visible = true;
-            upbutton4.Visible = true;
-            downbutton4.Visible = true;
+            upbuttonThrottleProfile.Visible = true;
+            downbuttonThrottleProfile.Visible = true;
             labelThrottleProfile.Visible = true;
             labelThrottleProfileLED.Visible = true;
         }
@@ -1182,8 +1182,8 @@ namespace SelnoMex
         {
             this.labelCurrentLimit.Visible = true;
             this.trackBarCurrentLimit.Visible = true;
-            this.upbutton6.Visible = true;
-            this.downbutton6.Visible = true;
+            this.upbuttonCurrentLimit.Visible = true;
+            this.downbuttonCurrentLimit.Visible = true;
             this.labelCurrentLimitLED.Visible = true;
             this.labelDashCurrentLimit.Visible = true;
         }
@@ -1192,8 +1192,8 @@ namespace SelnoMex
         {
             this.labelCurrentLimit.Visible = false;
             this.trackBarCurrentLimit.Visible = false;
-            this.upbutton6.Visible = false;
-            this.downbutton6.Visible = false;
+            this.upbuttonCurrentLimit.Visible = false;
+            this.downbuttonCurrentLimit.Visible = false;
             this.labelCurrentLimitLED.Visible = false;
             this.labelDashCurrentLimit.Visible = false;
         }

@@ -69,7 +69,7 @@ namespace SelnoMex
             this.trackBarBrakeMinimum = new System.Windows.Forms.TrackBar();
             this.labelPushControl = new System.Windows.Forms.Label();
             this.labelPushControlLED = new System.Windows.Forms.Label();
-            this.upbutton3b = new System.Windows.Forms.Button();
+            this.upbuttonPushControl = new System.Windows.Forms.Button();
             this.trackBarPushControl = new System.Windows.Forms.TrackBar();
             this.contextMenuPushControl = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemPCMax = new System.Windows.Forms.ToolStripMenuItem();
@@ -77,7 +77,7 @@ namespace SelnoMex
             this.toolStripMenuItemPCDefault = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripPushControlComboBox = new System.Windows.Forms.ToolStripComboBox();
-            this.downbutton3b = new System.Windows.Forms.Button();
+            this.downbuttonPushControl = new System.Windows.Forms.Button();
             this.labelBrakeStrength = new System.Windows.Forms.Label();
             this.labelBrakeStrengthLED = new System.Windows.Forms.Label();
             this.labelDragBrake = new System.Windows.Forms.Label();
@@ -89,7 +89,7 @@ namespace SelnoMex
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripBrakeStrengthComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.labelDragBrakeLED = new System.Windows.Forms.Label();
-            this.upbutton0 = new System.Windows.Forms.Button();
+            this.upbuttonDragBrake = new System.Windows.Forms.Button();
             this.trackBarDragBrake = new System.Windows.Forms.TrackBar();
             this.contextMenuDragBrake = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemDragBrakeMax = new System.Windows.Forms.ToolStripMenuItem();
@@ -97,9 +97,9 @@ namespace SelnoMex
             this.toolStripMenuItemDragBrakeDefault = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripDragBrakeComboBox = new System.Windows.Forms.ToolStripComboBox();
-            this.downbutton0 = new System.Windows.Forms.Button();
-            this.upbutton7 = new System.Windows.Forms.Button();
-            this.downbutton7 = new System.Windows.Forms.Button();
+            this.downbuttonDragBrake = new System.Windows.Forms.Button();
+            this.upbuttonBrakeStrength = new System.Windows.Forms.Button();
+            this.downbuttonBrakeStrength = new System.Windows.Forms.Button();
             this.contextMenuReverseStrength = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemRSMax = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemRSMin = new System.Windows.Forms.ToolStripMenuItem();
@@ -139,8 +139,8 @@ namespace SelnoMex
             this.labelThrottleMinimum = new System.Windows.Forms.Label();
             this.labelThrottleMinimumLED = new System.Windows.Forms.Label();
             this.trackBarThrottleMinimum = new System.Windows.Forms.TrackBar();
-            this.downbutton4 = new System.Windows.Forms.Button();
-            this.upbutton4 = new System.Windows.Forms.Button();
+            this.downbuttonThrottleProfile = new System.Windows.Forms.Button();
+            this.upbuttonThrottleProfile = new System.Windows.Forms.Button();
             this.labelThrottleProfile = new System.Windows.Forms.Label();
             this.labelThrottleProfileLED = new System.Windows.Forms.Label();
             this.trackBarThrottleProfile = new System.Windows.Forms.TrackBar();
@@ -153,16 +153,16 @@ namespace SelnoMex
             this.toolStripMenuItemTP3 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemTP2 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemTP1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.upbutton3 = new System.Windows.Forms.Button();
+            this.upbuttonReverseSpeed = new System.Windows.Forms.Button();
             this.trackBarReverseStrength = new System.Windows.Forms.TrackBar();
             this.labelReverseStrengthLED = new System.Windows.Forms.Label();
             this.labelReverseStrength = new System.Windows.Forms.Label();
-            this.downbutton3 = new System.Windows.Forms.Button();
-            this.downbutton6 = new System.Windows.Forms.Button();
+            this.downbuttonReverseSpeed = new System.Windows.Forms.Button();
+            this.downbuttonCurrentLimit = new System.Windows.Forms.Button();
             this.labelCurrentLimitLED = new System.Windows.Forms.Label();
             this.labelCurrentLimit = new System.Windows.Forms.Label();
             this.trackBarCurrentLimit = new System.Windows.Forms.TrackBar();
-            this.upbutton6 = new System.Windows.Forms.Button();
+            this.upbuttonCurrentLimit = new System.Windows.Forms.Button();
             this.labelNeutralWidthLED = new System.Windows.Forms.Label();
             this.trackBarNeutralWidth = new System.Windows.Forms.TrackBar();
             this.contextMenuNeutralWidth = new System.Windows.Forms.ContextMenuStrip(this.components);
@@ -172,8 +172,8 @@ namespace SelnoMex
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripNeutralWidthComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.labelNeutralWidth = new System.Windows.Forms.Label();
-            this.downbutton2 = new System.Windows.Forms.Button();
-            this.upbutton2 = new System.Windows.Forms.Button();
+            this.downbuttonNeutralWidth = new System.Windows.Forms.Button();
+            this.upbuttonNeutralWidth = new System.Windows.Forms.Button();
             this.contextMenuCurrentLimit = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripMenuItemCurrentLimitMax = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemCurrentLimitMin = new System.Windows.Forms.ToolStripMenuItem();
@@ -509,19 +509,19 @@ namespace SelnoMex
             this.panelBrake.Controls.Add(this.trackBarBrakeMinimum);
             this.panelBrake.Controls.Add(this.labelPushControl);
             this.panelBrake.Controls.Add(this.labelPushControlLED);
-            this.panelBrake.Controls.Add(this.upbutton3b);
+            this.panelBrake.Controls.Add(this.upbuttonPushControl);
             this.panelBrake.Controls.Add(this.trackBarPushControl);
-            this.panelBrake.Controls.Add(this.downbutton3b);
+            this.panelBrake.Controls.Add(this.downbuttonPushControl);
             this.panelBrake.Controls.Add(this.labelBrakeStrength);
             this.panelBrake.Controls.Add(this.labelBrakeStrengthLED);
             this.panelBrake.Controls.Add(this.labelDragBrake);
             this.panelBrake.Controls.Add(this.trackBarBrakeStrength);
             this.panelBrake.Controls.Add(this.labelDragBrakeLED);
-            this.panelBrake.Controls.Add(this.upbutton0);
+            this.panelBrake.Controls.Add(this.upbuttonDragBrake);
             this.panelBrake.Controls.Add(this.trackBarDragBrake);
-            this.panelBrake.Controls.Add(this.downbutton0);
-            this.panelBrake.Controls.Add(this.upbutton7);
-            this.panelBrake.Controls.Add(this.downbutton7);
+            this.panelBrake.Controls.Add(this.downbuttonDragBrake);
+            this.panelBrake.Controls.Add(this.upbuttonBrakeStrength);
+            this.panelBrake.Controls.Add(this.downbuttonBrakeStrength);
             this.panelBrake.Location = new System.Drawing.Point(0, 0);
             this.panelBrake.Name = "panelBrake";
             this.panelBrake.Size = new System.Drawing.Size(295, 275);
@@ -923,18 +923,18 @@ namespace SelnoMex
             this.labelPushControlLED.Text = "PC";
             this.labelPushControlLED.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // upbutton3b
+            // upbuttonPushControl
             // 
-            this.upbutton3b.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.upbutton3b.Location = new System.Drawing.Point(107, 12);
-            this.upbutton3b.Name = "upbutton3b";
-            this.upbutton3b.Size = new System.Drawing.Size(32, 32);
-            this.upbutton3b.TabIndex = 70;
-            this.upbutton3b.TabStop = false;
-            this.upbutton3b.Text = "^";
-            this.upbutton3b.BackColor = System.Drawing.SystemColors.Control;
-            this.upbutton3b.UseVisualStyleBackColor = true;
-            this.upbutton3b.Click += new System.EventHandler(this.upbuttonPushControl_Click);
+            this.upbuttonPushControl.Font = new System.Drawing.Font("Microsoft Sans Serif", 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.upbuttonPushControl.Location = new System.Drawing.Point(107, 12);
+            this.upbuttonPushControl.Name = "upbuttonPushControl";
+            this.upbuttonPushControl.Size = new System.Drawing.Size(32, 32);
+            this.upbuttonPushControl.TabIndex = 70;
+            this.upbuttonPushControl.TabStop = false;
+            this.upbuttonPushControl.Text = "^";
+            this.upbuttonPushControl.BackColor = System.Drawing.SystemColors.Control;
+            this.upbuttonPushControl.UseVisualStyleBackColor = true;
+            this.upbuttonPushControl.Click += new System.EventHandler(this.upbuttonPushControl_Click);
             // 
             // trackBarPushControl
             // 
@@ -977,15 +977,15 @@ namespace SelnoMex
         private void InitializeBrakeSlidersAndMenus()
         {
             // 
-            // upbutton0
+            // upbuttonDragBrake
             // 
-            this.upbutton0.Location = new System.Drawing.Point(7, 12);
-            this.upbutton0.Name = "upbutton0";
-            this.upbutton0.Size = new System.Drawing.Size(32, 32);
-            this.upbutton0.Text = "^";
-            this.upbutton0.BackColor = System.Drawing.SystemColors.Control;
-            this.upbutton0.UseVisualStyleBackColor = true;
-            this.upbutton0.Click += new System.EventHandler(this.upbuttonDragBrake_Click);
+            this.upbuttonDragBrake.Location = new System.Drawing.Point(7, 12);
+            this.upbuttonDragBrake.Name = "upbuttonDragBrake";
+            this.upbuttonDragBrake.Size = new System.Drawing.Size(32, 32);
+            this.upbuttonDragBrake.Text = "^";
+            this.upbuttonDragBrake.BackColor = System.Drawing.SystemColors.Control;
+            this.upbuttonDragBrake.UseVisualStyleBackColor = true;
+            this.upbuttonDragBrake.Click += new System.EventHandler(this.upbuttonDragBrake_Click);
             // 
             // labelDragBrakeLED
             // 
@@ -1016,25 +1016,25 @@ namespace SelnoMex
             this.labelDragBrake.Name = "labelDragBrake";
             this.labelDragBrake.Text = "Drag\r\nBrake";
             // 
-            // downbutton0
+            // downbuttonDragBrake
             // 
-            this.downbutton0.Location = new System.Drawing.Point(7, 205);
-            this.downbutton0.Name = "downbutton0";
-            this.downbutton0.Size = new System.Drawing.Size(32, 32);
-            this.downbutton0.Text = "v";
-            this.downbutton0.BackColor = System.Drawing.SystemColors.Control;
-            this.downbutton0.UseVisualStyleBackColor = true;
-            this.downbutton0.Click += new System.EventHandler(this.downbuttonDragBrake_Click);
+            this.downbuttonDragBrake.Location = new System.Drawing.Point(7, 205);
+            this.downbuttonDragBrake.Name = "downbuttonDragBrake";
+            this.downbuttonDragBrake.Size = new System.Drawing.Size(32, 32);
+            this.downbuttonDragBrake.Text = "v";
+            this.downbuttonDragBrake.BackColor = System.Drawing.SystemColors.Control;
+            this.downbuttonDragBrake.UseVisualStyleBackColor = true;
+            this.downbuttonDragBrake.Click += new System.EventHandler(this.downbuttonDragBrake_Click);
             // 
-            // upbutton7
+            // upbuttonBrakeStrength
             // 
-            this.upbutton7.Location = new System.Drawing.Point(57, 12);
-            this.upbutton7.Name = "upbutton7";
-            this.upbutton7.Size = new System.Drawing.Size(32, 32);
-            this.upbutton7.Text = "^";
-            this.upbutton7.BackColor = System.Drawing.SystemColors.Control;
-            this.upbutton7.UseVisualStyleBackColor = true;
-            this.upbutton7.Click += new System.EventHandler(this.upbuttonBrakeStrength_Click);
+            this.upbuttonBrakeStrength.Location = new System.Drawing.Point(57, 12);
+            this.upbuttonBrakeStrength.Name = "upbuttonBrakeStrength";
+            this.upbuttonBrakeStrength.Size = new System.Drawing.Size(32, 32);
+            this.upbuttonBrakeStrength.Text = "^";
+            this.upbuttonBrakeStrength.BackColor = System.Drawing.SystemColors.Control;
+            this.upbuttonBrakeStrength.UseVisualStyleBackColor = true;
+            this.upbuttonBrakeStrength.Click += new System.EventHandler(this.upbuttonBrakeStrength_Click);
             // 
             // labelBrakeStrengthLED
             // 
@@ -1065,25 +1065,25 @@ namespace SelnoMex
             this.labelBrakeStrength.Name = "labelBrakeStrength";
             this.labelBrakeStrength.Text = "Brake\r\nStrength";
             // 
-            // downbutton7
+            // downbuttonBrakeStrength
             // 
-            this.downbutton7.Location = new System.Drawing.Point(57, 205);
-            this.downbutton7.Name = "downbutton7";
-            this.downbutton7.Size = new System.Drawing.Size(32, 32);
-            this.downbutton7.Text = "v";
-            this.downbutton7.BackColor = System.Drawing.SystemColors.Control;
-            this.downbutton7.UseVisualStyleBackColor = true;
-            this.downbutton7.Click += new System.EventHandler(this.downbuttonBrakeStrength_Click);
+            this.downbuttonBrakeStrength.Location = new System.Drawing.Point(57, 205);
+            this.downbuttonBrakeStrength.Name = "downbuttonBrakeStrength";
+            this.downbuttonBrakeStrength.Size = new System.Drawing.Size(32, 32);
+            this.downbuttonBrakeStrength.Text = "v";
+            this.downbuttonBrakeStrength.BackColor = System.Drawing.SystemColors.Control;
+            this.downbuttonBrakeStrength.UseVisualStyleBackColor = true;
+            this.downbuttonBrakeStrength.Click += new System.EventHandler(this.downbuttonBrakeStrength_Click);
             // 
-            // downbutton3b
+            // downbuttonPushControl
             // 
-            this.downbutton3b.Location = new System.Drawing.Point(107, 205);
-            this.downbutton3b.Name = "downbutton3b";
-            this.downbutton3b.Size = new System.Drawing.Size(32, 32);
-            this.downbutton3b.Text = "v";
-            this.downbutton3b.BackColor = System.Drawing.SystemColors.Control;
-            this.downbutton3b.UseVisualStyleBackColor = true;
-            this.downbutton3b.Click += new System.EventHandler(this.downbuttonPushControl_Click);
+            this.downbuttonPushControl.Location = new System.Drawing.Point(107, 205);
+            this.downbuttonPushControl.Name = "downbuttonPushControl";
+            this.downbuttonPushControl.Size = new System.Drawing.Size(32, 32);
+            this.downbuttonPushControl.Text = "v";
+            this.downbuttonPushControl.BackColor = System.Drawing.SystemColors.Control;
+            this.downbuttonPushControl.UseVisualStyleBackColor = true;
+            this.downbuttonPushControl.Click += new System.EventHandler(this.downbuttonPushControl_Click);
             // 
             // trackBarPushControl
             // 
@@ -1714,15 +1714,15 @@ namespace SelnoMex
         private void InitializeThrottleAndSetupPanels()
         {
             // 
-            // upbutton2
+            // upbuttonNeutralWidth
             // 
-            this.upbutton2.Location = new System.Drawing.Point(7, 12);
-            this.upbutton2.Name = "upbutton2";
-            this.upbutton2.Size = new System.Drawing.Size(32, 32);
-            this.upbutton2.Text = "^";
-            this.upbutton2.BackColor = System.Drawing.SystemColors.Control;
-            this.upbutton2.UseVisualStyleBackColor = true;
-            this.upbutton2.Click += new System.EventHandler(this.upbuttonNeutralWidth_Click);
+            this.upbuttonNeutralWidth.Location = new System.Drawing.Point(7, 12);
+            this.upbuttonNeutralWidth.Name = "upbuttonNeutralWidth";
+            this.upbuttonNeutralWidth.Size = new System.Drawing.Size(32, 32);
+            this.upbuttonNeutralWidth.Text = "^";
+            this.upbuttonNeutralWidth.BackColor = System.Drawing.SystemColors.Control;
+            this.upbuttonNeutralWidth.UseVisualStyleBackColor = true;
+            this.upbuttonNeutralWidth.Click += new System.EventHandler(this.upbuttonNeutralWidth_Click);
             // 
             // labelNeutralWidthLED
             // 
@@ -1753,25 +1753,25 @@ namespace SelnoMex
             this.labelNeutralWidth.Name = "labelNeutralWidth";
             this.labelNeutralWidth.Text = "Neutral\r\nWidth";
             // 
-            // downbutton2
+            // downbuttonNeutralWidth
             // 
-            this.downbutton2.Location = new System.Drawing.Point(7, 205);
-            this.downbutton2.Name = "downbutton2";
-            this.downbutton2.Size = new System.Drawing.Size(32, 32);
-            this.downbutton2.Text = "v";
-            this.downbutton2.BackColor = System.Drawing.SystemColors.Control;
-            this.downbutton2.UseVisualStyleBackColor = true;
-            this.downbutton2.Click += new System.EventHandler(this.downbuttonNeutralWidth_Click);
+            this.downbuttonNeutralWidth.Location = new System.Drawing.Point(7, 205);
+            this.downbuttonNeutralWidth.Name = "downbuttonNeutralWidth";
+            this.downbuttonNeutralWidth.Size = new System.Drawing.Size(32, 32);
+            this.downbuttonNeutralWidth.Text = "v";
+            this.downbuttonNeutralWidth.BackColor = System.Drawing.SystemColors.Control;
+            this.downbuttonNeutralWidth.UseVisualStyleBackColor = true;
+            this.downbuttonNeutralWidth.Click += new System.EventHandler(this.downbuttonNeutralWidth_Click);
             // 
-            // upbutton3
+            // upbuttonReverseSpeed
             // 
-            this.upbutton3.Location = new System.Drawing.Point(57, 12);
-            this.upbutton3.Name = "upbutton3";
-            this.upbutton3.Size = new System.Drawing.Size(32, 32);
-            this.upbutton3.Text = "^";
-            this.upbutton3.BackColor = System.Drawing.SystemColors.Control;
-            this.upbutton3.UseVisualStyleBackColor = true;
-            this.upbutton3.Click += new System.EventHandler(this.upbuttonReverseSpeed_Click);
+            this.upbuttonReverseSpeed.Location = new System.Drawing.Point(57, 12);
+            this.upbuttonReverseSpeed.Name = "upbuttonReverseSpeed";
+            this.upbuttonReverseSpeed.Size = new System.Drawing.Size(32, 32);
+            this.upbuttonReverseSpeed.Text = "^";
+            this.upbuttonReverseSpeed.BackColor = System.Drawing.SystemColors.Control;
+            this.upbuttonReverseSpeed.UseVisualStyleBackColor = true;
+            this.upbuttonReverseSpeed.Click += new System.EventHandler(this.upbuttonReverseSpeed_Click);
             // 
             // labelReverseStrengthLED
             // 
@@ -1802,25 +1802,25 @@ namespace SelnoMex
             this.labelReverseStrength.Name = "labelReverseStrength";
             this.labelReverseStrength.Text = "Reverse\r\nStrength";
             // 
-            // downbutton3
+            // downbuttonReverseSpeed
             // 
-            this.downbutton3.Location = new System.Drawing.Point(57, 205);
-            this.downbutton3.Name = "downbutton3";
-            this.downbutton3.Size = new System.Drawing.Size(32, 32);
-            this.downbutton3.Text = "v";
-            this.downbutton3.BackColor = System.Drawing.SystemColors.Control;
-            this.downbutton3.UseVisualStyleBackColor = true;
-            this.downbutton3.Click += new System.EventHandler(this.downbuttonReverseSpeed_Click);
+            this.downbuttonReverseSpeed.Location = new System.Drawing.Point(57, 205);
+            this.downbuttonReverseSpeed.Name = "downbuttonReverseSpeed";
+            this.downbuttonReverseSpeed.Size = new System.Drawing.Size(32, 32);
+            this.downbuttonReverseSpeed.Text = "v";
+            this.downbuttonReverseSpeed.BackColor = System.Drawing.SystemColors.Control;
+            this.downbuttonReverseSpeed.UseVisualStyleBackColor = true;
+            this.downbuttonReverseSpeed.Click += new System.EventHandler(this.downbuttonReverseSpeed_Click);
             // 
-            // upbutton6
+            // upbuttonCurrentLimit
             // 
-            this.upbutton6.Location = new System.Drawing.Point(107, 12);
-            this.upbutton6.Name = "upbutton6";
-            this.upbutton6.Size = new System.Drawing.Size(32, 32);
-            this.upbutton6.Text = "^";
-            this.upbutton6.BackColor = System.Drawing.SystemColors.Control;
-            this.upbutton6.UseVisualStyleBackColor = true;
-            this.upbutton6.Click += new System.EventHandler(this.upbuttonCurrentLimit_Click);
+            this.upbuttonCurrentLimit.Location = new System.Drawing.Point(107, 12);
+            this.upbuttonCurrentLimit.Name = "upbuttonCurrentLimit";
+            this.upbuttonCurrentLimit.Size = new System.Drawing.Size(32, 32);
+            this.upbuttonCurrentLimit.Text = "^";
+            this.upbuttonCurrentLimit.BackColor = System.Drawing.SystemColors.Control;
+            this.upbuttonCurrentLimit.UseVisualStyleBackColor = true;
+            this.upbuttonCurrentLimit.Click += new System.EventHandler(this.upbuttonCurrentLimit_Click);
             // 
             // labelCurrentLimitLED
             // 
@@ -1851,15 +1851,15 @@ namespace SelnoMex
             this.labelCurrentLimit.Name = "labelCurrentLimit";
             this.labelCurrentLimit.Text = "Current\r\nLimit";
             // 
-            // downbutton6
+            // downbuttonCurrentLimit
             // 
-            this.downbutton6.Location = new System.Drawing.Point(107, 205);
-            this.downbutton6.Name = "downbutton6";
-            this.downbutton6.Size = new System.Drawing.Size(32, 32);
-            this.downbutton6.Text = "v";
-            this.downbutton6.BackColor = System.Drawing.SystemColors.Control;
-            this.downbutton6.UseVisualStyleBackColor = true;
-            this.downbutton6.Click += new System.EventHandler(this.downbuttonCurrentLimit_Click);
+            this.downbuttonCurrentLimit.Location = new System.Drawing.Point(107, 205);
+            this.downbuttonCurrentLimit.Name = "downbuttonCurrentLimit";
+            this.downbuttonCurrentLimit.Size = new System.Drawing.Size(32, 32);
+            this.downbuttonCurrentLimit.Text = "v";
+            this.downbuttonCurrentLimit.BackColor = System.Drawing.SystemColors.Control;
+            this.downbuttonCurrentLimit.UseVisualStyleBackColor = true;
+            this.downbuttonCurrentLimit.Click += new System.EventHandler(this.downbuttonCurrentLimit_Click);
             // 
             // upbuttonThrottleMinimum
             // 
@@ -2999,11 +2999,11 @@ namespace SelnoMex
             // tabPageTP
             // 
             this.tabPageTP.Controls.Add(this.labelTPdisabled);
-            this.tabPageTP.Controls.Add(this.upbutton4);
+            this.tabPageTP.Controls.Add(this.upbuttonThrottleProfile);
             this.tabPageTP.Controls.Add(this.labelThrottleProfileLED);
             this.tabPageTP.Controls.Add(this.trackBarThrottleProfile);
             this.tabPageTP.Controls.Add(this.labelThrottleProfile);
-            this.tabPageTP.Controls.Add(this.downbutton4);
+            this.tabPageTP.Controls.Add(this.downbuttonThrottleProfile);
             this.tabPageTP.Controls.Add(this.button1);
             this.tabPageTP.Controls.Add(this.label9);
             this.tabPageTP.Controls.Add(this.trackBar1);
@@ -3070,21 +3070,21 @@ namespace SelnoMex
             // 
             // panelThrottle
             // 
-            this.panelThrottle.Controls.Add(this.upbutton2);
+            this.panelThrottle.Controls.Add(this.upbuttonNeutralWidth);
             this.panelThrottle.Controls.Add(this.labelNeutralWidthLED);
             this.panelThrottle.Controls.Add(this.trackBarNeutralWidth);
             this.panelThrottle.Controls.Add(this.labelNeutralWidth);
-            this.panelThrottle.Controls.Add(this.downbutton2);
-            this.panelThrottle.Controls.Add(this.upbutton3);
+            this.panelThrottle.Controls.Add(this.downbuttonNeutralWidth);
+            this.panelThrottle.Controls.Add(this.upbuttonReverseSpeed);
             this.panelThrottle.Controls.Add(this.labelReverseStrengthLED);
             this.panelThrottle.Controls.Add(this.trackBarReverseStrength);
             this.panelThrottle.Controls.Add(this.labelReverseStrength);
-            this.panelThrottle.Controls.Add(this.downbutton3);
-            this.panelThrottle.Controls.Add(this.upbutton6);
+            this.panelThrottle.Controls.Add(this.downbuttonReverseSpeed);
+            this.panelThrottle.Controls.Add(this.upbuttonCurrentLimit);
             this.panelThrottle.Controls.Add(this.labelCurrentLimitLED);
             this.panelThrottle.Controls.Add(this.trackBarCurrentLimit);
             this.panelThrottle.Controls.Add(this.labelCurrentLimit);
-            this.panelThrottle.Controls.Add(this.downbutton6);
+            this.panelThrottle.Controls.Add(this.downbuttonCurrentLimit);
             this.panelThrottle.Controls.Add(this.upbuttonThrottleMinimum);
             this.panelThrottle.Controls.Add(this.labelThrottleMinimumLED);
             this.panelThrottle.Controls.Add(this.trackBarThrottleMinimum);
@@ -3339,16 +3339,16 @@ namespace SelnoMex
             this.labelTPdisabled.Text = "Throttle profile curves are not available for this firmware";
             this.labelTPdisabled.Visible = false;
             // 
-            // upbutton4
+            // upbuttonThrottleProfile
             // 
-            this.upbutton4.Location = new System.Drawing.Point(12, 12);
-            this.upbutton4.Name = "upbutton4";
-            this.upbutton4.Size = new System.Drawing.Size(32, 32);
-            this.upbutton4.Text = "^";
-            this.upbutton4.BackColor = System.Drawing.SystemColors.Control;
-            this.upbutton4.UseVisualStyleBackColor = true;
-            this.upbutton4.Visible = false;
-            this.upbutton4.Click += new System.EventHandler(this.upbuttonThrottleProfile_Click);
+            this.upbuttonThrottleProfile.Location = new System.Drawing.Point(12, 12);
+            this.upbuttonThrottleProfile.Name = "upbuttonThrottleProfile";
+            this.upbuttonThrottleProfile.Size = new System.Drawing.Size(32, 32);
+            this.upbuttonThrottleProfile.Text = "^";
+            this.upbuttonThrottleProfile.BackColor = System.Drawing.SystemColors.Control;
+            this.upbuttonThrottleProfile.UseVisualStyleBackColor = true;
+            this.upbuttonThrottleProfile.Visible = false;
+            this.upbuttonThrottleProfile.Click += new System.EventHandler(this.upbuttonThrottleProfile_Click);
             // 
             // labelThrottleProfileLED
             // 
@@ -3382,16 +3382,16 @@ namespace SelnoMex
             this.labelThrottleProfile.Text = "Throttle\r\nProfile";
             this.labelThrottleProfile.Visible = false;
             // 
-            // downbutton4
+            // downbuttonThrottleProfile
             // 
-            this.downbutton4.Location = new System.Drawing.Point(12, 205);
-            this.downbutton4.Name = "downbutton4";
-            this.downbutton4.Size = new System.Drawing.Size(32, 32);
-            this.downbutton4.Text = "v";
-            this.downbutton4.BackColor = System.Drawing.SystemColors.Control;
-            this.downbutton4.UseVisualStyleBackColor = true;
-            this.downbutton4.Visible = false;
-            this.downbutton4.Click += new System.EventHandler(this.downbuttonThrottleProfile_Click);
+            this.downbuttonThrottleProfile.Location = new System.Drawing.Point(12, 205);
+            this.downbuttonThrottleProfile.Name = "downbuttonThrottleProfile";
+            this.downbuttonThrottleProfile.Size = new System.Drawing.Size(32, 32);
+            this.downbuttonThrottleProfile.Text = "v";
+            this.downbuttonThrottleProfile.BackColor = System.Drawing.SystemColors.Control;
+            this.downbuttonThrottleProfile.UseVisualStyleBackColor = true;
+            this.downbuttonThrottleProfile.Visible = false;
+            this.downbuttonThrottleProfile.Click += new System.EventHandler(this.downbuttonThrottleProfile_Click);
             // 
             // button1
             // 

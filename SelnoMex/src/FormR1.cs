@@ -131,14 +131,14 @@ namespace SelnoMex
 		private System.Windows.Forms.TextBox textBoxData2;
 		private System.Windows.Forms.TextBox textBoxData3;
 		/// <summary>
-		/// Buttons and sliders named only by a number, such as downbutton0, upbutton7, button1 to
+		/// Buttons and sliders named only by a number, such as downbuttonDragBrake, upbuttonBrakeStrength, button1 to
 		/// button8 and trackBar1 to trackBar4, don't say which setting they serve. Identify each
 		/// one by the event handlers attached to it before renaming or removing it.
 		/// </summary>
-		private System.Windows.Forms.Button downbutton0;
+		private System.Windows.Forms.Button downbuttonDragBrake;
 		private System.Windows.Forms.Button downbuttonTimingAdvance;
 		private System.Windows.Forms.Button downbuttonVoltageCutoff;
-		private System.Windows.Forms.Button upbutton0;
+		private System.Windows.Forms.Button upbuttonDragBrake;
 		private System.Windows.Forms.Button upbuttonTimingAdvance;
 		private System.Windows.Forms.Button upbuttonVoltageCutoff;
 		private System.Windows.Forms.Button downbuttonMT;
@@ -240,8 +240,8 @@ namespace SelnoMex
 		private Label labelBrakeStrengthLED;
 		private Label labelBrakeStrength;
 		private TrackBar trackBarBrakeStrength;
-		private Button downbutton7;
-		private Button upbutton7;
+		private Button downbuttonBrakeStrength;
+		private Button upbuttonBrakeStrength;
 		private ContextMenuStrip contextMenuReverseStrength;
 		private ToolStripMenuItem toolStripMenuItemRSMax;
 		private ToolStripMenuItem toolStripMenuItemRSMin;
@@ -301,27 +301,27 @@ namespace SelnoMex
         protected Button buttonCalcRPM;
         private Label labelPushControl;
         private Label labelPushControlLED;
-        private Button upbutton3b;
+        private Button upbuttonPushControl;
 		private TrackBar trackBarPushControl;
-        private Button downbutton3b;
+        private Button downbuttonPushControl;
         private Label labelNeutralWidthLED;
 		private TrackBar trackBarNeutralWidth;
 		private Label labelNeutralWidth;
-		private Button downbutton2;
-		private Button upbutton2;
+		private Button downbuttonNeutralWidth;
+		private Button upbuttonNeutralWidth;
 		private TabPage tabPageDash;
 		private Panel panelMotion;
 		private PictureBox pictureBoxMotion;
-		private Button downbutton6;
+		private Button downbuttonCurrentLimit;
 		private Label labelCurrentLimitLED;
 		private Label labelCurrentLimit;
 		private TrackBar trackBarCurrentLimit;
-		private Button upbutton6;
-		private Button upbutton3;
+		private Button upbuttonCurrentLimit;
+		private Button upbuttonReverseSpeed;
         private TrackBar trackBarReverseStrength;
 		private Label labelReverseStrengthLED;
 		private Label labelReverseStrength;
-		private Button downbutton3;
+		private Button downbuttonReverseSpeed;
 		private Button upbuttonTurbo;
 		private Label labelTurboBoostLED;
 		private TrackBar trackBarTurboBoost;
@@ -380,8 +380,8 @@ namespace SelnoMex
 		private Label label15;
 		private Label label16;
 		private TrackBar trackBar4;
-		private Button downbutton4;
-		private Button upbutton4;
+		private Button downbuttonThrottleProfile;
+		private Button upbuttonThrottleProfile;
 		private Label labelThrottleProfile;
 		private Label labelThrottleProfileLED;
 		private TrackBar trackBarThrottleProfile;
