@@ -252,7 +252,7 @@ public class FormGraphTests : IDisposable
 		Assert.Equal(PlotterGraphPaneEx.LayoutMode.STACKED, Display.PanelLayout);
 		Click("tiledVerticalToolStripMenuItem_Click");
 		Assert.Equal(PlotterGraphPaneEx.LayoutMode.TILES_VER, Display.PanelLayout);
-		Click("normalAutoscaledToolStripMenuItem_Click");
+		Click("overlaidAutoscaledToolStripMenuItem_Click");
 		Assert.Equal(PlotterGraphPaneEx.LayoutMode.OVERLAID, Display.PanelLayout);
 
 		// Data > New opens a viewer window, which reads the same file

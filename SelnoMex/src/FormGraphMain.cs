@@ -263,7 +263,7 @@ namespace SelnoMex
 		private System.Windows.Forms.ToolStripMenuItem verticallyAlignedToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem tiledVerticalToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem tiledHorizontalToolStripMenuItem;
-		private System.Windows.Forms.ToolStripMenuItem normalAutoscaledToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem overlaidAutoscaledToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem tiledVerticalAutoscaledToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem tiledHorizontalAutoscaledToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem verticallyAlignedAutoscaledToolStripMenuItem;
@@ -2683,7 +2683,7 @@ namespace SelnoMex
 			DisplayDataGraphs();
 		}
 
-		private void normalAutoscaledToolStripMenuItem_Click(object sender, System.EventArgs e)
+		private void overlaidAutoscaledToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			// The "Overlaid Autoscaled" item selects the OVERLAID key, which draws with
 			// autoscaling from 0.
@@ -3585,7 +3585,7 @@ namespace SelnoMex
 			this.lowResToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.layoutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.verticallyAlignedAutoscaledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.normalAutoscaledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.overlaidAutoscaledToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.normalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemMinY = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItemMaxY = new System.Windows.Forms.ToolStripMenuItem();
@@ -3953,7 +3953,7 @@ namespace SelnoMex
 			// 
 			this.layoutToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.verticallyAlignedAutoscaledToolStripMenuItem,
-            this.normalAutoscaledToolStripMenuItem,
+            this.overlaidAutoscaledToolStripMenuItem,
             this.normalToolStripMenuItem,
             this.stackedToolStripMenuItem,
             this.verticallyAlignedToolStripMenuItem,
@@ -3974,12 +3974,12 @@ namespace SelnoMex
 			this.verticallyAlignedAutoscaledToolStripMenuItem.Text = "Vertically Aligned  Autoscaled";
 			this.verticallyAlignedAutoscaledToolStripMenuItem.Click += new System.EventHandler(this.verticallyAlignedAutoscaledToolStripMenuItem_Click);
 			// 
-			// normalAutoscaledToolStripMenuItem
+			// overlaidAutoscaledToolStripMenuItem
 			// 
-			this.normalAutoscaledToolStripMenuItem.Name = "normalAutoscaledToolStripMenuItem";
-			this.normalAutoscaledToolStripMenuItem.Size = new System.Drawing.Size(230, 22);
-			this.normalAutoscaledToolStripMenuItem.Text = "Overlaid Autoscaled";
-			this.normalAutoscaledToolStripMenuItem.Click += new System.EventHandler(this.normalAutoscaledToolStripMenuItem_Click);
+			this.overlaidAutoscaledToolStripMenuItem.Name = "overlaidAutoscaledToolStripMenuItem";
+			this.overlaidAutoscaledToolStripMenuItem.Size = new System.Drawing.Size(230, 22);
+			this.overlaidAutoscaledToolStripMenuItem.Text = "Overlaid Autoscaled";
+			this.overlaidAutoscaledToolStripMenuItem.Click += new System.EventHandler(this.overlaidAutoscaledToolStripMenuItem_Click);
 			// 
 			// normalToolStripMenuItem
 			// 
