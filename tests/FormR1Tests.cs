@@ -110,7 +110,7 @@ public class FormR1Tests : IDisposable
 		Assert.False(Get<TrackBar>("trackBarNumberOfCells").Visible);
 		Assert.True(Get<TrackBar>("trackBarNumberOfCellsRX8G2").Visible);
 		Get<NumericUpDown>("numericUpDownVoltagePerCellRX8G2").Value = 3.5m;
-		Click("upbButtonNumberOfCellsRX8G2_Click");
+		Click("upButtonNumberOfCellsRX8G2_Click");
 		Get<RadioButton>("radioButtonFanTempAuto").Checked = true;
 		// Straight after connecting, the timing profile steps from 1 to 2.
 		Click("upbuttonTimingProfile_Click");
@@ -180,7 +180,7 @@ public class FormR1Tests : IDisposable
 	public void FirmwareUpdateInstallsTheChosenRelease()
 	{
 		// The versions list and the update's text boxes follow one position.
-		ListBox versions = Get<ListBox>("listBox1");
+		ListBox versions = Get<ListBox>("listBoxFirmwareVersions");
 		Assert.Equal(new[] { "V260", "V254" }, versions.Items.Cast<object>().Select(versions.GetItemText));
 		versions.SelectedIndex = 1;
 		Assert.Equal("1", Get<TextBox>("textBoxDefaultKey").Text);
@@ -200,7 +200,7 @@ public class FormR1Tests : IDisposable
 	public void UpdateWithAnUnusableDefaultKeyLeavesTheSettingsAlone()
 	{
 		byte[] before = Settings();
-		Get<ListBox>("listBox1").SelectedIndex = 0;
+		Get<ListBox>("listBoxFirmwareVersions").SelectedIndex = 0;
 		Get<TextBox>("textBoxDefaultKey").Text = "40000";
 		Click("buttonDoUpdate_Click");
 		Assert.True(ui.Saw("Communication to ESC failed after"));

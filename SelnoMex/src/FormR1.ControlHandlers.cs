@@ -641,7 +641,7 @@ namespace SelnoMex
             textBoxEndRPM.Focus();
         }
 
-        private void listBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void listBoxFirmwareVersions_SelectedIndexChanged(object sender, EventArgs e)
         {
             buttonDoUpdate.Enabled = true;
             buttonDoUpdate.Visible = true;

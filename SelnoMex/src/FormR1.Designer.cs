@@ -329,7 +329,7 @@ namespace SelnoMex
             this.trackBar3 = new System.Windows.Forms.TrackBar();
             this.trackBar4 = new System.Windows.Forms.TrackBar();
             this.buttonDataLog = new System.Windows.Forms.Button();
-            this.listBox1 = new System.Windows.Forms.ListBox();
+            this.listBoxFirmwareVersions = new System.Windows.Forms.ListBox();
             this.labelSerialNumber = new System.Windows.Forms.Label();
             this.labelRunTime = new System.Windows.Forms.Label();
             this.labelBornOn = new System.Windows.Forms.Label();
@@ -2140,7 +2140,7 @@ namespace SelnoMex
             this.upButtonNumberOfCellsRX8G2.Text = "^";
             this.upButtonNumberOfCellsRX8G2.BackColor = System.Drawing.SystemColors.Control;
             this.upButtonNumberOfCellsRX8G2.UseVisualStyleBackColor = true;
-            this.upButtonNumberOfCellsRX8G2.Click += new System.EventHandler(this.upbButtonNumberOfCellsRX8G2_Click);
+            this.upButtonNumberOfCellsRX8G2.Click += new System.EventHandler(this.upButtonNumberOfCellsRX8G2_Click);
             // 
             // trackBarNumberOfCellsRX8G2
             // 
@@ -3712,12 +3712,12 @@ namespace SelnoMex
             this.label3.Name = "label3";
             this.label3.Text = "Versions";
             // 
-            // listBox1
+            // listBoxFirmwareVersions
             // 
-            this.listBox1.Location = new System.Drawing.Point(483, 22);
-            this.listBox1.Name = "listBox1";
-            this.listBox1.Size = new System.Drawing.Size(72, 121);
-            this.listBox1.SelectedIndexChanged += new System.EventHandler(this.listBox1_SelectedIndexChanged);
+            this.listBoxFirmwareVersions.Location = new System.Drawing.Point(483, 22);
+            this.listBoxFirmwareVersions.Name = "listBoxFirmwareVersions";
+            this.listBoxFirmwareVersions.Size = new System.Drawing.Size(72, 121);
+            this.listBoxFirmwareVersions.SelectedIndexChanged += new System.EventHandler(this.listBoxFirmwareVersions_SelectedIndexChanged);
             // 
             // buttonDoUpdate
             // 
@@ -3888,7 +3888,7 @@ namespace SelnoMex
             this.Controls.Add(this.labelBornOn);
             this.Controls.Add(this.textBoxBornOn);
             this.Controls.Add(this.label3);
-            this.Controls.Add(this.listBox1);
+            this.Controls.Add(this.listBoxFirmwareVersions);
             this.Controls.Add(this.buttonDoUpdate);
             this.Controls.Add(this.labelModel);
             this.Controls.Add(this.textBoxUploadData);

@@ -638,7 +638,7 @@ namespace SelnoMex
         #region Do Db Stuff
         /// <summary>
         /// Loads every Firmware row whose esc_type equals strdeviceType, with the highest
-        /// firmware_version first so it heads listBox1.
+        /// firmware_version first so it heads listBoxFirmwareVersions.
         /// </summary>
         private void GetAllFirmWareVersionsFromDB()
         {
@@ -660,9 +660,9 @@ namespace SelnoMex
                 dviewmanager = dset.DefaultViewManager;
                 // Bound to the Firmware table itself: Mono's ListBox does not follow a
                 // "Firmware.column" path through the DataViewManager.
-                listBox1.DataSource = dset.Tables["Firmware"];
-                listBox1.DisplayMember = "release_version";
-                // The text boxes share listBox1's data source and binding context, so selecting a
+                listBoxFirmwareVersions.DataSource = dset.Tables["Firmware"];
+                listBoxFirmwareVersions.DisplayMember = "release_version";
+                // The text boxes share listBoxFirmwareVersions's data source and binding context, so selecting a
                 // release in the list changes the esc_name, data1 to data3 and default_key values
                 // shown.
                 textBoxUploadData.DataBindings.Add("Text", dset.Tables["Firmware"], "esc_name");

@@ -778,7 +778,7 @@ namespace SelnoMex
 			return;
 		}
 
-		private void upbButtonNumberOfCellsRX8G2_Click(object sender, System.EventArgs e) 
+		private void upButtonNumberOfCellsRX8G2_Click(object sender, System.EventArgs e) 
 		{
 			if (this.trackBarNumberOfCellsRX8G2.Value < CELLMAXRX8G2) 
 			{

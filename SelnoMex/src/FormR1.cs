@@ -225,7 +225,7 @@ namespace SelnoMex
 		private ToolTip toolTip2;
 		private ToolStripSeparator toolStripSeparator9;
 		private ToolStripComboBox toolStripTimingAdvanceComboBox;
-        private ListBox listBox1;
+        private ListBox listBoxFirmwareVersions;
 		private TextBox textBoxThrottleReduceVoltage;
 		private TextBox textBoxTenVBoost;
 		private TextBox textBoxPulseSkipVoltage;
