@@ -60,9 +60,9 @@ namespace SelnoMex
 			formattedForTrackbarCurrentUserValues[brake_throttle_shift] = ClampValue(Convert.ToInt32(b[brake_throttle_shift] / 1.28), BSMIN, BSMAX);
 			formattedForTrackbarCurrentUserValues[reverse_throttle_shift] = ClampValue(Convert.ToInt32(b[reverse_throttle_shift] / 1.28), RSMIN, RSMAX);
 
-			// Timing advance was sent as 221 - lblTA * 7.3333, one byte per custom profile.
-			lblTA = ClampValue(Convert.ToInt32((221 - b[shift_advance_custom_1]) / 7.3333), TAMIN, TAMAX);
-			lblTA2 = ClampValue(Convert.ToInt32((221 - b[shift_advance_custom_2]) / 7.3333), TAMIN, TAMAX);
+			// Timing advance was sent as MIN_TA - lblTA * 7.3333, one byte per custom profile.
+			lblTA = ClampValue(Convert.ToInt32((MIN_TA - b[shift_advance_custom_1]) / 7.3333), TAMIN, TAMAX);
+			lblTA2 = ClampValue(Convert.ToInt32((MIN_TA - b[shift_advance_custom_2]) / 7.3333), TAMIN, TAMAX);
 
 			// The cutoff bytes exist up to 253; later firmware uses cell count and voltage per cell.
 			if (ver <= FW_2_53)
@@ -145,29 +145,29 @@ namespace SelnoMex
 
 			if (strdeviceType == "80TM" || strdeviceType == "8STM")
 			{
-				presets = (strdeviceType == "80TM") ? new int[] { 1, 44, 85, 126, 254 } : new int[] { 1, 46, 92, 139, 254 };
+				presets = (strdeviceType == "80TM") ? new int[] { VC_NONE, VC_1SLIPO, VC_2SLIPO, VC_3SLIPO, VC_CUSTOM } : new int[] { VC_NONE, VC_1SLIPO_RS, VC_2SLIPO_RS, VC_3SLIPO_RS, VC_CUSTOM };
 				customVolts = (custom - VC_MINIMUM + Convert.ToInt16(VC_VOLT_MIN / .070)) * .070;
 			}
 			else if (strdeviceType == "R2TM" || strdeviceType == "B2TM" || strdeviceType == "B1TM" || strdeviceType == "RPTM" || strdeviceType == "SPTM")
 			{
-				presets = (strdeviceType == "RPTM" || strdeviceType == "SPTM") ? new int[] { 1, 46, 99, -1, 254 } : new int[] { 1, 1, 99, 148, 254 };
+				presets = (strdeviceType == "RPTM" || strdeviceType == "SPTM") ? new int[] { VC_NONE, 46, 99, -1, VC_CUSTOM } : new int[] { VC_NONE, VC_NONE, VC_2SLIPO_RSG2, VC_3SLIPO_RSG2, VC_CUSTOM };
 				customVolts = (custom - VC_MINIMUM + Convert.ToInt16(VC_VOLT_MIN / .061)) * .061;
 			}
 			else if (strdeviceType == "MSTM")
 			{
-				presets = new int[] { 1, 1, 52, 78, 104, 131, 157, 254 };
+				presets = new int[] { VC_NONE, VC_NONE, VC_2SLIPO_RX8, VC_3SLIPO_RX8, VC_4SLIPO_RX8, VC_5SLIPO_RX8, VC_6SLIPO_RX8, VC_CUSTOM };
 				customBox = numericUpDownVoltageCutoffRX8;
 				customVolts = (custom - VC_MINIMUM_RX8 + Convert.ToInt16(VC_VOLT_MIN / .115)) * .115;
 			}
 			else if (strdeviceType == "M2TM" || strdeviceType == "M3TM" || strdeviceType == "M4TM" || strdeviceType == "QSTM")
 			{
-				presets = new int[] { 1, 37, 59, 88, 117, 147, 176, 254 };
+				presets = new int[] { VC_NONE, VC_1SLIPO_RX8G2, VC_2SLIPO_RX8G2, VC_3SLIPO_RX8G2, VC_4SLIPO_RX8G2, VC_5SLIPO_RX8G2, VC_6SLIPO_RX8G2, VC_CUSTOM };
 				customBox = numericUpDownVoltageCutoffRX8;
 				customVolts = (custom - VC_MINIMUM_RX8G2 + Convert.ToInt16(VC_VOLT_MIN_RX8G2 / .100)) * .100;
 			}
 			else
 			{
-				presets = new int[] { 1, 29, 59, 88, 254 };
+				presets = new int[] { VC_NONE, VC_1SLIPO_RSX, VC_2SLIPO_RSX, VC_3SLIPO_RSX, VC_CUSTOM };
 				customVolts = custom / 9.6666667;
 			}
 
