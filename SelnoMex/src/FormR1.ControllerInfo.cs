@@ -95,7 +95,7 @@ namespace SelnoMex
                 // Convert.ToInt16 throws on a non-numeric version, which lands in the catch and
                 // shows the error box. For example, "221" shows throttle profiles and custom setup
                 // but keeps the data log button hidden, since that needs 232 or more.
-                if (((Convert.ToInt16(strdeviceVersion)) >= 214))
+                if (((Convert.ToInt16(strdeviceVersion)) >= FW_2_14))
                 {
                     userThrottleProfileValues = GetThrottleProfiles();
                     //reset throttle profile trackbars and numeric boxes, according to values up top

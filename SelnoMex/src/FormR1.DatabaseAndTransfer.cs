@@ -50,11 +50,11 @@ namespace SelnoMex
 			// read and write paths use for the type; below 254 neither set is used.
 			HidePerCellVoltageControls();
 			HidePerCellVoltageControlsRX8G2();
-			if (cvers >= 254 && UsesRsCellControls())
+			if (cvers >= FW_2_54 && UsesRsCellControls())
 			{
 				ShowPerCellVoltageControls();
 			}
-			else if (cvers >= 254)
+			else if (cvers >= FW_2_54)
 			{
 				ShowPerCellVoltageControlsRX8G2();
 			}
@@ -292,7 +292,7 @@ namespace SelnoMex
                     // Checked after the 232 rule so it can raise the value again. B1TM and B2TM
                     // appear only here, so a B1TM device gets 65 at version 254 but keeps 49 at
                     // version 240.
-                    if (version >= 254)
+                    if (version >= FW_2_54)
 					{
                         if (strdeviceType.Equals("R2TM")
                          || strdeviceType.Equals("RPTM")
@@ -469,7 +469,7 @@ namespace SelnoMex
 			try
 			{
 				int version = System.Convert.ToInt16(strdeviceVersion);
-				if (version >= 254)
+				if (version >= FW_2_54)
 				{
 					// Starting from the built-in defaults means every slot except the selected
 					// profile keeps default values.
@@ -669,7 +669,7 @@ namespace SelnoMex
 			try
 			{
 				int version = System.Convert.ToInt16(strdeviceVersion);
-				if (version >= 254)
+				if (version >= FW_2_54)
 				{
 					tableCount = 1;
 					byte tpval = (byte)selectedThrottleProfile;
@@ -920,7 +920,7 @@ namespace SelnoMex
 			{
 				int version = System.Convert.ToInt16(strdeviceVersion);
 				byte x;
-				if (version >= 214)
+				if (version >= FW_2_14)
 				{
 					x = (byte)selectedThrottleProfile;
 					if (x > TPMAX || x < TPMIN )

@@ -44,7 +44,7 @@ namespace SelnoMex
 
 				// Only firmware 253 and lower is converted. For 254 and up the method returns the
 				// table untouched, so both cutoff slots keep whatever vals already held.
-				if ( deviceVersionNumber <= 253 )
+				if ( deviceVersionNumber <= FW_2_53 )
 				{
 					// We need to convert back wha they select for the cutoff voltage.
 					// First we need a convert of the motors they are running
@@ -631,7 +631,7 @@ namespace SelnoMex
 				byte resultValues = ESC_DEFAULT_CL;
 
 				// RS ESC only knows versions > 253
-				if ( deviceVersionNumber >= 254 )
+				if ( deviceVersionNumber >= FW_2_54 )
 				{
 					// Firmware 254 and up ignores lblCL and takes the byte from a lookup on
 					// lblMPI, with M2TM, M3TM, M4TM and QSTM using their own table. The CLDEFAULT

@@ -226,7 +226,7 @@ namespace SelnoMex
                 Int32 devV = System.Convert.ToInt16(strdeviceVersion);
                 // Only firmware above 210 has this setting. Older firmware gets its soft_start
                 // slot restored from defaultvalues instead.
-                if (devV > 210)
+                if (devV > FW_2_10)
                 {
                     if (devV >= 223)
                     {
@@ -293,7 +293,7 @@ namespace SelnoMex
             try
             {
                 Int32 devV = System.Convert.ToInt16(strdeviceVersion);
-                if (devV > 210)
+                if (devV > FW_2_10)
                 {
                     // The brake minimum uses the same threefold scale as the throttle minimum: 5
                     // becomes 15, and anything above 90 becomes 30.
@@ -327,7 +327,7 @@ namespace SelnoMex
             try
             {
                 Int32 devV = System.Convert.ToInt16(strdeviceVersion);
-                if (devV > 210)
+                if (devV > FW_2_10)
                 {
                     // The checkbox is stored as exactly 1 or 0.
                     if (checkBoxStockBrakes.Checked)
@@ -565,7 +565,7 @@ namespace SelnoMex
             {
                 Int32 devV = System.Convert.ToInt16(strdeviceVersion);
                 // Firmware before 253 leaves this slot as the buffer had it.
-                if (devV >= 253)
+                if (devV >= FW_2_53)
                 {
                     // the ESC stores this as the period for the frequency, so convert to that form
                     if (lblBF != 0)
@@ -615,7 +615,7 @@ namespace SelnoMex
             try
             {
                 Int32 devV = System.Convert.ToInt16(strdeviceVersion);
-                if (devV >= 253)
+                if (devV >= FW_2_53)
                 {
                     // This uses the same period encoding as the brake frequency. For example,
                     // 16000 gives 24500 / 16 = 1531.25, plus 80 = 1611.25, times 1/256 = 6.29,
@@ -713,7 +713,7 @@ namespace SelnoMex
                 // Start frequency ignores user input. From firmware 253 it always sends the
                 // default for the model's group, and models in neither group keep whatever byte
                 // the buffer held.
-                if (devV >= 253)
+                if (devV >= FW_2_53)
                 {
                     if (strdeviceType.Equals("R2TM") || strdeviceType.Equals("8XTM") || strdeviceType.Equals("8YTM") || strdeviceType.Equals("SPTM") || strdeviceType.Equals("B2TM") || strdeviceType.Equals("B1TM"))
                     {
@@ -739,7 +739,7 @@ namespace SelnoMex
             try
             {
                 Int32 devV = System.Convert.ToInt16(strdeviceVersion);
-                if (devV >= 254)
+                if (devV >= FW_2_54)
                 {
                     // The delay control is counted in steps of 0.02, and Convert.ToInt16 rounds
                     // the quotient, e.g. 0.5 gives 25. A count outside RD_MIN to RD_MAX sends
@@ -771,7 +771,7 @@ namespace SelnoMex
             try
             {
                 Int32 devV = System.Convert.ToInt16(strdeviceVersion);
-                if (devV >= 254)
+                if (devV >= FW_2_54)
                 {
                     // The raw byte is the control value times a factor for the model group, plus
                     // 1.5, rounded by Convert.ToInt16. For example, 3.2 times 36.7025089605 gives
@@ -861,7 +861,7 @@ namespace SelnoMex
             try
             {
                 Int32 devV = System.Convert.ToInt16(strdeviceVersion);
-                if (devV >= 254)
+                if (devV >= FW_2_54)
                 {
                     // Starts from MPIDEFAULT and replaces it with the slider position lblMPI
                     // mapped through the lookup for the model's group.
@@ -936,7 +936,7 @@ namespace SelnoMex
                         newVal[log_samp_enable_lo] = (byte)formattedForTrackbarCurrentUserValues[log_samp_enable_lo];
                         // The brake-triggered data reset exists only from firmware 254, so older
                         // listed firmware leaves that slot as the buffer had it.
-                        if (devV >= 254)
+                        if (devV >= FW_2_54)
                         {
                             newVal[data_reset_by_brake] = (byte)formattedForTrackbarCurrentUserValues[data_reset_by_brake];
                         }
