@@ -2,7 +2,7 @@
  * Reads the connected speed control's version and settings and shapes the form around them.
  * ExtractCurrentVersion strips the bootloader version string and shows it, and GetInfoFromDB
  * compares it with a local Access database reached through GetDBConnectionString.
- * PopulateControlsWithESCvalues runs ThreadTask0 on a background thread while it reads settings,
+ * PopulateControlsWithESCvalues runs ShowReadingSettingsNotice on a background thread while it reads settings,
  * then shows or hides features by comparing strdeviceVersion with fixed thresholds and the device
  * type. The thread is joined before the trackbars are refreshed.
  */
@@ -78,14 +78,14 @@ namespace SelnoMex
 
         private void PopulateControlsWithESCvalues()
         {
-            // The thread is created outside the try so the catch can abort it; ThreadTask0 runs
+            // The thread is created outside the try so the catch can wait for it; ShowReadingSettingsNotice runs
             // alongside the settings read below.
-            trd0 = new Thread(new ThreadStart(this.ThreadTask0));
+            readingNoticeThread = new Thread(new ThreadStart(this.ShowReadingSettingsNotice));
             try
             {
-                trd0.IsBackground = true;
-                trd0.Name = "Stage1";
-                trd0.Start();
+                readingNoticeThread.IsBackground = true;
+                readingNoticeThread.Name = "Stage1";
+                readingNoticeThread.Start();
                 userUnformattedCurrentValues = GetCurrentSettings();
 
                 ConvertValuesTakenFromESC(userUnformattedCurrentValues);
@@ -141,9 +141,9 @@ namespace SelnoMex
                     buttonDataLog.Visible = false;
                 }
 
-                // Waits for ThreadTask0 before touching the trackbars, so both read paths have
+                // Waits for ShowReadingSettingsNotice before touching the trackbars, so both read paths have
                 // finished first.
-                trd0.Join();
+                readingNoticeThread.Join();
 
                 UpdateTrackbarsToShowNewValues(userVersionIsToNewforThisBuildOfHotwire);
                 
@@ -152,7 +152,7 @@ namespace SelnoMex
             {
                 // Mono can't abort a thread inside a modal box (it breaks the X11 windows); the
                 // "Reading Settings" box closes itself after its three seconds.
-                trd0.Join();
+                readingNoticeThread.Join();
                 int boxStyle = 9;
                 string msg = CustomMessageBox.MyMessageBox.ShowBox(boxStyle, "A problem occured while reading values from the speed control. Try performing a factory reset and/or updating the speed control software.", FormR1.ESC_DEFAULT_CL, 0, 0);
 

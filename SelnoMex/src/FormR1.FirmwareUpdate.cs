@@ -108,11 +108,11 @@ namespace SelnoMex
             bool returnStatus = true;
 
             // A background thread does not keep the process alive on exit; the Join further down
-            // blocks this thread until ThreadTask1 returns.
-            trd1 = new Thread(new ThreadStart(ThreadTask1));
-            trd1.IsBackground = true;
-            trd1.Name = "Stage1";
-            trd1.Start();
+            // blocks this thread until ShowUpdateStage1Notice returns.
+            updateStage1Thread = new Thread(new ThreadStart(ShowUpdateStage1Notice));
+            updateStage1Thread.IsBackground = true;
+            updateStage1Thread.Name = "Stage1";
+            updateStage1Thread.Start();
 
             try
             {
@@ -121,36 +121,36 @@ namespace SelnoMex
                 _commDev.EraseFlash();
                 Thread.Sleep(1000);
                 _commDev.UploadHexRecords(hexRecordsBootLoaderLoader);
-                trd1.Join();
+                updateStage1Thread.Join();
 
 
-                trd2 = new Thread(new ThreadStart(ThreadTask2));
-                trd2.IsBackground = true;
-                trd2.Name = "Stage2";
-                trd2.Start();
+                updateStage2Thread = new Thread(new ThreadStart(ShowUpdateStage2Notice));
+                updateStage2Thread.IsBackground = true;
+                updateStage2Thread.Name = "Stage2";
+                updateStage2Thread.Start();
 
                 _commDev.UploadHexRecords(hexRecordsBootLoader);
-                trd2.Join();
+                updateStage2Thread.Join();
 
-                trd3 = new Thread(new ThreadStart(ThreadTask3));
-                trd3.IsBackground = true;
-                trd3.Name = "Stage3";
-                trd3.Start();
+                updateStage3Thread = new Thread(new ThreadStart(ShowUpdateStage3Notice));
+                updateStage3Thread.IsBackground = true;
+                updateStage3Thread.Name = "Stage3";
+                updateStage3Thread.Start();
 
                 // GetName and RebootHoldDataLow run in that order during stage 3, before its
                 // thread is joined.
                 string name = _commDev.GetName();
                 _commDev.RebootHoldDataLow();
 
-                trd3.Join();
+                updateStage3Thread.Join();
                 // Stage 4 has no device call of its own; its thread is started and joined before
                 // the reconnect check.
-                trd4 = new Thread(new ThreadStart(ThreadTask4));
-                trd4.IsBackground = true;
-                trd4.Name = "Stage4";
-                trd4.Start();
+                updateStage4Thread = new Thread(new ThreadStart(ShowUpdateStage4Notice));
+                updateStage4Thread.IsBackground = true;
+                updateStage4Thread.Name = "Stage4";
+                updateStage4Thread.Start();
                 
-                trd4.Join();
+                updateStage4Thread.Join();
                 // When the device does not answer, the main image is never uploaded and the method
                 // returns false after the message box.
                 if (!_commDev.IsConnected(5))
@@ -171,13 +171,13 @@ namespace SelnoMex
                     // The form stays hidden for the whole main upload and is shown again only
                     // after stage 5's thread has been joined.
                     this.Visible = false;
-                    trd5 = new Thread(new ThreadStart(ThreadTask5));
-                    trd5.IsBackground = true;
-                    trd5.Name = "Stage5";
-                    trd5.Start();
+                    updateFinalStageThread = new Thread(new ThreadStart(ShowUpdateFinalStageNotice));
+                    updateFinalStageThread.IsBackground = true;
+                    updateFinalStageThread.Name = "Stage5";
+                    updateFinalStageThread.Start();
                     _commDev.UploadHexRecords(hexRecordsDragonSL);
 
-                    trd5.Join();
+                    updateFinalStageThread.Join();
                     this.Visible = true;
                     checkConnection = true;
 

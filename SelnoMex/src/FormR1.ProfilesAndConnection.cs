@@ -382,8 +382,8 @@ namespace SelnoMex
             }
         }
         /// <summary>
-        /// Loads the default values for the connected firmware and shows them. ThreadTask0 runs on
-        /// trd0 throughout, and the Join at the end waits for it before the handler returns.
+        /// Loads the default values for the connected firmware and shows them. ShowReadingSettingsNotice runs on
+        /// readingNoticeThread throughout, and the Join at the end waits for it before the handler returns.
         /// </summary>
         private void buttonDisplayDefaults_Click(object sender, EventArgs e)
         {
@@ -391,10 +391,10 @@ namespace SelnoMex
             {
                 // IsBackground means this thread cannot keep the process alive if the form closes
                 // while it runs.
-                this.trd0 = new System.Threading.Thread(new ThreadStart(ThreadTask0));
-                this.trd0.IsBackground = true;
-                this.trd0.Name = "Stage1";
-                this.trd0.Start();
+                this.readingNoticeThread = new System.Threading.Thread(new ThreadStart(ShowReadingSettingsNotice));
+                this.readingNoticeThread.IsBackground = true;
+                this.readingNoticeThread.Name = "Stage1";
+                this.readingNoticeThread.Start();
                 // Defaults are looked up by defaultkey. The result is also kept in defaultvalues,
                 // which UpdateCustomSetupToCurrentVersion later copies from.
                 defaultvalues = GetDefaultValuesForFirmwareVersion(defaultkey);
@@ -419,12 +419,12 @@ namespace SelnoMex
                 ConvertValuesTakenFromESC(defaultvalues);
                 bool updateEntireRow = false;
                 UpdateTrackbarsToShowNewValues(updateEntireRow);
-                this.trd0.Join();
+                this.readingNoticeThread.Join();
             }
             catch
             {
                 // If any step throws, the catch shows this message; Join is skipped, so the method
-                // returns without waiting for trd0.
+                // returns without waiting for readingNoticeThread.
                 string showmessage = MyMessageBox.ShowBox("Unable to load user profile values, try performing a factory reset!", 192, 192, 192);
 
             }
@@ -998,15 +998,15 @@ namespace SelnoMex
         }
         /// <summary>
         /// Reads the live settings and throttle profiles from the device and shows them. Like the
-        /// defaults button, it runs ThreadTask0 on trd0 and joins it at the end; there is no catch
+        /// defaults button, it runs ShowReadingSettingsNotice on readingNoticeThread and joins it at the end; there is no catch
         /// here, so an exception reaches the caller before the Join.
         /// </summary>
         public void DoAllTheStuffThatTheCurrentSettingsButtonDoes()
         {
-            this.trd0 = new System.Threading.Thread(new ThreadStart(ThreadTask0));
-            this.trd0.IsBackground = true;
-            this.trd0.Name = "Stage1";
-            this.trd0.Start();
+            this.readingNoticeThread = new System.Threading.Thread(new ThreadStart(ShowReadingSettingsNotice));
+            this.readingNoticeThread.IsBackground = true;
+            this.readingNoticeThread.Name = "Stage1";
+            this.readingNoticeThread.Start();
             byte[] currentvalues = GetCurrentSettings();
 
 
@@ -1029,7 +1029,7 @@ namespace SelnoMex
             }
             bool updateEntireRow = false;
             UpdateTrackbarsToShowNewValues(updateEntireRow);
-            this.trd0.Join();
+            this.readingNoticeThread.Join();
         }
         /// <summary>
         /// Widens the form to show the version controls. The database query runs only while

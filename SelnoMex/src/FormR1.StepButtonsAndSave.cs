@@ -97,16 +97,16 @@ namespace SelnoMex
                     _commDev.EraseThrottleValues();
                     
                     //show the interim UI screen
-                    trd = new Thread(ThreadTask);
+                    savingNoticeThread = new Thread(ShowSavingSettingsNotice);
                     // A background thread does not keep the process alive, so the application can
                     // exit without waiting for it. The name only labels the thread in debuggers
                     // and thread lists.
-                    trd.IsBackground = true;
-                    trd.Name = "Saving";
+                    savingNoticeThread.IsBackground = true;
+                    savingNoticeThread.Name = "Saving";
                     // The sends that follow run synchronously on the calling UI thread, so this
-                    // form cannot repaint until they return. The saving screen runs on trd during
+                    // form cannot repaint until they return. The saving screen runs on savingNoticeThread during
                     // that time.
-                    trd.Start();
+                    savingNoticeThread.Start();
 
                     //Send these to the ESC.
                     SendFormattedSettingsToESC(outputdata);
@@ -119,11 +119,11 @@ namespace SelnoMex
                     WriteSafetyResetUserValue(outputdata);
 
                     //Close the interim UI screen.
-                    trd.Join();
+                    savingNoticeThread.Join();
 
                     //All done!
                     int seconds = 2;
-                    // Join above blocks until ThreadTask returns, so this box appears only once
+                    // Join above blocks until ShowSavingSettingsNotice returns, so this box appears only once
                     // the saving thread has ended. The returned string is compared with "1", but
                     // no action follows either way.
                     string done = MyMessageBox.ShowBox(seconds, "Settings Saved!", 192, 192, 192);  //one means ok.

@@ -3,8 +3,8 @@
  * firmware files and flashes the controller. If the controller answers afterwards, it erases the
  * controller's stored values and rewrites them from a default table chosen by a key. It then picks
  * throttle-profile and custom-setup handling from the firmware version, which is read back as
- * whole-number text. Status prompts are small ThreadTask methods; one of them runs on the
- * background thread held in trd while settings are written, and that thread is joined before the
+ * whole-number text. Status prompts are small Show...Notice methods; one of them runs on the
+ * background thread held in savingNoticeThread while settings are written, and that thread is joined before the
  * final prompt. Each slider Scroll handler blacks out the other settings' LED labels, saves its
  * value to an lbl field and rewrites its LED and dashboard text; several handlers parse
  * strdeviceVersion, so it must already hold numeric text.
@@ -173,7 +173,7 @@ namespace SelnoMex
         /// are sent. That method joins the thread, so it cannot show its final message until
         /// ShowBox here returns.
         /// </summary>
-        private void ThreadTask()
+        private void ShowSavingSettingsNotice()
         {
             int seconds = 5;
             string Answer = MyMessageBox.ShowBox(seconds, "Saving Settings, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192);
@@ -187,11 +187,11 @@ namespace SelnoMex
         }
 
         /// <summary>
-        /// Same shape as ThreadTask, with a smaller leading number for ShowBox and a message about
+        /// Same shape as ShowSavingSettingsNotice, with a smaller leading number for ShowBox and a message about
         /// reading settings; it takes and returns nothing, so it can also be started as a
         /// ThreadStart.
         /// </summary>
-        private void ThreadTask0()
+        private void ShowReadingSettingsNotice()
         {
             int seconds = 3;
             string Answer = MyMessageBox.ShowBox(seconds, "Reading Settings.....", 192, 192, 192);
@@ -205,9 +205,9 @@ namespace SelnoMex
 
         /// <summary>
         /// First of the numbered update prompts. Stages 2, 3 and 4 below count down the remaining
-        /// stages in their text (3, 2, 1) before the final stage in ThreadTask5.
+        /// stages in their text (3, 2, 1) before the final stage in ShowUpdateFinalStageNotice.
         /// </summary>
-        private void ThreadTask1()
+        private void ShowUpdateStage1Notice()
         {
             int seconds = 5;
             string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 1 \nGathering ESC information, do not \ndisconnect ESC/HotWire until instructed!", 192, 192, 192);
@@ -220,7 +220,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask2()
+        private void ShowUpdateStage2Notice()
         {
             int seconds = 5;
             string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 2 \n3 REMAINING \n Transferring Data To HotWire", 192, 192, 192);
@@ -230,7 +230,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask3()
+        private void ShowUpdateStage3Notice()
         {
             int seconds = 3;
             string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 3 \n2 REMAINING \n Transferring Data To ESC", 192, 192, 192);
@@ -240,7 +240,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask4()
+        private void ShowUpdateStage4Notice()
         {
             int seconds = 5;
             string Answer = MyMessageBox.ShowBox(seconds, "CONTROLLER UPDATE, STAGE 4\n1 REMAINING \n Verifying Data", 192, 192, 192);
@@ -257,7 +257,7 @@ namespace SelnoMex
         /// == compares safely against null. The box and the text both use one variable, so they
         /// always show the same number.
         /// </summary>
-        private void ThreadTask5()
+        private void ShowUpdateFinalStageNotice()
         {
             int seconds = 65;
             if (strdeviceType == "M2TM")
@@ -293,7 +293,7 @@ namespace SelnoMex
 
         }
 
-        private void ThreadTask6()
+        private void ShowDisconnectedNotice()
         {
             int seconds = 3;
             string Answer = MyMessageBox.ShowBox(seconds, "ESC Disconnected! \n \n Closing...", 192, 192, 192);
@@ -308,14 +308,14 @@ namespace SelnoMex
         /// <summary>
         /// Unlike the other prompts, this calls the ShowBox overload without the leading number.
         /// </summary>
-        private void ThreadTask7()
+        private void ShowApplySettingsNotice()
         {
             string Answer = MyMessageBox.ShowBox("Apply the selected settings \nto the Speed Control?", 192, 192, 192);
         }
         /// <summary>
         /// Short confirmation prompt with 2 as ShowBox's leading number.
         /// </summary>
-        private void ThreadTask8()
+        private void ShowSettingsSavedNotice()
         {
             int seconds = 2;
             string Answer = MyMessageBox.ShowBox(seconds, "Settings Saved!", 192, 192, 192);
@@ -411,10 +411,10 @@ namespace SelnoMex
                         // The saving prompt starts on its own thread before the send, so it is
                         // visible during the write. IsBackground stops this thread from keeping
                         // the process alive if the form closes first.
-                        trd = new Thread(new ThreadStart(ThreadTask));
-                        trd.IsBackground = true;
-                        trd.Name = "Saving";
-                        trd.Start();
+                        savingNoticeThread = new Thread(new ThreadStart(ShowSavingSettingsNotice));
+                        savingNoticeThread.IsBackground = true;
+                        savingNoticeThread.Name = "Saving";
+                        savingNoticeThread.Start();
 
                         SendFormattedSettingsToESC(UserSettingsFormattedForESC);
 
@@ -463,7 +463,7 @@ namespace SelnoMex
 
                         // Blocks until the saving prompt's ShowBox returns, so the "OK To
                         // Disconnect" message never appears on top of it.
-                        trd.Join();
+                        savingNoticeThread.Join();
 
                         int seconds = 3;
                         string Answer = MyMessageBox.ShowBox(seconds, "Settings Saved, OK To Disconnect", 192, 192, 192);
@@ -487,11 +487,11 @@ namespace SelnoMex
                 {
                     Debug.WriteLine("Could not find speed control after update, try updating again");
 
-                    // trd is a field, so it may hold the thread from this call or an earlier one.
+                    // savingNoticeThread is a field, so it may hold the thread from this call or an earlier one.
                     // Joining waits for it before the error box is shown.
-                    if (trd != null)
+                    if (savingNoticeThread != null)
                     {
-                        trd.Join();
+                        savingNoticeThread.Join();
                     }
                     int seconds = 10;
                     string Answer = MyMessageBox.ShowBox(seconds, "Communication to ESC failed after \n update! Try restarting the HotWire \n then update again. This may \n take several attempts, try using \n another computer if neccessary.", 128, 0, 0);

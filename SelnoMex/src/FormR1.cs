@@ -607,13 +607,13 @@ namespace SelnoMex
 		/// that created them, so work run on these threads must route UI changes through Invoke or
 		/// BeginInvoke.
 		/// </summary>
-		private Thread trd;
-		private Thread trd0;
-		private Thread trd1;
-		private Thread trd2;
-		private Thread trd3;
-		private Thread trd4;
-		private Thread trd5;
+		private Thread savingNoticeThread;
+		private Thread readingNoticeThread;
+		private Thread updateStage1Thread;
+		private Thread updateStage2Thread;
+		private Thread updateStage3Thread;
+		private Thread updateStage4Thread;
+		private Thread updateFinalStageThread;
 		private Thread trd6;
 		private Thread trd7;
 		private Thread trd8;
