@@ -227,7 +227,7 @@ namespace SelnoMex
                     int seconds = 5;
                     string sInstructions = "Caution! \n Voltage Cutoff has not been set-- set the Voltage Cutoff to the desired setting before driving!";
                     string strAns;
-                    strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, sInstructions, ESC_DEFAULT_CL,ESC_DEFAULT_CL,0);
+                    strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, sInstructions, 255,255,0);
                     if (strAns.Equals("1"))
                     {
                     }
@@ -260,7 +260,7 @@ namespace SelnoMex
                     int seconds = 5;
                     string sInstructions = "Caution! \n Voltage Cutoff has not been set-- set the Voltage Cutoff to the desired setting before driving!";
                     string strAns;
-                    strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, sInstructions, ESC_DEFAULT_CL, ESC_DEFAULT_CL, 0);
+                    strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, sInstructions, 255, 255, 0);
                     if (strAns.Equals("1"))
                     {
                     }
@@ -441,36 +441,36 @@ namespace SelnoMex
             }
             else if (textBoxSetupVersion.Text == "morgan")
             {
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Nice try dick, lol!", ESC_DEFAULT_CL, 0, 0);
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Nice try dick, lol!", 255, 0, 0);
 
             }
             else if (textBoxSetupVersion.Text == "prez")
             {
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Give Jordan a raise", ESC_DEFAULT_CL, 0, 0);
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Give Jordan a raise", 255, 0, 0);
 
             }
             else if(textBoxSetupVersion.Text == "serial")
             {
                 string strSerial = _commDev.GetSerialNumber();
-                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Serial Number: " + strSerial, ESC_DEFAULT_CL, 0, 0);
+                string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, "Serial Number: " + strSerial, 255, 0, 0);
             }
             else if (textBoxSetupVersion.Text == "time")
             {
                 string strTotalTime = _commDev.GetOnTime();
                 string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS,
-                                                                         "Total on Time: " + strTotalTime, ESC_DEFAULT_CL, 0, 0);
+                                                                         "Total on Time: " + strTotalTime, 255, 0, 0);
             }
             else if (textBoxSetupVersion.Text == "date")
             {
                 string strBirthdate = _commDev.GetDateStamp();
                 string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS,
-                                                                         "Born on: " + strBirthdate, ESC_DEFAULT_CL, 0, 0);
+                                                                         "Born on: " + strBirthdate, 255, 0, 0);
             }
             else if (textBoxSetupVersion.Text == "type")
             {
                 string strType = _commDev.GetBootloaderVersion();
                 string strResult = CustomMessageBox.MyMessageBox.ShowBox(INFO_BOX_SECONDS, 
-                                                                         strType, ESC_DEFAULT_CL, 0, 0);
+                                                                         strType, 255, 0, 0);
             }
             else if (textBoxSetupVersion.Text == "settings")
             {
@@ -526,7 +526,7 @@ namespace SelnoMex
                 // Otherwise push through to normal save dialog
                 const int EXPORT_BOX_SECONDS = 3;
                 string strAns = CustomMessageBox.MyMessageBox.ShowBox(EXPORT_BOX_SECONDS,
-                                                               "Current setup will be exported to your \n 'My Documents' folder", ESC_DEFAULT_CL, ESC_DEFAULT_CL, 0);
+                                                               "Current setup will be exported to your \n 'My Documents' folder", 255, 255, 0);
                 if (strAns.Equals("1"))
                 {
                 }
@@ -778,7 +778,7 @@ namespace SelnoMex
             else
             {
                 int seconds = 6;
-                string strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Wrong ESC Type Connected, Closing...", ESC_DEFAULT_CL, 0, 0);
+                string strAns = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Wrong ESC Type Connected, Closing...", 255, 0, 0);
                 System.Diagnostics.Debug.WriteLine("ESC was switch in graph GUI");
                 escDisconnected = true;
                 this.Close();

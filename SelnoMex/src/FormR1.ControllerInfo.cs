@@ -153,8 +153,8 @@ namespace SelnoMex
                 // Mono can't abort a thread inside a modal box (it breaks the X11 windows); the
                 // "Reading Settings" box closes itself after its three seconds.
                 readingNoticeThread.Join();
-                int boxStyle = 9;
-                string msg = CustomMessageBox.MyMessageBox.ShowBox(boxStyle, "A problem occured while reading values from the speed control. Try performing a factory reset and/or updating the speed control software.", FormR1.ESC_DEFAULT_CL, 0, 0);
+                int seconds = 9;
+                string msg = CustomMessageBox.MyMessageBox.ShowBox(seconds, "A problem occured while reading values from the speed control. Try performing a factory reset and/or updating the speed control software.", 255, 0, 0);
 
                 System.Diagnostics.Debug.WriteLine("Problems occured while reading vals & constructing throttle profile.");
             }
@@ -162,7 +162,7 @@ namespace SelnoMex
 
         private void ESChasNewerSoftwareThanHotWire()
         {
-            string msg = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains\n software that may not be \ncompatible with this HotWire! \n Select 'OK' to to proceed anyway.", ESC_DEFAULT_CL, 0, 0);
+            string msg = CustomMessageBox.MyMessageBox.ShowBox("Your Speed Control contains\n software that may not be \ncompatible with this HotWire! \n Select 'OK' to to proceed anyway.", 255, 0, 0);
             // "1" only logs and the form carries on loading; "2" closes the form; any other result
             // does nothing.
             if (msg.Equals("1"))

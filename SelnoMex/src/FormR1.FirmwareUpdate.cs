@@ -47,7 +47,7 @@ namespace SelnoMex
             taskbarNotifier = new CustomUIControls.TaskbarNotifier();
 
             // Set the background bitmap for the popup using the design bitmap
-            taskbarNotifier.SetBackgroundBitmap(popUpPicture, Color.FromArgb(ESC_DEFAULT_CL, 0, ESC_DEFAULT_CL));
+            taskbarNotifier.SetBackgroundBitmap(popUpPicture, Color.FromArgb(255, 0, 255));
             
             // Set the placement of Title and Content texts in the popup
             taskbarNotifier.TitleRectangle = new Rectangle(35, 5, 80, 40);
@@ -156,7 +156,7 @@ namespace SelnoMex
                 if (!_commDev.IsConnected(5))
                 {
                     int seconds = 5;
-                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update FAILED.  Try again!", ESC_DEFAULT_CL, 0, 0);
+                    string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Update FAILED.  Try again!", 255, 0, 0);
                     returnStatus = false;
                     if (returnValue.Equals("1"))
                     {
@@ -203,7 +203,7 @@ namespace SelnoMex
                 // propagates to the caller, and stage threads already started are not joined.
                 returnStatus = false;
                 int seconds = 4;
-                string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", ESC_DEFAULT_CL, 0, 0);
+                string returnValue = CustomMessageBox.MyMessageBox.ShowBox(seconds, "Software Update may have failed! \nDisconnect and reconnect ESC, restart HotWire program, \nthen try updating again", 255, 0, 0);
                 // checkConnection is restored here so connection checking resumes even though the
                 // update may be incomplete.
                 checkConnection = true;

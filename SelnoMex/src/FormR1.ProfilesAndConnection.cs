@@ -468,7 +468,7 @@ namespace SelnoMex
                 }
                 if (profileVersion != deviceVersion)
                 {
-                    string Message = MyMessageBox.ShowBox("Warning! \n This profile was created using version \n" + userUnformattedCurrentValues[version_location] + ", attempt to convert profile?", ESC_DEFAULT_CL, ESC_DEFAULT_CL, 0);
+                    string Message = MyMessageBox.ShowBox("Warning! \n This profile was created using version \n" + userUnformattedCurrentValues[version_location] + ", attempt to convert profile?", 255, 255, 0);
                     if (Message.Equals("1")) //accept
                     {
                         // ParseSetupText fills the setup text boxes and deviceChecker.
@@ -884,7 +884,7 @@ namespace SelnoMex
                 catch
                 {
 
-                    string Message = MyMessageBox.ShowBox("Invalid value for End RPM. \nEnter a number from 800 to 99999", ESC_DEFAULT_CL, 0, 0);
+                    string Message = MyMessageBox.ShowBox("Invalid value for End RPM. \nEnter a number from 800 to 99999", 255, 0, 0);
 
                     if (Message.Equals("1")) //ok
                     {

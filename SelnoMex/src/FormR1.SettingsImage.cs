@@ -552,7 +552,7 @@ namespace SelnoMex
 			}
 			catch
 			{
-				string Message = MyMessageBox.ShowBox("Invalid value for Brake Frequency. \nEnter a number from " + BFMIN + " to " + BFMAX, ESC_DEFAULT_CL, 0, 0);
+				string Message = MyMessageBox.ShowBox("Invalid value for Brake Frequency. \nEnter a number from " + BFMIN + " to " + BFMAX, 255, 0, 0);
 				brakeFrequencyTextBox.Text = lblBF.ToString();
 				brakeFrequencyTextBox.Focus();
 			}
@@ -580,7 +580,7 @@ namespace SelnoMex
 			}
 			catch
 			{
-				string Message = MyMessageBox.ShowBox("Invalid value for Throttle Frequency. \nEnter a number from " + TFMIN + " to " + TFMAX, ESC_DEFAULT_CL, 0, 0);
+				string Message = MyMessageBox.ShowBox("Invalid value for Throttle Frequency. \nEnter a number from " + TFMIN + " to " + TFMAX, 255, 0, 0);
 				throttleFrequencyTextBox.Text = lblTF.ToString();
 				throttleFrequencyTextBox.Focus();
 			}
@@ -608,7 +608,7 @@ namespace SelnoMex
 			}
 			catch
 			{
-				string Message = MyMessageBox.ShowBox("Invalid value for Torque Level. \nEnter a number from " + MPIMIN + " to " + MPIMAX, ESC_DEFAULT_CL, 0, 0);
+				string Message = MyMessageBox.ShowBox("Invalid value for Torque Level. \nEnter a number from " + MPIMIN + " to " + MPIMAX, 255, 0, 0);
 				textBoxMaxPowerIncrement.Text = lblMPI.ToString();
 				textBoxMaxPowerIncrement.Focus();
 			}
