@@ -895,8 +895,8 @@ namespace SelnoMex
                         }
                     }
                     // hiByte holds the upper byte and loByte the lower one, and each goes to the
-                    // matching hi or lo slot. For example, 1000
-                    // gives hi 3 and lo 232. The modulo drops any bits above 16.
+                    // matching hi or lo slot. For example, 1000 gives hi 3 and lo 232. The modulo
+                    // drops any bits above 16.
                     Byte hiByte = (byte)((mpi / 256) % 256);
                     Byte loByte = (byte)(mpi % 256);
                     if (hiByte < 0 || hiByte > 0xFF || loByte < 0 || loByte > 0xFF)
